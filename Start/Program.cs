@@ -14,8 +14,10 @@ namespace Start
     public static class Program
     {
         /// <summary>The screens the host menu offers: caption, form, and the Entry, Code and MenuName it sets.</summary>
-        public static readonly List<(string Caption, Func<Form> Create)> Screens = new List<(string, Func<Form>)>
+        public static readonly List<(string Name, string Caption, Func<Form> Create)> Screens = new List<(string, string, Func<Form>)>
         {
+            ("RepItemDateWiseEntryStk", "Item Stock Datewise Entry", () => new Reports.RepItemDateWiseEntryStk()),
+            ("RepServiceReg", "Service Register", () => new Reports.RepServiceReg()),
         };
 
         [STAThread]
@@ -23,7 +25,7 @@ namespace Start
         {
             Application.EnableVisualStyles();
             Prepare(ConfigurationManager.AppSettings);
-            var screen = args.Length > 0 ? Screens.FirstOrDefault(s => s.Create().Name == args[0] || s.Caption == args[0]) : default;
+            var screen = args.Length > 0 ? Screens.FirstOrDefault(s => s.Name == args[0] || s.Caption == args[0]) : default;
             Application.Run(screen.Create != null ? screen.Create() : MainWindow());
         }
 

@@ -39,9 +39,11 @@ namespace Liabrary
             new[] { "AdjBillMst", "AdjBillId", "RecordId int,Entry nVarChar(4),Code nVarChar(4),AdjType nVarChar(4),BillNo int,BillChr nVarChar(5),BillDt DateTime,AccId int,BookId int,Amt float,Cheque nVarChar(50)," +
                 "Status nVarChar(1),TaxType nVarChar(20),BNo nVarChar(30),FormName nVarChar(100),Remarks nVarChar(100),ItemId int,Pcs float,Pac float,ItemAmt float,PAmt float,SAmt float," +
                 "TotAdd float,TotLess float,RecAmt float,ReturnAmt float,PrevRecAmt float,PrevReturnAmt float,PrevTotAdd float,PrevTotLess float,AcEfctTotLess float," },
+            new[] { "BankMst", "BankId", "Entry nVarChar(4),Code nVarChar(4),VchNo int,VchChr nVarChar(5),VchDt DateTime,BookId int,Amt float,Remarks nVarChar(200),WebUniqNumber nVarChar(50)," },
+            new[] { "BankDet", "BankDetId", "BankId int,SrNo int,AccId int,Amt float,Cheque nVarChar(50),ChqDt DateTime,AdjBillId int,Remarks nVarChar(200)," },
             new[] { "CompMst", "CompId", "CompName nVarChar(100),CompCode nVarChar(10),Caption nVarChar(100),Add1 nVarChar(100),Add2 nVarChar(100),Add3 nVarChar(100),City nVarChar(50),State nVarChar(50),Country nVarChar(50)," +
                 "PinCode nVarChar(10),PhoneNo nVarChar(50),PAN nVarChar(20),GstNo nVarChar(20),GstDate DateTime,NewGstNo nVarChar(20),NewGstDate DateTime,CstNo nVarChar(20),CstDate DateTime,CIN nVarChar(30)," +
-                "BankName nVarChar(100),BankBranch nVarChar(100),BankAcNo nVarChar(50),BankIFSC nVarChar(20),Remarks nVarChar(200),ExRCMCNo nVarChar(100),DbName nVarChar(100),FromDate DateTime,ToDate DateTime,CompLogo image,CompStamp image," },
+                "BankName nVarChar(100),BankBranch nVarChar(100),BankAcNo nVarChar(50),BankIFSC nVarChar(20),Remarks nVarChar(200),CompSymbol nVarChar(10),ExRCMCNo nVarChar(100),DbName nVarChar(100),FromDate DateTime,ToDate DateTime,CompLogo image,CompStamp image," },
         };
 
         public List<string[,]> GetTables()

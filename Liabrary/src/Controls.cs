@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Liabrary
+{
+    /// <summary>Fills a list control from its SQLQuery: "CurrDb." stands for the database that Database names.</summary>
+    static class ListQuery
+    {
+        public static DataTable Fill(List<string> sql, enumDatabase database)
+        {
+            if (sql == null || sql.Count == 0) return null;
+            var db = (database == enumDatabase.ComDb ? GlobalVars.gComDatabase : GlobalVars.gCurDatabase) + ".dbo.";
+            var text = string.Join(" ", sql);
+            foreach (var p in new[] { "CurrDb.", "CurDb.", "CurrDB.", "ComDb." }) text = text.Replace(p, db);
+            var dt = new DataTable();
+            BaseClass.FillTable(dt, text);
+            return dt;
+        }
+    }
+
+    public class ZalverioLabel : Label
+    {
+        public ZalverioLabel() { }
+        public ZalverioLabel(IContainer container) { container.Add(this); }
+    }
+
+    public class ZalverioButton : Button
+    {
+        public ZalverioButton() { }
+        public ZalverioButton(IContainer container) { container.Add(this); }
+    }
+
+    public class ZalverioCheckBox : CheckBox
+    {
+        public ZalverioCheckBox() { }
+        public ZalverioCheckBox(IContainer container) { container.Add(this); }
+    }
+
+    public class ZalverioRadioButton : RadioButton
+    {
+        public ZalverioRadioButton() { }
+        public ZalverioRadioButton(IContainer container) { container.Add(this); }
+    }
+
+    public class ZalverioGroupBox : GroupBox
+    {
+        public ZalverioGroupBox() { }
+        public ZalverioGroupBox(IContainer container) { container.Add(this); }
+    }
+
+    public class ZalverioProgressBar : ProgressBar
+    {
+        public ZalverioProgressBar() { }
+        public ZalverioProgressBar(IContainer container) { container.Add(this); }
+    }
+
+    /// <summary>A date or number box: Mendatory refuses a blank value, FYValidating a date outside the
+    /// financial year, CurrentDateTime puts today into a blank date.</summary>
+    public class ZalverioMaskTextBox : MaskedTextBox
+    {
+        public ZalverioMaskTextBox() { }
+        public ZalverioMaskTextBox(IContainer container) { container.Add(this); }
+        public enumDataType DataType { get; set; }
+        public string DisplayFormat { get; set; } = "";
+        public bool CurrentDateTime { get; set; }
+        public bool Mendatory { get; set; }
+        public bool FYValidating { get; set; }
+
+        bool Blank => Text.Replace("/", "").Replace(" ", "").Replace(":", "") == "";
+
+        protected override void OnEnter(EventArgs e)
+        {
+            if (CurrentDateTime && Blank) Text = DateTime.Today.ToString("dd/MM/yyyy");
+            base.OnEnter(e);
+        }
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            if (Mendatory && Blank) { MessageBox.Show("Value can not be blank", "Alert Box"); e.Cancel = true; return; }
+            if (FYValidating && !Blank)
+            {
+                var d = Text.ToDateTime();
+                if (d < GlobalVars.FyStartDate || d > GlobalVars.FyEndDate) { MessageBox.Show("Date must be within financial year", "Alert Box"); e.Cancel = true; return; }
+            }
+            base.OnValidating(e);
+        }
+    }
+
+    /// <summary>A list box whose rows carry ColChk: the drop-down shows tick boxes and keeps the ticks in that column.</summary>
+    public class ZalverioMultiCombo : ComboBox
+    {
+        public ZalverioMultiCombo() { DropDown += OpenTicks; }
+        public ZalverioMultiCombo(IContainer container) : this() { container.Add(this); }
+        public int ColsToDisp { get; set; }
+        public enumDatabase Database { get; set; }
+        public string EntityName { get; set; } = "";
+        public string FormName_WithDll { get; set; } = "";
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public List<string> SQLQuery { get; set; } = new List<string>();
+        public List<string> Fields_TO_Display { get; set; } = new List<string>();
+        public bool Mendatory { get; set; }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (DataSource == null && SQLQuery.Count > 0 && GlobalVars.gCurDatabase != null) { DataSource = ListQuery.Fill(SQLQuery, Database); SelectedIndex = -1; }
+        }
+
+        DataTable Table => DataSource as DataTable;
+        bool Ticks => Table != null && Table.Columns.Contains("ColChk");
+
+        /// <summary>Sets the tick of the row at index and shows the ticked names.</summary>
+        public void SetTick(int index, bool on)
+        {
+            Table.Rows[index]["ColChk"] = on ? 1 : 0;
+            ShowTicks();
+        }
+
+        void ShowTicks()
+        {
+            var names = Table.Rows.Cast<DataRow>().Where(r => r["ColChk"].ToInt32() == 1).Select(r => r[DisplayMember].Tostring()).ToList();
+            if (names.Count > 0) { SelectedIndex = -1; Text = string.Join(", ", names); }
+        }
+
+        void OpenTicks(object sender, EventArgs e)
+        {
+            if (!Ticks) return;
+            BeginInvoke(new Action(() =>
+            {
+                DroppedDown = false;
+                var list = new CheckedListBox { CheckOnClick = true, Width = Math.Max(Width, 250), Height = 250, IntegralHeight = false };
+                foreach (DataRow r in Table.Rows) list.Items.Add(r[DisplayMember].Tostring(), r["ColChk"].ToInt32() == 1);
+                list.ItemCheck += (o, a) => Table.Rows[a.Index]["ColChk"] = a.NewValue == CheckState.Checked ? 1 : 0;
+                var host = new ToolStripControlHost(list) { AutoSize = false, Size = list.Size, Margin = Padding.Empty, Padding = Padding.Empty };
+                var drop = new ToolStripDropDown { Padding = Padding.Empty };
+                drop.Items.Add(host);
+                drop.Closed += (o, a) => ShowTicks();
+                drop.Show(this, 0, Height);
+            }));
+        }
+    }
+
+    public class ZalverioCombo : ZalverioMultiCombo
+    {
+        public ZalverioCombo() { }
+        public ZalverioCombo(IContainer container) : base(container) { }
+    }
+
+    /// <summary>The report grid: a DataGridView bound through SetDataBinding, whose Columns[name] is null for a missing column.</summary>
+    public class GridControl : DataGridView
+    {
+        public GridControl()
+        {
+            ReadOnly = true; AllowUserToAddRows = false; AllowUserToDeleteRows = false; RowHeadersWidth = 24;
+            Columns = new GridColumns(this);
+        }
+
+        public new GridColumns Columns { get; }
+
+        public void SetDataBinding(object dataSource, string dataMember)
+        {
+            DataMember = dataMember ?? "";
+            DataSource = dataSource;
+        }
+
+        public class GridColumns
+        {
+            readonly GridControl grid;
+            public GridColumns(GridControl g) { grid = g; }
+            public GridColumn this[string name] => ((DataGridView)grid).Columns.Contains(name) ? new GridColumn(((DataGridView)grid).Columns[name]) : null;
+        }
+
+        public class GridColumn
+        {
+            public DataGridViewColumn Column { get; }
+            public GridColumn(DataGridViewColumn c) { Column = c; }
+            public string FormatSpecifier { get => Column.DefaultCellStyle.Format; set => Column.DefaultCellStyle.Format = value; }
+        }
+    }
+}

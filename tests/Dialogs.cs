@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    /// <summary>Answers the message boxes and dialogs that an action opens, and tells their texts.</summary>
+    public static class Dialogs
+    {
+        public static List<string> Run(Action act, DialogResult answer = DialogResult.Yes, Func<Form, bool> onForm = null)
+        {
+            var texts = new List<string>();
+            var seen = new HashSet<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (seen.Contains(f) || !f.Modal) continue;
+                    seen.Add(f);
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as string;
+                        texts.Add(text);
+                        var buttons = f.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as Button[];
+                        var ok = buttons?.FirstOrDefault(b => b != null && b.DialogResult == answer) ?? buttons?.FirstOrDefault(b => b != null);
+                        f.DialogResult = ok?.DialogResult ?? DialogResult.OK;
+                        f.Close();
+                    }
+                    else if (onForm == null || !onForm(f)) { f.DialogResult = DialogResult.Cancel; f.Close(); }
+                }
+            };
+            timer.Start();
+            try { act(); } finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+    }
+}
