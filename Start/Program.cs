@@ -18,6 +18,7 @@ namespace Start
         {
             ("RepItemDateWiseEntryStk", "Item Stock Datewise Entry", () => new Reports.RepItemDateWiseEntryStk()),
             ("RepServiceReg", "Service Register", () => new Reports.RepServiceReg()),
+            ("frmImportTransaction", "Transaction Import", () => new Transaction.frmImportTransaction()),
         };
 
         [STAThread]

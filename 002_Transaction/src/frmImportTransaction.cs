@@ -20,21 +20,6 @@ namespace Transaction
 {
     public partial class frmImportTransaction : Liabrary.BaseForm
     {
-        private System.ComponentModel.IContainer components;
-        private Liabrary.ZalverioButton btnSaleImport;
-        private Liabrary.ZalverioButton btnPurchase;
-        private Liabrary.ZalverioButton btnBankPayment;
-        private Liabrary.ZalverioButton btnBankReceipt;
-        private Liabrary.ZalverioButton btnCashReceipt;
-        private Liabrary.ZalverioButton btnCashPayment;
-        private Liabrary.ZalverioButton btnPurcReturn;
-        private Liabrary.ZalverioButton btnSaleReturn;
-        private Liabrary.ZalverioButton btnBranchIssue;
-        private Liabrary.ZalverioButton btnSaleOrder;
-        private System.Windows.Forms.CheckBox chkNetAmtRndOff;
-        private Liabrary.ZalverioButton btnSaleOrderFromWeb;
-        private Liabrary.ZalverioButton btnSaleInvoiceFromWeb;
-        private Liabrary.ZalverioButton btnSaleChallan;
         #region Constructor
 
         public frmImportTransaction()
@@ -81,7 +66,7 @@ namespace Transaction
         private void frmImportTransaction_Load(object sender, EventArgs e)
         {
             MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder();
-            builder.Server = "203.0.113.10";
+            builder.Server = GlobalVars.gWebServer;
             builder.Port = 3306;
             builder.UserID = "app_user";
             builder.Password = "<database-password>";
@@ -118,7 +103,7 @@ namespace Transaction
                             {
                                 string userid = "app_user_" + dtlogin.Rows[0]["compmaindb"].ToString();
                                 string password = "<tenant-password>";
-                                builder.Server = "203.0.113.10";
+                                builder.Server = GlobalVars.gWebServer;
                                 builder.Port = 3306;
                                 builder.UserID = userid;
                                 builder.Password = password;
@@ -141,7 +126,7 @@ namespace Transaction
         }
         #endregion        
 
-        private int GetAccId(string Value, string FldName, string TableName, string IdName, string HsnCode = "", string ItemCode = "", double nSGstPer = 0, double nIGstPer = 0, double nMrp = 0)
+        private int GetAccId(string Value, string FldName, string TableName, string IdName = "AccId", string HsnCode = "", string ItemCode = "", double nSGstPer = 0, double nIGstPer = 0, double nMrp = 0)
         {
             if (Value == "")
             {
