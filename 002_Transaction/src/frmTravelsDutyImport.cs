@@ -276,7 +276,7 @@ namespace Transaction
 
                                     using (DataTable dtstock = new DataTable())
                                     {
-                                        string cSQL = " Select top 1 isnull(InvNo,0) InvNo from " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where Code = 'SALE'  order by isnull(InvNo,0) Desc";
+                                        cSQL = " Select top 1 isnull(InvNo,0) InvNo from " + GlobalVars.gCurDatabase + ".dbo.SaleMst Where Code = 'SALE'  order by isnull(InvNo,0) Desc";
 
                                         Liabrary.BaseClass.FillTable(dtstock, cSQL);
 
@@ -305,7 +305,7 @@ namespace Transaction
 
                                     using (DataTable dtBill = new DataTable())
                                     {
-                                        string sSQL = "Select isnull(SaleId,0) SaleId From " + GlobalVars.gCurDatabase + ".dbo.SaleMst " +
+                                        sSQL = "Select isnull(SaleId,0) SaleId From " + GlobalVars.gCurDatabase + ".dbo.SaleMst " +
                                                        "Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") +
                                                        " And isnull(WebUniqId,'') = " + BaseClass.v2c(Extension.Tostring(WebUniqId).Trim(), "N") +
                                                       " And isnull(BookId,0) = " + BookId.ToString() + " And isnull(InvNo,0) > 0";
@@ -476,7 +476,7 @@ namespace Transaction
                                                 string AccState = "";
                                                 using (DataTable dtAcc = new DataTable())
                                                 {
-                                                    string sSQL = " Select top 1 isnull(StateMst.StateName,'') StateName " +
+                                                    sSQL = " Select top 1 isnull(StateMst.StateName,'') StateName " +
                                                                   " From " + GlobalVars.gComDatabase + ".dbo.AccMst left join " + GlobalVars.gComDatabase + ".dbo.StateMst on StateMst.StateId = AccMst.StateId " +
                                                                   " where isnull(AccMst.AccId,0) = " + AccId.ToString();
 
@@ -489,7 +489,7 @@ namespace Transaction
                                                         {
                                                             using (DataTable dtItem = new DataTable())
                                                             {
-                                                                string cSQL = " Select isnull(GstMst.SGSTPer,0) SGSTPer, " +
+                                                                cSQL = " Select isnull(GstMst.SGSTPer,0) SGSTPer, " +
                                                                               " isnull(GstMst.CGSTPer,0) CGSTPer, " +
                                                                               " isnull(GstMst.IGSTPer,0) IGSTPer " +
                                                                               " From " + GlobalVars.gCurDatabase + ".dbo.ItemMst left join " + GlobalVars.gCurDatabase + ".dbo.GstMst on GstMst.GstId = ItemMst.GstId" +
@@ -877,7 +877,7 @@ namespace Transaction
 
                                     using (DataTable dtstock = new DataTable())
                                     {
-                                        string cSQL = " Select top 1 isnull(ChlNo,0) ChlNo from " + GlobalVars.gCurDatabase + ".dbo.SaleChlnMst Where Code = 'SCHL'  order by isnull(ChlNo,0) Desc";
+                                        cSQL = " Select top 1 isnull(ChlNo,0) ChlNo from " + GlobalVars.gCurDatabase + ".dbo.SaleChlnMst Where Code = 'SCHL'  order by isnull(ChlNo,0) Desc";
 
                                         Liabrary.BaseClass.FillTable(dtstock, cSQL);
 
@@ -905,7 +905,7 @@ namespace Transaction
 
                                     using (DataTable dtBill = new DataTable())
                                     {
-                                        string sSQL = "Select isnull(SaleChlnId,0) SaleChlnId From " + GlobalVars.gCurDatabase + ".dbo.SaleChlnMst " +
+                                        sSQL = "Select isnull(SaleChlnId,0) SaleChlnId From " + GlobalVars.gCurDatabase + ".dbo.SaleChlnMst " +
                                                        "Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") +
                                                        " And isnull(WebUniqId,'') = " + BaseClass.v2c(Extension.Tostring(WebUniqId).Trim(), "N") +
                                                       " And isnull(BookId,0) = " + BookId.ToString() + " And isnull(ChlNo,0) > 0";
@@ -1077,7 +1077,7 @@ namespace Transaction
                                                 string AccState = "";
                                                 using (DataTable dtAcc = new DataTable())
                                                 {
-                                                    string sSQL = " Select top 1 isnull(StateMst.StateName,'') StateName " +
+                                                    sSQL = " Select top 1 isnull(StateMst.StateName,'') StateName " +
                                                                   " From " + GlobalVars.gComDatabase + ".dbo.AccMst left join " + GlobalVars.gComDatabase + ".dbo.StateMst on StateMst.StateId = AccMst.StateId " +
                                                                   " where isnull(AccMst.AccId,0) = " + AccId.ToString();
 
@@ -1090,7 +1090,7 @@ namespace Transaction
                                                         {
                                                             using (DataTable dtItem = new DataTable())
                                                             {
-                                                                string cSQL = " Select isnull(GstMst.SGSTPer,0) SGSTPer, " +
+                                                                cSQL = " Select isnull(GstMst.SGSTPer,0) SGSTPer, " +
                                                                               " isnull(GstMst.CGSTPer,0) CGSTPer, " +
                                                                               " isnull(GstMst.IGSTPer,0) IGSTPer " +
                                                                               " From " + GlobalVars.gCurDatabase + ".dbo.ItemMst left join " + GlobalVars.gCurDatabase + ".dbo.GstMst on GstMst.GstId = ItemMst.GstId" +
@@ -1408,7 +1408,7 @@ namespace Transaction
 
                                     using (DataTable dtstock = new DataTable())
                                     {
-                                        string cSQL = " Select top 1 isnull(SerialNo,0) SerialNo from " + GlobalVars.gCurDatabase + ".dbo.PurcMst Where Code = 'PURC'  order by isnull(SerialNo,0) Desc";
+                                        cSQL = " Select top 1 isnull(SerialNo,0) SerialNo from " + GlobalVars.gCurDatabase + ".dbo.PurcMst Where Code = 'PURC'  order by isnull(SerialNo,0) Desc";
 
                                         Liabrary.BaseClass.FillTable(dtstock, cSQL);
 
@@ -1437,7 +1437,7 @@ namespace Transaction
 
                                     using (DataTable dtBill = new DataTable())
                                     {
-                                        string sSQL = "Select isnull(PurcId,0) PurcId From " + GlobalVars.gCurDatabase + ".dbo.PurcMst " +
+                                        sSQL = "Select isnull(PurcId,0) PurcId From " + GlobalVars.gCurDatabase + ".dbo.PurcMst " +
                                                        "Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") +
                                                        " And isnull(WebUniqId,'') = " + BaseClass.v2c(Extension.Tostring(WebUniqId).Trim(), "N") +
                                                       " And isnull(BookId,0) = " + BookId.ToString() + " And isnull(SerialNo,0) > 0";
@@ -1605,7 +1605,7 @@ namespace Transaction
                                                 string AccState = "";
                                                 using (DataTable dtAcc = new DataTable())
                                                 {
-                                                    string sSQL = " Select top 1 isnull(StateMst.StateName,'') StateName " +
+                                                    sSQL = " Select top 1 isnull(StateMst.StateName,'') StateName " +
                                                                   " From " + GlobalVars.gComDatabase + ".dbo.AccMst left join " + GlobalVars.gComDatabase + ".dbo.StateMst on StateMst.StateId = AccMst.StateId " +
                                                                   " where isnull(AccMst.AccId,0) = " + AccId.ToString();
 
@@ -1618,7 +1618,7 @@ namespace Transaction
                                                         {
                                                             using (DataTable dtItem = new DataTable())
                                                             {
-                                                                string cSQL = " Select isnull(GstMst.SGSTPer,0) SGSTPer, " +
+                                                                cSQL = " Select isnull(GstMst.SGSTPer,0) SGSTPer, " +
                                                                               " isnull(GstMst.CGSTPer,0) CGSTPer, " +
                                                                               " isnull(GstMst.IGSTPer,0) IGSTPer " +
                                                                               " From " + GlobalVars.gCurDatabase + ".dbo.ItemMst left join " + GlobalVars.gCurDatabase + ".dbo.GstMst on GstMst.GstId = ItemMst.GstId" +
@@ -1994,7 +1994,7 @@ namespace Transaction
 
                                     using (DataTable dtstock = new DataTable())
                                     {
-                                        string cSQL = " Select top 1 isnull(ChlNo,0) ChlNo from " + GlobalVars.gCurDatabase + ".dbo.PurcChlnMst Where Code = 'PCHL'  order by isnull(ChlNo,0) Desc";
+                                        cSQL = " Select top 1 isnull(ChlNo,0) ChlNo from " + GlobalVars.gCurDatabase + ".dbo.PurcChlnMst Where Code = 'PCHL'  order by isnull(ChlNo,0) Desc";
 
                                         Liabrary.BaseClass.FillTable(dtstock, cSQL);
 
@@ -2022,7 +2022,7 @@ namespace Transaction
 
                                     using (DataTable dtBill = new DataTable())
                                     {
-                                        string sSQL = "Select isnull(PurcChlnId,0) PurcChlnId From " + GlobalVars.gCurDatabase + ".dbo.PurcChlnMst " +
+                                        sSQL = "Select isnull(PurcChlnId,0) PurcChlnId From " + GlobalVars.gCurDatabase + ".dbo.PurcChlnMst " +
                                                        "Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") +
                                                        " And isnull(WebUniqId,'') = " + BaseClass.v2c(Extension.Tostring(WebUniqId).Trim(), "N") +
                                                       " And isnull(BookId,0) = " + BookId.ToString() + " And isnull(ChlNo,0) > 0";
@@ -2195,7 +2195,7 @@ namespace Transaction
                                                 string AccState = "";
                                                 using (DataTable dtAcc = new DataTable())
                                                 {
-                                                    string sSQL = " Select top 1 isnull(StateMst.StateName,'') StateName " +
+                                                    sSQL = " Select top 1 isnull(StateMst.StateName,'') StateName " +
                                                                   " From " + GlobalVars.gComDatabase + ".dbo.AccMst left join " + GlobalVars.gComDatabase + ".dbo.StateMst on StateMst.StateId = AccMst.StateId " +
                                                                   " where isnull(AccMst.AccId,0) = " + AccId.ToString();
 
@@ -2208,7 +2208,7 @@ namespace Transaction
                                                         {
                                                             using (DataTable dtItem = new DataTable())
                                                             {
-                                                                string cSQL = " Select isnull(GstMst.SGSTPer,0) SGSTPer, " +
+                                                                cSQL = " Select isnull(GstMst.SGSTPer,0) SGSTPer, " +
                                                                               " isnull(GstMst.CGSTPer,0) CGSTPer, " +
                                                                               " isnull(GstMst.IGSTPer,0) IGSTPer " +
                                                                               " From " + GlobalVars.gCurDatabase + ".dbo.ItemMst left join " + GlobalVars.gCurDatabase + ".dbo.GstMst on GstMst.GstId = ItemMst.GstId" +

@@ -9,15 +9,25 @@ namespace Transaction.Models.SaleChlnMst
         public string Entry { get; set; }
         public string Code { get; set; }
         public string TaxType { get; set; }
+        public string FromOrdChl { get; set; }
         public string Mode { get; set; }
         public int? ChlNo { get; set; }
         public string ChlChr { get; set; }
         public DateTime? ChlDt { get; set; }
+        public string OrderNo { get; set; }
+        public string ContainerNo { get; set; }
+        public string ContainerSealNo { get; set; }
+        public string WebIsRcm { get; set; }
+        public string Remarks { get; set; }
+        public int? WebUniqId { get; set; }
         public int? AccId { get; set; }
+        public int? DAccId { get; set; }
         public int? AreaId { get; set; }
         public int? BookId { get; set; }
         public string WebUniqNumber { get; set; }
         public int? AgentId { get; set; }
+        public int? VehicleId { get; set; }
+        public int? DriverId { get; set; }
         public double? TAmt { get; set; }
         public double? TGAmt { get; set; }
         public double? TSGstAmt { get; set; }
@@ -56,5 +66,7 @@ namespace Transaction.Models.SaleChlnMst
         public double? IGstAmt { get; set; }
         public double? GAmt { get; set; }
         public double? GstGAmt { get; set; }
+        public string RateApp { get; set; }
+        public string Remarks { get; set; }
     }
 }

@@ -9,18 +9,30 @@ namespace Transaction.Models.SaleMst
         public string Entry { get; set; }
         public string Code { get; set; }
         public string TaxType { get; set; }
+        public string FromOrdChl { get; set; }
         public string Mode { get; set; }
         public string Status { get; set; }
+        public string GrSrNo { get; set; }
         public string IsRcm { get; set; }
         public int? InvNo { get; set; }
         public string InvChr { get; set; }
         public DateTime? InvDt { get; set; }
+        public DateTime? SDate { get; set; }
+        public DateTime? EDate { get; set; }
+        public string OrdNo { get; set; }
+        public string ContainerNo { get; set; }
+        public string ContainerSealNo { get; set; }
+        public string Remarks { get; set; }
+        public int? WebUniqId { get; set; }
         public int? AccId { get; set; }
+        public int? DAccId { get; set; }
         public int? AreaId { get; set; }
         public int? ItemGrpId { get; set; }
         public int? BookId { get; set; }
         public string WebUniqNumber { get; set; }
         public int? AgentId { get; set; }
+        public int? VehicleId { get; set; }
+        public int? DriverId { get; set; }
         public double? TAmt { get; set; }
         public double? TGAmt { get; set; }
         public double? TSGstAmt { get; set; }
@@ -61,5 +73,7 @@ namespace Transaction.Models.SaleMst
         public double? IGstAmt { get; set; }
         public double? GAmt { get; set; }
         public double? GstGAmt { get; set; }
+        public string RateApp { get; set; }
+        public string Remarks { get; set; }
     }
 }

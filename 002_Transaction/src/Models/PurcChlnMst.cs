@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+
+namespace Transaction.Models.PurcChlnMst
+{
+    public class PurcChlnMst
+    {
+        public int? PurcChlnId { get; set; }
+        public string Entry { get; set; }
+        public string Code { get; set; }
+        public string TaxType { get; set; }
+        public string FromOrdChl { get; set; }
+        public string ChlChr { get; set; }
+        public string SerialChr { get; set; }
+        public string OrdNo { get; set; }
+        public string WebIsRcm { get; set; }
+        public string Remarks { get; set; }
+        public int? WebUniqId { get; set; }
+        public int? ChlNo { get; set; }
+        public int? SerialNo { get; set; }
+        public int? BookId { get; set; }
+        public int? AccId { get; set; }
+        public int? VehicleId { get; set; }
+        public int? DriverId { get; set; }
+        public int? AgentId { get; set; }
+        public DateTime? ChlDt { get; set; }
+        public DateTime? SerialDt { get; set; }
+        public double? NetAmt { get; set; }
+        public List<PurcChlnDet> PurcChlnDet { get; set; } = new List<PurcChlnDet>();
+    }
+
+    public class PurcChlnDet
+    {
+        public int? PurcChlnDetId { get; set; }
+        public int? PurcChlnId { get; set; }
+        public int? ItemId { get; set; }
+        public int? SrNo { get; set; }
+        public double? RatePerUnit { get; set; }
+        public double? Pcs { get; set; }
+        public double? NetPcs { get; set; }
+        public double? PackPer { get; set; }
+        public double? PCase { get; set; }
+        public double? Rate { get; set; }
+        public double? Mrp { get; set; }
+        public double? MstRate { get; set; }
+        public double? Amt { get; set; }
+        public double? DiscPer { get; set; }
+        public double? DiscAmt { get; set; }
+        public double? Disc1Per { get; set; }
+        public double? Disc1Amt { get; set; }
+        public double? SGstPer { get; set; }
+        public double? SGstAmt { get; set; }
+        public double? CGstPer { get; set; }
+        public double? CGstAmt { get; set; }
+        public double? IGstPer { get; set; }
+        public double? IGstAmt { get; set; }
+        public double? GAmt { get; set; }
+        public double? GstGAmt { get; set; }
+        public string RateApp { get; set; }
+        public string Remarks { get; set; }
+    }
+}
