@@ -19,6 +19,7 @@ namespace Start
             ("RepItemDateWiseEntryStk", "Item Stock Datewise Entry", () => new Reports.RepItemDateWiseEntryStk()),
             ("RepServiceReg", "Service Register", () => new Reports.RepServiceReg()),
             ("frmImportTransaction", "Transaction Import", () => new Transaction.frmImportTransaction()),
+            ("frmTravelsDutyImport", "Travels Duty Import", () => new Transaction.frmTravelsDutyImport()),
         };
 
         [STAThread]

@@ -93,6 +93,10 @@ namespace Tests
                 Assert.Equal(new[] { "Check your Internet Connection!" }, Dialogs.Run(() => { f = new Transaction.frmImportTransaction(); Invoke(f, "frmImportTransaction_Load"); }));
                 Assert.Equal(new[] { "Please Check your Internet Connection." }, Dialogs.Run(() => ReportTests.Click(Find(f, "btnSaleOrderFromWeb"))));
                 f.Dispose();
+                var t = new Transaction.frmTravelsDutyImport();
+                ((CheckBox)Find(t, "chkImortData")).Checked = true;
+                Assert.Equal(new[] { "Please Check your Internet Connection." }, Dialogs.Run(() => ReportTests.Click(Find(t, "btnSave"))));
+                t.Dispose();
             }
             finally { GlobalVars.gWebServer = web; }
         }

@@ -46,7 +46,7 @@ namespace Transaction
         {
             Product_Name = System.Windows.Forms.Application.ProductName.Trim().ToUpper();
             var builder = new MySqlConnectionStringBuilder();
-            builder.Server = "203.0.113.10";
+            builder.Server = GlobalVars.gWebServer;
             builder.Port = 3306;
             builder.UserID = "<DB_USER>";
             builder.Password = "<DB_PASSWORD>";
