@@ -9,6 +9,18 @@ namespace Tests
     /// <summary>Answers the message boxes and dialogs that an action opens, and tells their texts.</summary>
     public static class Dialogs
     {
+        /// <summary>Answers a file dialog with the path, as a user who typed it and pressed Open.</summary>
+        public static bool PickFile(Form f, string path)
+        {
+            var owner = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as FileDialog;
+            if (owner == null) return false;
+            F<ComboBox>(owner, "fileNameComboBox").Text = path;
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F<Button>(owner, "openSaveButton"), new object[] { EventArgs.Empty });
+            return true;
+        }
+
+        static T F<T>(object o, string name) => (T)typeof(FileDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
         public static List<string> Run(Action act, DialogResult answer = DialogResult.Yes, Func<Form, bool> onForm = null)
         {
             var texts = new List<string>();

@@ -119,13 +119,5 @@ namespace Transaction
             }
             MessageBox.Show("Import Sale Challan Successfully", "Alert Message!");
         }
-
-        private void btnSaleImport_Click(object sender, EventArgs e) { }
-        private void btnPurchase_Click(object sender, EventArgs e) { }
-        private void btnBankPayment_Click(object sender, EventArgs e) { }
-        private void btnPurcReturn_Click(object sender, EventArgs e) { }
-        private void btnSaleReturn_Click(object sender, EventArgs e) { }
-        private void BtnBranchIssue_Click(object sender, EventArgs e) { }
-        private void btnSaleOrder_Click(object sender, EventArgs e) { }
     }
 }

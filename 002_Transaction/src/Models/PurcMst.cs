@@ -22,16 +22,19 @@ namespace Transaction.Models.PurcMst
         public int? BookId { get; set; }
         public int? AccId { get; set; }
         public int? AgentId { get; set; }
+        public int? AreaId { get; set; }
         public int? VehicleId { get; set; }
         public int? DriverId { get; set; }
         public DateTime? SerialDt { get; set; }
         public DateTime? InvDt { get; set; }
         public DateTime? EDate { get; set; }
+        public double? TAmt { get; set; }
+        public double? TGAmt { get; set; }
         public double? TSGstAmt { get; set; }
         public double? TCGstAmt { get; set; }
         public double? TIGstAmt { get; set; }
-        public double? TAmt { get; set; }
-        public double? TGAmt { get; set; }
+        public double? TDiscAmt { get; set; }
+        public double? TDisc1Amt { get; set; }
         public double? NetAmt { get; set; }
         public double? FinalAmt { get; set; }
         public List<PurcDet> PurcDet { get; set; } = new List<PurcDet>();
