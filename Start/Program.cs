@@ -20,6 +20,7 @@ namespace Start
             ("RepServiceReg", "Service Register", () => new Reports.RepServiceReg()),
             ("frmImportTransaction", "Transaction Import", () => new Transaction.frmImportTransaction()),
             ("frmTravelsDutyImport", "Travels Duty Import", () => new Transaction.frmTravelsDutyImport()),
+            ("frmLrSaleMst", "LR Invoice", () => new Transaction.frmLrSaleMst { Entry = "SALE", Code = "LRIN", MenuName = "LR Invoice" }),
         };
 
         [STAThread]

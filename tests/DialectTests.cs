@@ -21,6 +21,7 @@ namespace Tests
                     "select date_format(d,'%d/%m/%Y'),date_format(d,'%d/%m/%y'),CAST(d AS DATE),CAST(x AS SIGNED) from T")]
         [InlineData("select datediff(d, a, b), DateName(month, a), getdate(), scope_identity()", "select datediff(b,a),monthname(a),now(),last_insert_id()")]
         [InlineData("select N'it''s a\\b' from T", "select 'it''s a\\\\b' from T")]
+        [InlineData("select isnull(AM.Range,'') Range from T AM", "select ifnull(AM.`Range`,'') `Range` from T AM")]
         public void Rewrites(string tsql, string maria) => Assert.Equal(maria, SqlServerDialect.Translate(tsql).Replace(", ", ","));
 
         [Fact]

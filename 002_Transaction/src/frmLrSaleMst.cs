@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Reflection;
 using Liabrary;
 using Transaction.Models.SaleMst;
-using Transaction.Models.General;
 using Transaction.Models.Services;
 using Transaction.Models;
 namespace Transaction

@@ -72,7 +72,10 @@ namespace Liabrary
         public bool Mendatory { get; set; }
         public bool FYValidating { get; set; }
 
-        bool Blank => Text.Replace("/", "").Replace(" ", "").Replace(":", "") == "";
+        bool Blank => base.Text.Replace("/", "").Replace(" ", "").Replace(":", "") == "";
+
+        /// <summary>A blank date reads as empty text.</summary>
+        public override string Text { get => Blank ? "" : base.Text; set => base.Text = value; }
 
         protected override void OnEnter(EventArgs e)
         {
@@ -181,6 +184,98 @@ namespace Liabrary
             public DataGridViewColumn Column { get; }
             public GridColumn(DataGridViewColumn c) { Column = c; }
             public string FormatSpecifier { get => Column.DefaultCellStyle.Format; set => Column.DefaultCellStyle.Format = value; }
+        }
+    }
+}
+
+namespace Liabrary
+{
+    public class ZalverioTextBox : TextBox
+    {
+        public ZalverioTextBox() { }
+        public ZalverioTextBox(IContainer container) { container.Add(this); }
+        public CharacterCasing Charactercasing { get => CharacterCasing; set => CharacterCasing = value; }
+        public enumDataType DataType { get; set; }
+        public string DisplayFormat { get; set; } = "";
+        public string ToolTip { get; set; } = "";
+        public bool Mendatory { get; set; }
+    }
+
+    /// <summary>The document lines grid: its combo columns fill their lists from their SQLQuery.</summary>
+    public class ZalverioDataGridView : DataGridView
+    {
+        public ZalverioDataGridView() { ItemMasterSaved += RefreshLists; }
+        public ZalverioDataGridView(IContainer container) : this() { container.Add(this); }
+        public int ColumnToSkip { get; set; }
+        public List<string> Fields_TO_Display { get; set; } = new List<string>();
+        public List<string> Fields_TO_SubDisplay { get; set; } = new List<string>();
+        public List<string> Fields_TO_Update { get; set; } = new List<string>();
+        public List<object> SubParameters { get; set; } = new List<object>();
+        public bool FooterTotal { get; set; }
+        public string Method_For_List { get; set; } = "";
+        public string Method_For_SubList { get; set; } = "";
+        public int SelectionList_Width { get; set; }
+        public bool TabOnEnterKey { get; set; }
+
+        /// <summary>Raised when a master is saved from a grid (F2), so the lists show it.</summary>
+        public static event Action ItemMasterSaved;
+        public static void OnItemMasterSaved() => ItemMasterSaved?.Invoke();
+
+        protected override void Dispose(bool disposing) { ItemMasterSaved -= RefreshLists; base.Dispose(disposing); }
+
+        /// <summary>Fills every combo column's list from its query.</summary>
+        public void RefreshLists()
+        {
+            if (GlobalVars.gCurDatabase == null) return;
+            foreach (var c in Columns.OfType<ZalverioComboColumn>()) c.Fill();
+        }
+
+        protected override void OnBindingContextChanged(EventArgs e) { RefreshLists(); base.OnBindingContextChanged(e); }
+
+        protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) => e.ThrowException = false;
+    }
+
+    public class ZalverioTextBoxColumn : DataGridViewTextBoxColumn
+    {
+        public enumDataType DataType { get; set; }
+        public bool SumThisColumn { get; set; }
+        public bool TabStop { get; set; } = true;
+        public bool AllowNegative { get; set; }
+        public override object Clone() { var c = (ZalverioTextBoxColumn)base.Clone(); c.DataType = DataType; c.SumThisColumn = SumThisColumn; c.TabStop = TabStop; c.AllowNegative = AllowNegative; return c; }
+    }
+
+    public class ZalverioMaskTextBoxColumn : DataGridViewTextBoxColumn
+    {
+        public enumDataType DataType { get; set; }
+        public string Mask { get; set; } = "";
+        public bool TabStop { get; set; } = true;
+    }
+
+    /// <summary>A list column: SQLQuery gives the rows, DispMember shows and ValMember is stored.</summary>
+    public class ZalverioComboColumn : DataGridViewComboBoxColumn
+    {
+        public enumDatabase Database { get; set; }
+        public string DispMember { get; set; } = "";
+        public string ValMember { get; set; } = "";
+        public string EntityName { get; set; } = "";
+        public string Filter { get; set; } = "";
+        public string FormName_WithDll { get; set; } = "";
+        public List<string> SQLQuery { get; set; } = new List<string>();
+        public bool TabStop { get; set; } = true;
+
+        public void Fill()
+        {
+            if (SQLQuery == null || SQLQuery.Count == 0 || DispMember == "") return;
+            var dt = ListQuery.Fill(SQLQuery, Database);
+            DisplayMember = DispMember; ValueMember = ValMember;
+            DataSource = dt;
+        }
+
+        public override object Clone()
+        {
+            var c = (ZalverioComboColumn)base.Clone();
+            c.Database = Database; c.DispMember = DispMember; c.ValMember = ValMember; c.EntityName = EntityName; c.Filter = Filter; c.FormName_WithDll = FormName_WithDll; c.SQLQuery = SQLQuery; c.TabStop = TabStop;
+            return c;
         }
     }
 }

@@ -1,88 +1,118 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Reflection;
-using MySql.Data.MySqlClient;
 
 namespace Liabrary
 {
-    /// <summary>Stores a document model (header class named as its table, its detail lists named as theirs)
-    /// in gCurDatabase. The key of XxxMst is XxxId, of a detail table its name plus Id; the detail carries its header's key.</summary>
-    public class ModelService<TMst> where TMst : class
+    /// <summary>Stores document models (a header class named as its table, its detail lists named as theirs)
+    /// in gCurDatabase. The key of XxxMst is XxxId, of a detail table its name plus Id; a line carries its header's key.</summary>
+    public static class ModelService
     {
         public static string KeyOf(Type t) => (t.Name.EndsWith("Mst") ? t.Name.Substring(0, t.Name.Length - 3) : t.Name) + "Id";
 
-        static IEnumerable<PropertyInfo> Columns(Type t) =>
-            t.GetProperties().Where(p => p.CanWrite && !(typeof(IList).IsAssignableFrom(p.PropertyType) && p.PropertyType.IsGenericType));
+        static PropertyInfo Key(Type t) => t.GetProperty(KeyOf(t));
 
-        static IEnumerable<IList> Details(object mst) =>
-            mst.GetType().GetProperties().Where(p => typeof(IList).IsAssignableFrom(p.PropertyType) && p.PropertyType.IsGenericType).Select(p => (IList)p.GetValue(mst));
+        static bool IsList(PropertyInfo p) => typeof(IList).IsAssignableFrom(p.PropertyType) && p.PropertyType.IsGenericType;
+
+        static IEnumerable<PropertyInfo> Columns(Type t) => t.GetProperties().Where(p => p.CanWrite && !IsList(p));
+
+        internal static IEnumerable<IList> Details(object mst) => mst.GetType().GetProperties().Where(IsList).Select(p => (IList)p.GetValue(mst));
 
         static string Table(Type t) => GlobalVars.gCurDatabase + "." + t.Name;
 
-        static void Insert(object row)
+        internal static void Insert(object row)
         {
             var t = row.GetType();
-            var key = t.GetProperty(KeyOf(t));
+            var key = Key(t);
             var cols = Columns(t).Where(p => p != key && p.GetValue(row) != null).ToList();
-            var sql = "insert into " + Table(t) + " (" + string.Join(",", cols.Select(p => "`" + p.Name + "`")) + ") values (" + string.Join(",", cols.Select(p => "@" + p.Name)) + ")";
-            if (cols.Count == 0) sql = "insert into " + Table(t) + " () values ()";
+            var sql = cols.Count == 0 ? "insert into " + Table(t) + " () values ()"
+                : "insert into " + Table(t) + " (" + string.Join(",", cols.Select(p => "`" + p.Name + "`")) + ") values (" + string.Join(",", cols.Select(p => "@" + p.Name)) + ")";
             BaseClass.ExecuteSQL(sql, cols.Select(p => BaseClass.P("@" + p.Name, p.GetValue(row))).ToArray());
             key.SetValue(row, Convert.ChangeType(BaseClass.Scalar("select last_insert_id()"), Nullable.GetUnderlyingType(key.PropertyType) ?? key.PropertyType));
         }
 
-        static void Update(object row)
+        internal static void Update(object row)
         {
             var t = row.GetType();
-            var key = t.GetProperty(KeyOf(t));
+            var key = Key(t);
             var cols = Columns(t).Where(p => p != key).ToList();
             var prms = cols.Select(p => BaseClass.P("@" + p.Name, p.GetValue(row))).ToList();
             prms.Add(BaseClass.P("@key_", key.GetValue(row)));
             BaseClass.ExecuteSQL("update " + Table(t) + " set " + string.Join(",", cols.Select(p => "`" + p.Name + "` = @" + p.Name)) + " where `" + key.Name + "` = @key_", prms.ToArray());
         }
 
-        static void SetParent(object det, PropertyInfo mstKey, object mst) => det.GetType().GetProperty(mstKey.Name)?.SetValue(det, mstKey.GetValue(mst));
+        internal static void SetParent(object det, object mst) => det.GetType().GetProperty(KeyOf(mst.GetType()))?.SetValue(det, Key(mst.GetType()).GetValue(mst));
+
+        internal static void DeleteRow(object row) =>
+            BaseClass.ExecuteSQL("delete from " + Table(row.GetType()) + " where `" + KeyOf(row.GetType()) + "` = @k", BaseClass.P("@k", Key(row.GetType()).GetValue(row)));
+
+        /// <summary>Deletes the header and its lines.</summary>
+        public static void Remove(object mst)
+        {
+            var id = Key(mst.GetType()).GetValue(mst);
+            foreach (var p in mst.GetType().GetProperties().Where(IsList))
+                BaseClass.ExecuteSQL("delete from " + Table(p.PropertyType.GetGenericArguments()[0]) + " where `" + KeyOf(mst.GetType()) + "` = @k", BaseClass.P("@k", id));
+            DeleteRow(mst);
+        }
+
+        static void Fill(object o, DataRow r)
+        {
+            foreach (var p in Columns(o.GetType()))
+                if (r.Table.Columns.Contains(p.Name) && r[p.Name] != DBNull.Value)
+                    p.SetValue(o, Convert.ChangeType(r[p.Name], Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType));
+        }
+
+        /// <summary>Reads a header and its lines; null when there is none with that id.</summary>
+        public static object Load(Type t, int id)
+        {
+            var dt = BaseClass.GetTable("select * from " + Table(t) + " where `" + KeyOf(t) + "` = @k", BaseClass.P("@k", id));
+            if (dt.Rows.Count == 0) return null;
+            var mst = Activator.CreateInstance(t);
+            Fill(mst, dt.Rows[0]);
+            foreach (var p in t.GetProperties().Where(IsList))
+            {
+                var dt2 = p.PropertyType.GetGenericArguments()[0];
+                var list = (IList)p.GetValue(mst);
+                foreach (DataRow r in BaseClass.GetTable("select * from " + Table(dt2) + " where `" + KeyOf(t) + "` = @k order by `" + KeyOf(dt2) + "`", BaseClass.P("@k", id)).Rows)
+                {
+                    var det = Activator.CreateInstance(dt2);
+                    Fill(det, r);
+                    list.Add(det);
+                }
+            }
+            return mst;
+        }
+    }
+
+    /// <summary>The service of one document type.</summary>
+    public class ModelService<TMst> where TMst : class
+    {
+        public static string KeyOf(Type t) => ModelService.KeyOf(t);
 
         /// <summary>Inserts the header and its lines and sets the new ids back on them.</summary>
         public void Create(TMst mst)
         {
-            Insert(mst);
-            var mstKey = typeof(TMst).GetProperty(KeyOf(typeof(TMst)));
-            foreach (var list in Details(mst))
-                foreach (var det in list) { SetParent(det, mstKey, mst); Insert(det); }
+            ModelService.Insert(mst);
+            foreach (var list in ModelService.Details(mst))
+                foreach (var det in list) { ModelService.SetParent(det, mst); ModelService.Insert(det); }
         }
 
         /// <summary>Updates the header, updates stored lines and inserts new ones.</summary>
         public void Edit(TMst mst)
         {
-            Update(mst);
-            var mstKey = typeof(TMst).GetProperty(KeyOf(typeof(TMst)));
-            foreach (var list in Details(mst))
+            ModelService.Update(mst);
+            foreach (var list in ModelService.Details(mst))
                 foreach (var det in list)
                 {
-                    SetParent(det, mstKey, mst);
-                    if (det.GetType().GetProperty(KeyOf(det.GetType())).GetValue(det).ToInt32() > 0) Update(det); else Insert(det);
+                    ModelService.SetParent(det, mst);
+                    if (det.GetType().GetProperty(KeyOf(det.GetType())).GetValue(det).ToInt32() > 0) ModelService.Update(det); else ModelService.Insert(det);
                 }
         }
 
         /// <summary>Deletes a stored line.</summary>
-        protected void DeleteDet(object det)
-        {
-            var key = det.GetType().GetProperty(KeyOf(det.GetType()));
-            BaseClass.ExecuteSQL("delete from " + Table(det.GetType()) + " where `" + key.Name + "` = @k", BaseClass.P("@k", key.GetValue(det)));
-        }
-
-        /// <summary>Deletes the header and its lines.</summary>
-        public void Delete(TMst mst)
-        {
-            var key = typeof(TMst).GetProperty(KeyOf(typeof(TMst)));
-            foreach (var list in Details(mst))
-            {
-                var t = list.GetType().GetGenericArguments()[0];
-                BaseClass.ExecuteSQL("delete from " + Table(t) + " where `" + key.Name + "` = @k", BaseClass.P("@k", key.GetValue(mst)));
-            }
-            BaseClass.ExecuteSQL("delete from " + Table(typeof(TMst)) + " where `" + key.Name + "` = @k", BaseClass.P("@k", key.GetValue(mst)));
-        }
+        protected void DeleteDet(object det) => ModelService.DeleteRow(det);
     }
 }

@@ -28,6 +28,19 @@ namespace Liabrary
             return f;
         }
 
+        /// <summary>Prints, previews, or writes the PDF (and sends it by WhatsApp) of the documents in data.</summary>
+        public static void OpenExcelPrint(DataTable data, string layoutFile, string keyColumn, bool preview, int copies, bool p6, string p7, string printerName, bool p9,
+            bool pdf, bool pdfWhatsApp, bool pdfMail, bool p13, string mobileNo, string pdfFileName)
+        {
+            if (preview) { Preview(data, new[] { layoutFile }, layoutFile); return; }
+            Directory.CreateDirectory(PrintFolder);
+            var name = (pdf || pdfWhatsApp || pdfMail) && !string.IsNullOrEmpty(pdfFileName) ? pdfFileName : layoutFile;
+            var text = RowsText(data, layoutFile);
+            File.WriteAllText(Path.Combine(PrintFolder, name + ((pdf || pdfWhatsApp || pdfMail) ? ".pdf.txt" : ".txt")),
+                pdf || pdfWhatsApp || pdfMail ? text : string.Concat(Enumerable.Repeat(text, Math.Max(1, copies))));
+            if (pdfWhatsApp) File.AppendAllText(Path.Combine(PrintFolder, "whatsapp.txt"), mobileNo + "\t" + name + Environment.NewLine);
+        }
+
         /// <summary>Text of the rows, one line a row with its columns.</summary>
         public static string RowsText(DataTable data, string layoutFile)
         {

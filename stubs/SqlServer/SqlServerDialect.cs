@@ -133,6 +133,7 @@ namespace Liabrary
                 if (Is(t, "IDENTITY") && i + 1 < items.Count && items[i + 1].Kind == 'g') { res.Add(Id("AUTO_INCREMENT")); i++; continue; }
                 if (Is(t, "float") && (i + 1 >= items.Count || items[i + 1].Kind != 'g')) { res.Add(Id("DOUBLE")); continue; }
                 if (Is(t, "image")) { res.Add(Id("LONGBLOB")); continue; }
+                if (t.Kind == 'i' && MariaReserved.Contains(t.Text) && !(i + 1 < items.Count && items[i + 1].Kind == 'g')) { res.Add(Id("`" + t.Text + "`")); continue; }
                 if (t.Kind == 'g')
                 {
                     var inner = Rewrite(t.Items);
@@ -153,6 +154,9 @@ namespace Liabrary
             }
             return res;
         }
+
+        // Names that T-SQL lets stand bare but MariaDB reserves.
+        static readonly HashSet<string> MariaReserved = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "Range" };
 
         static readonly Dictionary<string, string> Styles = new Dictionary<string, string>
         {

@@ -3,54 +3,54 @@ using System.Collections.Generic;
 
 namespace Transaction.Models.IssueMst
 {
-    public class IssueMst
+    public class IssueMst : Liabrary.Entity
     {
-        public int? IssueId { get; set; }
-        public string Entry { get; set; }
-        public string Code { get; set; }
-        public string TaxType { get; set; }
-        public string Mode { get; set; }
-        public string SerialChr { get; set; }
-        public int? SerialNo { get; set; }
-        public DateTime? SerialDt { get; set; }
-        public string ChlNo { get; set; }
-        public DateTime? ChlDt { get; set; }
-        public int? BookId { get; set; }
-        public int? AccId { get; set; }
-        public int? AgentId { get; set; }
-        public double? TAmt { get; set; }
-        public double? TGAmt { get; set; }
-        public double? TSGstAmt { get; set; }
-        public double? TCGstAmt { get; set; }
-        public double? TIGstAmt { get; set; }
-        public double? TDiscAmt { get; set; }
-        public double? TDisc1Amt { get; set; }
+        public int? IssueId { get => Get<int?>(); set => Set(value); }
+        public string Entry { get => Get<string>(); set => Set(value); }
+        public string Code { get => Get<string>(); set => Set(value); }
+        public string TaxType { get => Get<string>(); set => Set(value); }
+        public string Mode { get => Get<string>(); set => Set(value); }
+        public string SerialChr { get => Get<string>(); set => Set(value); }
+        public int? SerialNo { get => Get<int?>(); set => Set(value); }
+        public DateTime? SerialDt { get => Get<DateTime?>(); set => Set(value); }
+        public string ChlNo { get => Get<string>(); set => Set(value); }
+        public DateTime? ChlDt { get => Get<DateTime?>(); set => Set(value); }
+        public int? BookId { get => Get<int?>(); set => Set(value); }
+        public int? AccId { get => Get<int?>(); set => Set(value); }
+        public int? AgentId { get => Get<int?>(); set => Set(value); }
+        public double? TAmt { get => Get<double?>(); set => Set(value); }
+        public double? TGAmt { get => Get<double?>(); set => Set(value); }
+        public double? TSGstAmt { get => Get<double?>(); set => Set(value); }
+        public double? TCGstAmt { get => Get<double?>(); set => Set(value); }
+        public double? TIGstAmt { get => Get<double?>(); set => Set(value); }
+        public double? TDiscAmt { get => Get<double?>(); set => Set(value); }
+        public double? TDisc1Amt { get => Get<double?>(); set => Set(value); }
         public List<IssueDet> IssueDet { get; set; } = new List<IssueDet>();
     }
 
-    public class IssueDet
+    public class IssueDet : Liabrary.Entity
     {
-        public int? IssueDetId { get; set; }
-        public int? IssueId { get; set; }
-        public int? ItemId { get; set; }
-        public int? SrNo { get; set; }
-        public double? Pcs { get; set; }
-        public double? NetPcs { get; set; }
-        public double? PCase { get; set; }
-        public double? Rate { get; set; }
-        public double? Amt { get; set; }
-        public double? DiscPer { get; set; }
-        public double? DiscAmt { get; set; }
-        public double? Disc1Per { get; set; }
-        public double? Disc1Amt { get; set; }
-        public double? SGstPer { get; set; }
-        public double? SGstAmt { get; set; }
-        public double? CGstPer { get; set; }
-        public double? CGstAmt { get; set; }
-        public double? IGstPer { get; set; }
-        public double? IGstAmt { get; set; }
-        public double? GAmt { get; set; }
-        public double? GstGAmt { get; set; }
-        public string Remarks { get; set; }
+        public int? IssueDetId { get => Get<int?>(); set => Set(value); }
+        public int? IssueId { get => Get<int?>(); set => Set(value); }
+        public int? ItemId { get => Get<int?>(); set => Set(value); }
+        public int? SrNo { get => Get<int?>(); set => Set(value); }
+        public double? Pcs { get => Get<double?>(); set => Set(value); }
+        public double? NetPcs { get => Get<double?>(); set => Set(value); }
+        public double? PCase { get => Get<double?>(); set => Set(value); }
+        public double? Rate { get => Get<double?>(); set => Set(value); }
+        public double? Amt { get => Get<double?>(); set => Set(value); }
+        public double? DiscPer { get => Get<double?>(); set => Set(value); }
+        public double? DiscAmt { get => Get<double?>(); set => Set(value); }
+        public double? Disc1Per { get => Get<double?>(); set => Set(value); }
+        public double? Disc1Amt { get => Get<double?>(); set => Set(value); }
+        public double? SGstPer { get => Get<double?>(); set => Set(value); }
+        public double? SGstAmt { get => Get<double?>(); set => Set(value); }
+        public double? CGstPer { get => Get<double?>(); set => Set(value); }
+        public double? CGstAmt { get => Get<double?>(); set => Set(value); }
+        public double? IGstPer { get => Get<double?>(); set => Set(value); }
+        public double? IGstAmt { get => Get<double?>(); set => Set(value); }
+        public double? GAmt { get => Get<double?>(); set => Set(value); }
+        public double? GstGAmt { get => Get<double?>(); set => Set(value); }
+        public string Remarks { get => Get<string>(); set => Set(value); }
     }
 }

@@ -3,60 +3,60 @@ using System.Collections.Generic;
 
 namespace Transaction.Models.PurcChlnMst
 {
-    public class PurcChlnMst
+    public class PurcChlnMst : Liabrary.Entity
     {
-        public int? PurcChlnId { get; set; }
-        public string Entry { get; set; }
-        public string Code { get; set; }
-        public string TaxType { get; set; }
-        public string FromOrdChl { get; set; }
-        public string ChlChr { get; set; }
-        public string SerialChr { get; set; }
-        public string OrdNo { get; set; }
-        public string WebIsRcm { get; set; }
-        public string Remarks { get; set; }
-        public int? WebUniqId { get; set; }
-        public int? ChlNo { get; set; }
-        public int? SerialNo { get; set; }
-        public int? BookId { get; set; }
-        public int? AccId { get; set; }
-        public int? VehicleId { get; set; }
-        public int? DriverId { get; set; }
-        public int? AgentId { get; set; }
-        public DateTime? ChlDt { get; set; }
-        public DateTime? SerialDt { get; set; }
-        public double? NetAmt { get; set; }
+        public int? PurcChlnId { get => Get<int?>(); set => Set(value); }
+        public string Entry { get => Get<string>(); set => Set(value); }
+        public string Code { get => Get<string>(); set => Set(value); }
+        public string TaxType { get => Get<string>(); set => Set(value); }
+        public string FromOrdChl { get => Get<string>(); set => Set(value); }
+        public string ChlChr { get => Get<string>(); set => Set(value); }
+        public string SerialChr { get => Get<string>(); set => Set(value); }
+        public string OrdNo { get => Get<string>(); set => Set(value); }
+        public string WebIsRcm { get => Get<string>(); set => Set(value); }
+        public string Remarks { get => Get<string>(); set => Set(value); }
+        public int? WebUniqId { get => Get<int?>(); set => Set(value); }
+        public int? ChlNo { get => Get<int?>(); set => Set(value); }
+        public int? SerialNo { get => Get<int?>(); set => Set(value); }
+        public int? BookId { get => Get<int?>(); set => Set(value); }
+        public int? AccId { get => Get<int?>(); set => Set(value); }
+        public int? VehicleId { get => Get<int?>(); set => Set(value); }
+        public int? DriverId { get => Get<int?>(); set => Set(value); }
+        public int? AgentId { get => Get<int?>(); set => Set(value); }
+        public DateTime? ChlDt { get => Get<DateTime?>(); set => Set(value); }
+        public DateTime? SerialDt { get => Get<DateTime?>(); set => Set(value); }
+        public double? NetAmt { get => Get<double?>(); set => Set(value); }
         public List<PurcChlnDet> PurcChlnDet { get; set; } = new List<PurcChlnDet>();
     }
 
-    public class PurcChlnDet
+    public class PurcChlnDet : Liabrary.Entity
     {
-        public int? PurcChlnDetId { get; set; }
-        public int? PurcChlnId { get; set; }
-        public int? ItemId { get; set; }
-        public int? SrNo { get; set; }
-        public double? RatePerUnit { get; set; }
-        public double? Pcs { get; set; }
-        public double? NetPcs { get; set; }
-        public double? PackPer { get; set; }
-        public double? PCase { get; set; }
-        public double? Rate { get; set; }
-        public double? Mrp { get; set; }
-        public double? MstRate { get; set; }
-        public double? Amt { get; set; }
-        public double? DiscPer { get; set; }
-        public double? DiscAmt { get; set; }
-        public double? Disc1Per { get; set; }
-        public double? Disc1Amt { get; set; }
-        public double? SGstPer { get; set; }
-        public double? SGstAmt { get; set; }
-        public double? CGstPer { get; set; }
-        public double? CGstAmt { get; set; }
-        public double? IGstPer { get; set; }
-        public double? IGstAmt { get; set; }
-        public double? GAmt { get; set; }
-        public double? GstGAmt { get; set; }
-        public string RateApp { get; set; }
-        public string Remarks { get; set; }
+        public int? PurcChlnDetId { get => Get<int?>(); set => Set(value); }
+        public int? PurcChlnId { get => Get<int?>(); set => Set(value); }
+        public int? ItemId { get => Get<int?>(); set => Set(value); }
+        public int? SrNo { get => Get<int?>(); set => Set(value); }
+        public double? RatePerUnit { get => Get<double?>(); set => Set(value); }
+        public double? Pcs { get => Get<double?>(); set => Set(value); }
+        public double? NetPcs { get => Get<double?>(); set => Set(value); }
+        public double? PackPer { get => Get<double?>(); set => Set(value); }
+        public double? PCase { get => Get<double?>(); set => Set(value); }
+        public double? Rate { get => Get<double?>(); set => Set(value); }
+        public double? Mrp { get => Get<double?>(); set => Set(value); }
+        public double? MstRate { get => Get<double?>(); set => Set(value); }
+        public double? Amt { get => Get<double?>(); set => Set(value); }
+        public double? DiscPer { get => Get<double?>(); set => Set(value); }
+        public double? DiscAmt { get => Get<double?>(); set => Set(value); }
+        public double? Disc1Per { get => Get<double?>(); set => Set(value); }
+        public double? Disc1Amt { get => Get<double?>(); set => Set(value); }
+        public double? SGstPer { get => Get<double?>(); set => Set(value); }
+        public double? SGstAmt { get => Get<double?>(); set => Set(value); }
+        public double? CGstPer { get => Get<double?>(); set => Set(value); }
+        public double? CGstAmt { get => Get<double?>(); set => Set(value); }
+        public double? IGstPer { get => Get<double?>(); set => Set(value); }
+        public double? IGstAmt { get => Get<double?>(); set => Set(value); }
+        public double? GAmt { get => Get<double?>(); set => Set(value); }
+        public double? GstGAmt { get => Get<double?>(); set => Set(value); }
+        public string RateApp { get => Get<string>(); set => Set(value); }
+        public string Remarks { get => Get<string>(); set => Set(value); }
     }
 }

@@ -3,49 +3,49 @@ using System.Collections.Generic;
 
 namespace Transaction.Models.SaleOrdMst
 {
-    public class SaleOrdMst
+    public class SaleOrdMst : Liabrary.Entity
     {
-        public int? SaleOrdId { get; set; }
-        public string Entry { get; set; }
-        public string Code { get; set; }
-        public int? OrdNo { get; set; }
-        public string OrdChr { get; set; }
-        public DateTime? OrdDt { get; set; }
-        public int? AccId { get; set; }
-        public int? AreaId { get; set; }
-        public int? ItemGrpId { get; set; }
-        public int? BookId { get; set; }
-        public string WebUniqNumber { get; set; }
-        public int? AgentId { get; set; }
+        public int? SaleOrdId { get => Get<int?>(); set => Set(value); }
+        public string Entry { get => Get<string>(); set => Set(value); }
+        public string Code { get => Get<string>(); set => Set(value); }
+        public int? OrdNo { get => Get<int?>(); set => Set(value); }
+        public string OrdChr { get => Get<string>(); set => Set(value); }
+        public DateTime? OrdDt { get => Get<DateTime?>(); set => Set(value); }
+        public int? AccId { get => Get<int?>(); set => Set(value); }
+        public int? AreaId { get => Get<int?>(); set => Set(value); }
+        public int? ItemGrpId { get => Get<int?>(); set => Set(value); }
+        public int? BookId { get => Get<int?>(); set => Set(value); }
+        public string WebUniqNumber { get => Get<string>(); set => Set(value); }
+        public int? AgentId { get => Get<int?>(); set => Set(value); }
         public List<SaleOrdDet> SaleOrdDet { get; set; } = new List<SaleOrdDet>();
     }
 
-    public class SaleOrdDet
+    public class SaleOrdDet : Liabrary.Entity
     {
-        public int? SaleOrdDetId { get; set; }
-        public int? SaleOrdId { get; set; }
-        public int? ItemId { get; set; }
-        public int? SrNo { get; set; }
-        public double? Pcs { get; set; }
-        public double? NetPcs { get; set; }
-        public double? PackPer { get; set; }
-        public double? PCase { get; set; }
-        public double? Rate { get; set; }
-        public double? Mrp { get; set; }
-        public double? MstRate { get; set; }
-        public double? Amount { get; set; }
-        public double? RatePerUnit { get; set; }
-        public double? DiscPer { get; set; }
-        public double? DiscAmt { get; set; }
-        public double? Disc1Per { get; set; }
-        public double? Disc1Amt { get; set; }
-        public double? SGstPer { get; set; }
-        public double? SGstAmt { get; set; }
-        public double? CGstPer { get; set; }
-        public double? CGstAmt { get; set; }
-        public double? IGstPer { get; set; }
-        public double? IGstAmt { get; set; }
-        public double? GAmt { get; set; }
-        public double? GstGAmt { get; set; }
+        public int? SaleOrdDetId { get => Get<int?>(); set => Set(value); }
+        public int? SaleOrdId { get => Get<int?>(); set => Set(value); }
+        public int? ItemId { get => Get<int?>(); set => Set(value); }
+        public int? SrNo { get => Get<int?>(); set => Set(value); }
+        public double? Pcs { get => Get<double?>(); set => Set(value); }
+        public double? NetPcs { get => Get<double?>(); set => Set(value); }
+        public double? PackPer { get => Get<double?>(); set => Set(value); }
+        public double? PCase { get => Get<double?>(); set => Set(value); }
+        public double? Rate { get => Get<double?>(); set => Set(value); }
+        public double? Mrp { get => Get<double?>(); set => Set(value); }
+        public double? MstRate { get => Get<double?>(); set => Set(value); }
+        public double? Amount { get => Get<double?>(); set => Set(value); }
+        public double? RatePerUnit { get => Get<double?>(); set => Set(value); }
+        public double? DiscPer { get => Get<double?>(); set => Set(value); }
+        public double? DiscAmt { get => Get<double?>(); set => Set(value); }
+        public double? Disc1Per { get => Get<double?>(); set => Set(value); }
+        public double? Disc1Amt { get => Get<double?>(); set => Set(value); }
+        public double? SGstPer { get => Get<double?>(); set => Set(value); }
+        public double? SGstAmt { get => Get<double?>(); set => Set(value); }
+        public double? CGstPer { get => Get<double?>(); set => Set(value); }
+        public double? CGstAmt { get => Get<double?>(); set => Set(value); }
+        public double? IGstPer { get => Get<double?>(); set => Set(value); }
+        public double? IGstAmt { get => Get<double?>(); set => Set(value); }
+        public double? GAmt { get => Get<double?>(); set => Set(value); }
+        public double? GstGAmt { get => Get<double?>(); set => Set(value); }
     }
 }

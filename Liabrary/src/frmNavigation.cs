@@ -1,0 +1,196 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Liabrary
+{
+    /// <summary>The document screen: a navigator with Add, Edit, Save, Cancel, Delete, View, Print and Exit over
+    /// bindingSource, whose Current is the document; events before and after each button (a Before handler's
+    /// e.Cancel stops the action). nAddEditMode is 0 when browsing, 1 when adding, 2 when editing.</summary>
+    public class frmNavigation : BaseForm
+    {
+        public delegate void eventDelegate(object sender, CancelEventArgs e);
+        public delegate void LoadDelegate(object sender, EventArgs e);
+
+        public event eventDelegate InsertBefore_Click, InsertAfter_Click, EditBefore_Click, EditAfter_Click, SaveBefore_Click, SaveAfter_Click,
+            DeleteBefore_Click, DeleteAfter_Click, View_Click, Print_Click;
+        public event LoadDelegate OnLoadNav;
+
+        protected BindingNavigator bindingNavigator;
+        protected BindingSource bindingSource;
+        public int nAddEditMode;
+        public int nSearchId;
+        public string Entry { get; set; } = "";
+        public string Code { get; set; } = "";
+        public string MenuName { get; set; } = "";
+        public string EntityName { get; set; } = "";
+        public object ParamCombo { get; set; }
+        public bool msgInsertNotify { get; set; }
+        public int ViewBoxWidth { get; set; }
+
+        public frmNavigation()
+        {
+            bindingSource = new BindingSource();
+            bindingNavigator = new BindingNavigator(true) { Dock = DockStyle.Top, Name = "bindingNavigator", BindingSource = bindingSource };
+            foreach (var name in new[] { "Add", "Edit", "Save", "Cancel", "Delete", "View", "Print", "Exit" })
+            {
+                var b = new ToolStripButton(name) { Name = "btn" + name, DisplayStyle = ToolStripItemDisplayStyle.Text };
+                b.Click += (s, e) => Button(name, s);
+                bindingNavigator.Items.Add(b);
+            }
+            foreach (var n in new[] { "bindingNavigatorAddNewItem", "bindingNavigatorDeleteItem" }) bindingNavigator.Items.RemoveByKey(n);
+            bindingNavigator.AddNewItem = null; bindingNavigator.DeleteItem = null;
+            Controls.Add(bindingNavigator);
+            KeyPreview = true;
+            bindingSource.CurrentChanged += (s, e) => Watch(bindingSource.Current as INotifyPropertyChanged);
+            bindingSource.ListChanged += (s, e) => Watch(bindingSource.Current as INotifyPropertyChanged);
+            bindingSource.PositionChanged += (s, e) => Watch(bindingSource.Current as INotifyPropertyChanged);
+        }
+
+        /// <summary>A binding source over the document's lines (its list property member), kept in step with Current.</summary>
+        protected BindingSource DetailSource(string member)
+        {
+            var det = new BindingSource();
+            void Follow()
+            {
+                var list = bindingSource.Current?.GetType().GetProperty(member)?.GetValue(bindingSource.Current);
+                if (!ReferenceEquals(det.DataSource, list)) det.DataSource = list ?? (object)new System.Collections.ArrayList();
+            }
+            bindingSource.CurrentChanged += (s, e) => Follow();
+            bindingSource.ListChanged += (s, e) => Follow();
+            bindingSource.PositionChanged += (s, e) => Follow();
+            return det;
+        }
+
+        INotifyPropertyChanged watched;
+        bool refreshing;
+
+        /// <summary>A property of the document set in code shows at once in its bound controls.</summary>
+        void Watch(INotifyPropertyChanged doc)
+        {
+            if (watched == doc) return;
+            if (watched != null) watched.PropertyChanged -= Changed;
+            watched = doc;
+            if (watched != null) watched.PropertyChanged += Changed;
+        }
+
+        void Changed(object sender, PropertyChangedEventArgs e)
+        {
+            if (refreshing) return;
+            refreshing = true;
+            try
+            {
+                foreach (Control c in AllControls(this))
+                    foreach (Binding b in c.DataBindings)
+                        if (b.DataSource == bindingSource && b.BindingMemberInfo.BindingField == e.PropertyName) b.ReadValue();
+            }
+            finally { refreshing = false; }
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            SetMode(0);
+            OnLoadNav?.Invoke(this, e);
+        }
+
+        ToolStripButton Item(string name) => (ToolStripButton)bindingNavigator.Items["btn" + name];
+
+        static bool Raise(eventDelegate ev, object sender)
+        {
+            var a = new CancelEventArgs();
+            ev?.Invoke(sender, a);
+            return !a.Cancel;
+        }
+
+        /// <summary>Enables the entry controls while adding or editing and shows which buttons apply.</summary>
+        protected void SetMode(int mode)
+        {
+            nAddEditMode = mode;
+            foreach (Control c in Controls) if (c != bindingNavigator) c.Enabled = mode != 0;
+            Item("Add").Enabled = Item("Edit").Enabled = Item("Delete").Enabled = Item("View").Enabled = Item("Print").Enabled = mode == 0;
+            Item("Save").Enabled = Item("Cancel").Enabled = mode != 0;
+        }
+
+        /// <summary>The binding sources of the screen (the document's and its lines').</summary>
+        BindingSource[] Sources() => GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+            .Where(f => typeof(BindingSource).IsAssignableFrom(f.FieldType)).Select(f => f.GetValue(this) as BindingSource).Where(b => b != null).OrderBy(b => b == bindingSource ? 1 : 0).ToArray();
+
+        /// <summary>Presses a navigator button as the user does.</summary>
+        public void Button(string name, object sender = null)
+        {
+            sender = sender ?? Item(name);
+            switch (name)
+            {
+                case "Add":
+                    if (!Raise(InsertBefore_Click, sender)) return;
+                    bindingSource.Clear();
+                    bindingSource.AddNew();
+                    SetMode(1);
+                    Raise(InsertAfter_Click, sender);
+                    SelectNextControl(bindingNavigator, true, true, true, true);
+                    break;
+                case "Edit":
+                    if (bindingSource.Current == null || !Raise(EditBefore_Click, sender)) return;
+                    SetMode(2);
+                    Raise(EditAfter_Click, sender);
+                    break;
+                case "Save":
+                    Item("Save").Checked = true;
+                    try
+                    {
+                        if (!ValidateChildren()) return;
+                        foreach (var b in Sources()) b.EndEdit();
+                        if (!Raise(SaveBefore_Click, sender)) return;
+                        Raise(SaveAfter_Click, sender);
+                        SetMode(0);
+                    }
+                    finally { Item("Save").Checked = false; }
+                    break;
+                case "Cancel":
+                    Item("Cancel").Checked = true;
+                    try
+                    {
+                        foreach (var b in Sources()) b.CancelEdit();
+                        bindingSource.Clear();
+                        SetMode(0);
+                        FillViewTable();
+                    }
+                    finally { Item("Cancel").Checked = false; }
+                    break;
+                case "Delete":
+                    if (bindingSource.Current == null || MessageBox.Show(this, "Delete this record ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+                    if (!Raise(DeleteBefore_Click, sender)) return;
+                    ModelService.Remove(bindingSource.Current);
+                    Raise(DeleteAfter_Click, sender);
+                    bindingSource.Clear();
+                    nSearchId = 0;
+                    break;
+                case "View":
+                    Raise(View_Click, sender);
+                    break;
+                case "Print":
+                    if (bindingSource.Current != null) Raise(Print_Click, sender);
+                    break;
+                case "Exit":
+                    Close();
+                    break;
+            }
+        }
+
+        /// <summary>Shows the document nSearchId, read again from the database.</summary>
+        public void FillViewTable()
+        {
+            var type = bindingSource.DataSource as Type ?? bindingSource.Current?.GetType();
+            bindingSource.Clear();
+            if (type == null || nSearchId <= 0) return;
+            var doc = ModelService.Load(type, nSearchId);
+            if (doc != null) bindingSource.Add(doc);
+        }
+    }
+}
