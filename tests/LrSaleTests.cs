@@ -85,7 +85,7 @@ namespace Tests
                 var pdf = Path.Combine(PrintExcelFile.PrintFolder, BaseClass.PDF_BillNoChr("SALE", "1", "L") + ".pdf.txt");
                 File.Delete(pdf);
                 Dialogs.Run(() => f.Button("Print"), onForm: d2 => { if (!(d2 is frmPrintOption p)) return false; p.Choose("PDF"); return true; });
-                Assert.Contains("LR501", File.ReadAllText(pdf));
+                Assert.Contains("A501-01/06/2026", File.ReadAllText(pdf));
                 f.Close();
             }
         }

@@ -20,6 +20,13 @@ namespace Liabrary
             foreach (var p in new[] { "CurrDb.", "CurDb.", "CurrDB.", "ComDb." }) text = text.Replace(p, db);
             var dt = new DataTable();
             BaseClass.FillTable(dt, text);
+            // ids come back as 64-bit from ifnull(...); the models hold them as int
+            foreach (var c in dt.Columns.Cast<DataColumn>().Where(c => c.DataType == typeof(long) || c.DataType == typeof(decimal)).ToList())
+            {
+                var n = dt.Columns.Add(c.ColumnName + "_", typeof(int));
+                foreach (DataRow r in dt.Rows) r[n] = r[c].ToInt32();
+                int at = c.Ordinal; dt.Columns.Remove(c); n.ColumnName = c.ColumnName; n.SetOrdinal(at);
+            }
             return dt;
         }
     }
@@ -233,6 +240,60 @@ namespace Liabrary
         protected override void OnBindingContextChanged(EventArgs e) { RefreshLists(); base.OnBindingContextChanged(e); }
 
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) => e.ThrowException = false;
+
+        System.ComponentModel.IBindingList watched;
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            if (watched != null) watched.ListChanged -= Repaint;
+            watched = DataSource as System.ComponentModel.IBindingList;
+            if (watched != null) watched.ListChanged += Repaint;
+            base.OnDataSourceChanged(e);
+        }
+
+        void Repaint(object sender, System.ComponentModel.ListChangedEventArgs e) { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemChanged) Invalidate(); }
+
+        /// <summary>A value put into a bound cell goes into the line.</summary>
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && Rows[e.RowIndex].DataBoundItem is object item && !(item is DataRowView) && base.Columns[e.ColumnIndex].DataPropertyName != "")
+            {
+                var prop = item.GetType().GetProperty(base.Columns[e.ColumnIndex].DataPropertyName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
+                var v = Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                if (prop != null && prop.CanWrite)
+                {
+                    var t = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
+                    object nv = v == null || v == DBNull.Value || (v is string sv && sv.Trim() == "" && t != typeof(string)) ? null
+                        : t == typeof(string) ? v.Tostring() : t == typeof(int) ? v.ToInt32() : t == typeof(double) ? v.ToDouble() : t == typeof(DateTime) ? (object)v.ToDateTime() : v;
+                    if (!Equals(prop.GetValue(item), nv)) prop.SetValue(item, nv);
+                }
+            }
+            base.OnCellValueChanged(e);
+        }
+
+        /// <summary>Bound cells show the line's current value, and list cells its name.</summary>
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && e.RowIndex < Rows.Count && Rows[e.RowIndex].DataBoundItem is object item && !(item is DataRowView))
+            {
+                var col = base.Columns[e.ColumnIndex];
+                var prop = col.DataPropertyName == "" ? null : item.GetType().GetProperty(col.DataPropertyName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
+                if (prop != null)
+                {
+                    var v = prop.GetValue(item);
+                    if (col is DataGridViewComboBoxColumn cc && cc.DataSource is DataTable dt && cc.ValueMember != "" && cc.DisplayMember != "")
+                    {
+                        var r = v == null ? null : dt.Rows.Cast<DataRow>().FirstOrDefault(x => x[cc.ValueMember].Tostring() == v.Tostring());
+                        e.Value = r?[cc.DisplayMember].Tostring() ?? "";
+                    }
+                    else if (v is IFormattable f && !string.IsNullOrEmpty(e.CellStyle.Format)) e.Value = f.ToString(e.CellStyle.Format, null);
+                    else if (v is DateTime d) e.Value = d.ToString("dd/MM/yyyy");
+                    else e.Value = v.Tostring();
+                    e.FormattingApplied = true;
+                }
+            }
+            base.OnCellFormatting(e);
+        }
     }
 
     public class ZalverioTextBoxColumn : DataGridViewTextBoxColumn

@@ -40,7 +40,7 @@ namespace Liabrary
                 b.Click += (s, e) => Button(name, s);
                 bindingNavigator.Items.Add(b);
             }
-            foreach (var n in new[] { "bindingNavigatorAddNewItem", "bindingNavigatorDeleteItem" }) bindingNavigator.Items.RemoveByKey(n);
+            foreach (var item in new[] { bindingNavigator.AddNewItem, bindingNavigator.DeleteItem }) if (item != null) bindingNavigator.Items.Remove(item);
             bindingNavigator.AddNewItem = null; bindingNavigator.DeleteItem = null;
             Controls.Add(bindingNavigator);
             KeyPreview = true;
@@ -56,8 +56,17 @@ namespace Liabrary
             void Follow()
             {
                 var list = bindingSource.Current?.GetType().GetProperty(member)?.GetValue(bindingSource.Current);
-                if (!ReferenceEquals(det.DataSource, list)) det.DataSource = list ?? (object)new System.Collections.ArrayList();
+                if (list != null && ReferenceEquals((det.DataSource as System.ComponentModel.IBindingList)?.GetType().GetProperty("Items", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(det.DataSource), list)) return;
+                // a BindingList over the same lines, so a line set in code shows at once in the grid
+                det.DataSource = list == null ? (object)new System.Collections.ArrayList() : Activator.CreateInstance(typeof(BindingList<>).MakeGenericType(list.GetType().GetGenericArguments()[0]), list);
             }
+            var hooked = new System.Collections.Generic.HashSet<INotifyPropertyChanged>();
+            det.ListChanged += (s, e) =>
+            {
+                // a line set in code shows at once in the grid
+                foreach (var item in det.List.OfType<INotifyPropertyChanged>().Where(hooked.Add))
+                    item.PropertyChanged += (o, a) => { int i = det.IndexOf(o); if (i >= 0 && !refreshing) { refreshing = true; try { det.ResetItem(i); } finally { refreshing = false; } } };
+            };
             bindingSource.CurrentChanged += (s, e) => Follow();
             bindingSource.ListChanged += (s, e) => Follow();
             bindingSource.PositionChanged += (s, e) => Follow();
@@ -94,6 +103,9 @@ namespace Liabrary
 
         protected override void OnLoad(EventArgs e)
         {
+            // The screen's own controls sit below the navigator.
+            foreach (Control c in Controls) if (c != bindingNavigator && c.Dock == DockStyle.None) c.Top += bindingNavigator.Height;
+            ClientSize = new System.Drawing.Size(ClientSize.Width, ClientSize.Height + bindingNavigator.Height);
             base.OnLoad(e);
             SetMode(0);
             OnLoadNav?.Invoke(this, e);
