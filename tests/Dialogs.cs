@@ -36,9 +36,7 @@ namespace Tests
                     {
                         var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as string;
                         texts.Add(text);
-                        var buttons = f.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as Button[];
-                        var ok = buttons?.FirstOrDefault(b => b != null && b.DialogResult == answer) ?? buttons?.FirstOrDefault(b => b != null);
-                        f.DialogResult = ok?.DialogResult ?? DialogResult.OK;
+                        f.DialogResult = answer;
                         f.Close();
                     }
                     else if (onForm == null || !onForm(f)) { f.DialogResult = DialogResult.Cancel; f.Close(); }

@@ -157,6 +157,8 @@ namespace Liabrary
                     try
                     {
                         if (!ValidateChildren()) return;
+                        var blank = AllControls(this).FirstOrDefault(c => c is ComboBox && c.GetType().GetProperty("Mendatory")?.GetValue(c) is bool m && m && c.Text.Trim() == "");
+                        if (blank != null) { MessageBox.Show(this, "Value can not be blank", "Alert Message!"); blank.Focus(); return; }
                         foreach (var b in Sources()) b.EndEdit();
                         if (!Raise(SaveBefore_Click, sender)) return;
                         Raise(SaveAfter_Click, sender);
