@@ -367,7 +367,7 @@ namespace Transaction
                 string msgMobileNo = dr["MobNo"].Tostring().Trim();
                 if (this.lSMSAlert && (MessageBox.Show(this, "Send SMS ?", "Alert Message!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes))
                 {
-                    await OnlineFunc.SendSMS(sMsg, msgMobileNo,"",nSmsId, Entry, Code, ((Models.LRLoadMst.SaleChlnMst)this.bindingSource.Current).SaleChlnId.ToInt32(), (nAddEditMode == 1) ? "Add" : "Edit", (nAddEditMode == 1) ? SmsTemplateAdd : SmsTemplateModify,"");
+                    await OnlineFunc.SendSMS(sMsg, msgMobileNo,"",nSmsId, Entry, Code, ((Models.LRLoadMst.LRLoadMst)this.bindingSource.Current).LRLoadId.ToInt32(), (nAddEditMode == 1) ? "Add" : "Edit", (nAddEditMode == 1) ? SmsTemplateAdd : SmsTemplateModify,"");
                 }
             }
             // Refreshes the list view so that it shows the saved challan.

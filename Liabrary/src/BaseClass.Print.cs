@@ -19,3 +19,20 @@ namespace Liabrary
         public static string PDF_BillNoChr(string entry, string no, string chr) => (entry.Trim() + "_" + chr.Trim() + no.Trim()).Replace("/", "-").Replace("\\", "-");
     }
 }
+
+namespace Liabrary
+{
+    public static partial class BaseClass
+    {
+        /// <summary>The SMS text of a saved document: the add or modify message with each {Field} replaced by the document's value.</summary>
+        public static string GetSMSMsg(int addEditMode, System.Windows.Forms.Form form, string msgAdd, string msgModify)
+        {
+            var msg = (addEditMode == 1 ? msgAdd : msgModify) ?? "";
+            var doc = (form as frmNavigation)?.CurrentDocument;
+            if (doc != null)
+                foreach (var p in doc.GetType().GetProperties())
+                    msg = msg.Replace("{" + p.Name + "}", p.GetValue(doc) is System.DateTime d ? d.ToString("dd/MM/yyyy") : p.GetValue(doc).Tostring());
+            return msg;
+        }
+    }
+}

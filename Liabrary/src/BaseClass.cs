@@ -90,7 +90,7 @@ namespace Liabrary
         public static MySqlParameter P(string name, object value) => new MySqlParameter(name, value ?? DBNull.Value);
 
         /// <summary>Value to SQL literal: "C" text, "D" date ('yyyy-MM-dd'), "N" number.</summary>
-        public static string v2c(this object value, string type)
+        public static string v2c(this object value, string type = "C")
         {
             switch ((type ?? "C").ToUpper())
             {

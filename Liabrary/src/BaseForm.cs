@@ -15,5 +15,7 @@ namespace Liabrary
         public string BookWise_InvNo => GlobalVars.Flag("BookWise_InvNo") ? "Y" : "N";
         public string SmsMsgAddNew => GlobalVars.Setting("SmsMsgAddNew");
         public string SmsMsgModify => GlobalVars.Setting("SmsMsgModify");
+        public string SmsTemplateAdd => GlobalVars.Setting("SmsTemplateAdd");
+        public string SmsTemplateModify => GlobalVars.Setting("SmsTemplateModify");
     }
 }

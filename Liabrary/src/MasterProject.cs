@@ -11,7 +11,7 @@ namespace Liabrary
         {
             new[] { "AccMst", "AccId", "AccName nVarChar(100),AccType nVarChar(30),BookChr nVarChar(5),AcGrpId int,AreaId int,CityId int,StateId int,CountryId int,CategoryId int,CategoryType nVarChar(20)," +
                 "Add1 nVarChar(100),Add2 nVarChar(100),Add3 nVarChar(100),BlockNo nVarChar(50),Street nVarChar(100),LandMark nVarChar(100),PinCode nVarChar(10),MobNo nVarChar(50),PhoneNo nVarChar(50),Email nVarChar(100),IsDnd nVarChar(1)," +
-                "GstNo nVarChar(20),GstDate DateTime,NewGstNo nVarChar(20),NewGstDate DateTime,TinNo nVarChar(20),PanNo nVarChar(20),AgentId int,TransportId int,DueDays int,OpBal float,DrCr nVarChar(2),[Range] nVarChar(10),CurBal float,CurCrDr nVarChar(2),DrLimit float,CrLimit float,BlackList nVarChar(1)," },
+                "GstNo nVarChar(20),GstDate DateTime,NewGstNo nVarChar(20),NewGstDate DateTime,TinNo nVarChar(20),PanNo nVarChar(20),AgentId int,TransportId int,DueDays int,OpBal float,DrCr nVarChar(2),[Range] nVarChar(10),CurBal float,CurCrDr nVarChar(2),DrLimit float,CrLimit float,BlackList nVarChar(1),AccCode nVarChar(20),AdharNo nVarChar(20),PAN nVarChar(20),ApplyTcs nVarChar(1),ApplyRcm nVarChar(1),TaxType nVarChar(20),DiscPer float,DiscPer1 float,StationId int,DrLimitDays int,IsActive nVarChar(1)," },
             new[] { "AcGrpMst", "AcGrpId", "AcGrpName nVarChar(100),AcHead nVarChar(100)," },
             new[] { "ItemMst", "ItemId", "ItemName nVarChar(200),ItemCode nVarChar(50),HsnCode nVarChar(20),ItemGrpId int,ItemSubGrpId int,GstId int,UnitId int,SaleRate float,PurcRate float,Mrp float,PackPer float," +
                 "OpCase float,OpBox float,OpPcs float,OpNetPcs float," },

@@ -17,7 +17,17 @@ namespace Liabrary
 
         static bool IsList(PropertyInfo p) => typeof(IList).IsAssignableFrom(p.PropertyType) && p.PropertyType.IsGenericType;
 
-        static IEnumerable<PropertyInfo> Columns(Type t) => t.GetProperties().Where(p => p.CanWrite && !IsList(p));
+        static readonly Dictionary<string, HashSet<string>> tableColumns = new Dictionary<string, HashSet<string>>();
+
+        /// <summary>The properties that are columns of the type's table.</summary>
+        static IEnumerable<PropertyInfo> Columns(Type t)
+        {
+            var key = GlobalVars.gCurDatabase + "." + t.Name;
+            if (!tableColumns.TryGetValue(key, out var cols))
+                tableColumns[key] = cols = new HashSet<string>(BaseClass.GetTable("select column_name from information_schema.columns where table_schema = @d and table_name = @t",
+                    BaseClass.P("@d", GlobalVars.gCurDatabase), BaseClass.P("@t", t.Name.ToLower())).Rows.Cast<DataRow>().Select(r => r[0].Tostring()), StringComparer.OrdinalIgnoreCase);
+            return t.GetProperties().Where(p => p.CanWrite && !IsList(p) && cols.Contains(p.Name));
+        }
 
         internal static IEnumerable<IList> Details(object mst) => mst.GetType().GetProperties().Where(IsList).Select(p => (IList)p.GetValue(mst));
 

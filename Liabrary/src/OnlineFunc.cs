@@ -4,7 +4,7 @@ using System.Net.Sockets;
 
 namespace Liabrary
 {
-    public static class OnlineFunc
+    public static partial class OnlineFunc
     {
         /// <summary>True when the web server (the WebServer setting) answers on its MySQL port.</summary>
         public static bool CheckForInternetConnection()

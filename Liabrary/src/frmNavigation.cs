@@ -27,6 +27,7 @@ namespace Liabrary
         public string MenuName { get; set; } = "";
         public string EntityName { get; set; } = "";
         public object ParamCombo { get; set; }
+        public object CurrentDocument => bindingSource.Current;
         public bool msgInsertNotify { get; set; }
         public int ViewBoxWidth { get; set; }
 
@@ -57,8 +58,12 @@ namespace Liabrary
             {
                 var list = bindingSource.Current?.GetType().GetProperty(member)?.GetValue(bindingSource.Current);
                 if (list != null && ReferenceEquals((det.DataSource as System.ComponentModel.IBindingList)?.GetType().GetProperty("Items", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(det.DataSource), list)) return;
-                // a BindingList over the same lines, so a line set in code shows at once in the grid
+                // a BindingList over the same lines, so a line set in code shows at once in the grid; the grid's new row
+                // is held back while the lines change under it
+                var grids = AllControls(this).OfType<DataGridView>().Where(g => g.DataSource == det && g.AllowUserToAddRows).ToList();
+                grids.ForEach(g => g.AllowUserToAddRows = false);
                 det.DataSource = list == null ? (object)new System.Collections.ArrayList() : Activator.CreateInstance(typeof(BindingList<>).MakeGenericType(list.GetType().GetGenericArguments()[0]), list);
+                grids.ForEach(g => g.AllowUserToAddRows = true);
             }
             var hooked = new System.Collections.Generic.HashSet<INotifyPropertyChanged>();
             det.ListChanged += (s, e) =>
@@ -159,7 +164,7 @@ namespace Liabrary
                         if (!ValidateChildren()) return;
                         var blank = AllControls(this).FirstOrDefault(c => c is ComboBox && c.GetType().GetProperty("Mendatory")?.GetValue(c) is bool m && m && c.Text.Trim() == "");
                         if (blank != null) { MessageBox.Show(this, "Value can not be blank", "Alert Message!"); blank.Focus(); return; }
-                        foreach (var b in Sources()) b.EndEdit();
+                        foreach (var b in Sources()) if (b.Count > 0 && b.Position >= 0) b.EndEdit();
                         if (!Raise(SaveBefore_Click, sender)) return;
                         Raise(SaveAfter_Click, sender);
                         SetMode(0);
@@ -170,7 +175,7 @@ namespace Liabrary
                     Item("Cancel").Checked = true;
                     try
                     {
-                        foreach (var b in Sources()) b.CancelEdit();
+                        foreach (var b in Sources()) if (b.Count > 0 && b.Position >= 0) b.CancelEdit();
                         bindingSource.Clear();
                         SetMode(0);
                         FillViewTable();

@@ -9,5 +9,6 @@ namespace Transaction.Models.Services
     public class PurcChlnMstService : ModelService<PurcChlnMst.PurcChlnMst> { }
     public class PurcRtnMstService : ModelService<PurcRtnMst.PurcRtnMst> { }
     public class SaleRtnMstService : ModelService<SaleRtnMst.SaleRtnMst> { }
+    public class LRLoadMstService : ModelService<LRLoadMst.LRLoadMst> { public void DeleteLRLoadDet(LRLoadMst.LRLoadDet det) => DeleteDet(det); }
     public class IssueMstService : ModelService<IssueMst.IssueMst> { }
 }

@@ -1,0 +1,142 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("db")]
+    public class LrLoadTests
+    {
+        static string Cur => GlobalVars.gCurDatabase;
+        static string Com => GlobalVars.gComDatabase;
+        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+        static int Count(string sql) => BaseClass.Scalar(sql).ToInt32();
+
+        static void Seed()
+        {
+            LrSaleTests.Seed();
+            foreach (var db in new[] { Com, Cur })
+                BaseClass.ExecuteSQL($"delete from {db}.VehicleMst; delete from {db}.DriverMst;" +
+                    $"insert into {db}.DriverMst (DriverId, DriverName, LicNo) values (1, 'RAMESH', 'GJ05 2011 123');" +
+                    $"insert into {db}.VehicleMst (VehicleId, VehicleNumber, Owner, DriverId) values (1, 'GJ05AB1234', 'SHAH CARRIERS', 1);" +
+                    $"insert into {db}.AccMst (AccId, AccName, AccType) values (5, 'SHAH CARRIERS', 'PURCHASE'), (6, 'HIRE BOOK', 'PURCHASE BOOK')");
+            BaseClass.ExecuteSQL($"delete from {Cur}.LRLoadMst; delete from {Cur}.LRLoadDet; delete from {Cur}.PurcMst; delete from {Cur}.PurcDet; delete from {Cur}.JournalMst; delete from {Cur}.AdjBillMst");
+        }
+
+        static void Set(params string[] kv) { for (int i = 0; i + 1 < kv.Length; i += 2) GlobalVars.Settings[kv[i]] = kv[i + 1]; }
+
+        static Transaction.frmLRLoadMst Open()
+        {
+            var f = new Transaction.frmLRLoadMst { Entry = "LRLD", Code = "LRLD", MenuName = "LR Load" };
+            f.Show(); f.Activate(); Application.DoEvents();
+            return f;
+        }
+
+        /// <summary>Types a value into a box as a user does: focus it, type, leave it.</summary>
+        static void Type(Form f, string box, string text, string next = "txtRemarks")
+        {
+            var c = F<Control>(f, box);
+            c.Focus(); Application.DoEvents();
+            c.Text = text;
+            F<Control>(f, next).Focus(); Application.DoEvents();
+        }
+
+        static void NewLoad(Transaction.frmLRLoadMst f)
+        {
+            f.Button("Add");
+            F<Control>(f, "txtChlNo").Focus(); Application.DoEvents();
+            foreach (var (combo, id) in new[] { ("cboHasteId", 1), ("cboTHasteId", 2), ("cboVehicleId", 1), ("cboBookId", 6), ("cboAccId", 5) })
+            {
+                var c = F<ComboBox>(f, combo);
+                c.Focus(); Application.DoEvents();
+                c.SelectedValue = id;
+                F<Control>(f, "txtRemarks").Focus(); Application.DoEvents();
+            }
+            var grid = F<DataGridView>(f, "grdPurc");
+            var bsd = F<BindingSource>(f, "bindingSourceDet");
+            var validated = typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance);
+            grid.AllowUserToAddRows = false;
+            foreach (var no in new[] { 501, 502 })
+            {
+                bsd.AddNew();
+                var row = grid.Rows[grid.Rows.Count - 1];
+                row.Cells["ColChlChr"].Value = "A";
+                row.Cells["ColChlNo"].Value = no;
+                validated.Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["ColChlNo"].Index, row.Index) });
+                bsd.EndEdit();
+            }
+            bsd.EndEdit();
+            grid.AllowUserToAddRows = true;
+            Type(f, "txtHireAmt", "12345");
+            Type(f, "txtTDSPer", "1");
+        }
+
+        [Fact]
+        public void LoadChallanWithHireBillTdsAndSms()
+        {
+            Seed();
+            Set("lLrLoadingPurch", "Y", "lNetAmtRndOff", "Y", "lSMSAlert", "Y", "SmsMsgAddNew", "LR load {ChlNo} dispatched");
+            var sms = Path.Combine(frmeMailStatus.Outbox, "sms.txt");
+            if (File.Exists(sms)) File.Delete(sms);
+            try
+            {
+                using (var f = Open())
+                {
+                    NewLoad(f);
+                    Assert.Equal("1", F<Control>(f, "txtChlNo").Text);
+                    Assert.Equal("SHAH CARRIERS", F<Control>(f, "TextOwner").Text);
+                    Assert.Equal(123, F<Control>(f, "txtTDSAmt").Text.ToDouble());
+                    var said = Dialogs.Run(() => f.Button("Save"));
+                    Assert.Equal(new[] { "Purchase Bill Saved With SerialNo : 1", "Send SMS ?" }, said);
+                    f.Close();
+                }
+                var m = BaseClass.GetTable($"select * from {Cur}.LRLoadMst").Rows.Cast<DataRow>().Single();
+                Assert.Equal(12345, m["NetAmt"].ToDouble());
+                Assert.Equal(12222, m["PaybleAmt"].ToDouble());
+                Assert.Equal("11,12", BaseClass.Scalar($"select group_concat(SaleChlnId order by SrNo) from {Cur}.LRLoadDet").Tostring());
+                var p = BaseClass.GetTable($"select * from {Cur}.PurcMst").Rows.Cast<DataRow>().Single();
+                Assert.Equal("1L", p["InvNo"]);
+                Assert.Equal(123, p["TDSAmt"].ToDouble());
+                Assert.Equal("VEHICLE HIRE CHARGES", BaseClass.Scalar($"select i.ItemName from {Cur}.PurcDet d join {Cur}.ItemMst i on i.ItemId = d.ItemId").Tostring());
+                // hire: book debited, owner credited; TDS: owner debited
+                Assert.Equal(12345, BaseClass.Scalar($"select Amount from {Cur}.JournalMst where DrAcId = 6 and CrAcId = 5").ToDouble());
+                Assert.Equal(123, BaseClass.Scalar($"select Amount from {Cur}.JournalMst where DrAcId = 5").ToDouble());
+                Assert.Equal(12222, BaseClass.Scalar($"select Amt from {Cur}.AdjBillMst where AdjType = 'PMNT'").ToDouble());
+                Assert.Contains("9800000002", File.ReadAllText(sms));
+                Assert.Contains("LR load 1 dispatched", File.ReadAllText(sms));
+            }
+            finally { Set("lLrLoadingPurch", "N", "lNetAmtRndOff", "N", "lSMSAlert", "N", "SmsMsgAddNew", ""); }
+        }
+
+        [Fact]
+        public void ClosedHireBillRefusesModification()
+        {
+            Seed();
+            Set("lLrLoadingPurch", "Y");
+            try
+            {
+                using (var f = Open())
+                {
+                    NewLoad(f);
+                    Dialogs.Run(() => f.Button("Save"));
+                    BaseClass.ExecuteSQL($"update {Cur}.PurcMst set Status = 'C'");
+                    f.Button("Edit");
+                    Assert.Equal(new[] { "Hire Amount Received against this bill\n Modification not possible" }, Dialogs.Run(() => f.Button("Save")));
+                    Assert.Equal(1, Count($"select count(*) from {Cur}.PurcMst where Status = 'C'"));
+
+                    // Delete keeps a closed hire bill; an open one goes with the challan
+                    BaseClass.ExecuteSQL($"update {Cur}.PurcMst set Status = 'P'");
+                    Dialogs.Run(() => f.Button("Delete"));
+                    Assert.Equal(0, Count($"select count(*) from {Cur}.LRLoadMst") + Count($"select count(*) from {Cur}.PurcMst"));
+                    f.Close();
+                }
+            }
+            finally { Set("lLrLoadingPurch", "N"); }
+        }
+    }
+}
