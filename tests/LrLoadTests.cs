@@ -93,6 +93,10 @@ namespace Tests
                     Assert.Equal(123, F<Control>(f, "txtTDSAmt").Text.ToDouble());
                     var said = Dialogs.Run(() => f.Button("Save"));
                     Assert.Equal(new[] { "Purchase Bill Saved With SerialNo : 1", "Send SMS ?" }, said);
+                    var pdf = Path.Combine(PrintExcelFile.PrintFolder, BaseClass.PDF_BillNoChr("LRLD", "1", "") + ".pdf.txt");
+                    File.Delete(pdf);
+                    Dialogs.Run(() => f.Button("Print"), onForm: d => { if (!(d is frmPrintOption p)) return false; p.Choose("PDF"); return true; });
+                    Assert.Contains("GJ05AB1234", File.ReadAllText(pdf));
                     f.Close();
                 }
                 var m = BaseClass.GetTable($"select * from {Cur}.LRLoadMst").Rows.Cast<DataRow>().Single();
