@@ -21,6 +21,7 @@ namespace Start
             ("frmImportTransaction", "Transaction Import", () => new Transaction.frmImportTransaction()),
             ("frmTravelsDutyImport", "Travels Duty Import", () => new Transaction.frmTravelsDutyImport()),
             ("frmLrSaleMst", "LR Invoice", () => new Transaction.frmLrSaleMst { Entry = "SALE", Code = "LRIN", MenuName = "LR Invoice" }),
+            ("frmPurcMst", "Purchase Invoice", () => new Transaction.frmPurcMst { Entry = "PURC", Code = "PURC", MenuName = "Purchase Invoice" }),
             ("frmLRLoadMst", "LR Load", () => new Transaction.frmLRLoadMst { Entry = "LRLD", Code = "LRLD", MenuName = "LR Load" }),
         };
 
@@ -54,6 +55,7 @@ namespace Start
                 BaseClass.ExecuteSQL("CREATE DATABASE IF NOT EXISTS `" + db + "`");
             BaseClass.UseCurrent();
             var projects = new IProject[] { new MasterProject(), new Transaction.ProjectClass() };
+            BaseClass.Projects = projects.ToList();
             foreach (var project in projects)
                 foreach (var tbl in project.GetTables())
                     foreach (var db in tbl[0, 2] == "M" ? new[] { GlobalVars.gComDatabase, GlobalVars.gCurDatabase } : new[] { GlobalVars.gCurDatabase })

@@ -18,3 +18,24 @@ namespace Liabrary
         public static List<string[]> GetAdLsFldsBank(string where) => new List<string[]>();
     }
 }
+
+namespace Liabrary
+{
+    public static partial class BaseClass
+    {
+        /// <summary>The modules' schemas, registered by the start.</summary>
+        public static System.Collections.Generic.List<IProject> Projects = new System.Collections.Generic.List<IProject>();
+
+        /// <summary>True when a document of another table refers to the record (a foreign-key row of the schema that does not cascade).</summary>
+        public static bool FindRelatedData(int id, string table, string entry, string code)
+        {
+            foreach (var project in Projects)
+                foreach (var t in project.GetTables())
+                    for (int i = 1; i < t.GetLength(0); i++)
+                        if (string.Equals(t[i, 0], table, StringComparison.OrdinalIgnoreCase) && t[i, 2] != "Cascade" &&
+                            Scalar("select count(*) from " + GlobalVars.gCurDatabase + "." + t[0, 0] + " where `" + t[i, 3] + "` = @id", P("@id", id)).ToInt32() > 0)
+                            return true;
+            return false;
+        }
+    }
+}

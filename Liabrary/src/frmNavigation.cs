@@ -50,6 +50,20 @@ namespace Liabrary
             bindingSource.PositionChanged += (s, e) => Watch(bindingSource.Current as INotifyPropertyChanged);
         }
 
+        /// <summary>Places a caption and its control at (x, y) on the screen.</summary>
+        protected T AddField<T>(string caption, T control, int x, int y, int width) where T : Control
+        {
+            Controls.Add(new Label { Text = caption, AutoSize = true, Location = new System.Drawing.Point(x, y + 4) });
+            control.Location = new System.Drawing.Point(x + 90, y);
+            control.Width = width;
+            Controls.Add(control);
+            return control;
+        }
+
+        /// <summary>Binds a control's property to a member of the document.</summary>
+        protected void Bind(Control c, string property, string member, string format = null) =>
+            c.DataBindings.Add(new Binding(property, bindingSource, member, true, DataSourceUpdateMode.OnValidation, property == "SelectedValue" ? null : "", format ?? "") { DataSourceNullValue = null });
+
         /// <summary>A binding source over the document's lines (its list property member), kept in step with Current.</summary>
         protected BindingSource DetailSource(string member)
         {
@@ -68,6 +82,9 @@ namespace Liabrary
             var hooked = new System.Collections.Generic.HashSet<INotifyPropertyChanged>();
             det.ListChanged += (s, e) =>
             {
+                // an added line becomes the current one, as code that fills it through Current expects
+                if (e.ListChangedType == ListChangedType.ItemAdded && det.Position != e.NewIndex && !AllControls(this).OfType<DataGridView>().Any(g => g.DataSource == det && g.AllowUserToAddRows))
+                    det.Position = e.NewIndex;
                 // a line set in code shows at once in the grid
                 foreach (var item in det.List.OfType<INotifyPropertyChanged>().Where(hooked.Add))
                     item.PropertyChanged += (o, a) => { int i = det.IndexOf(o); if (i >= 0 && !refreshing) { refreshing = true; try { det.ResetItem(i); } finally { refreshing = false; } } };

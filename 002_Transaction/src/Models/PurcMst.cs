@@ -25,6 +25,10 @@ namespace Transaction.Models.PurcMst
         public int? AreaId { get => Get<int?>(); set => Set(value); }
         public int? VehicleId { get => Get<int?>(); set => Set(value); }
         public int? DriverId { get => Get<int?>(); set => Set(value); }
+        public int? TransportId { get => Get<int?>(); set => Set(value); }
+        public string ChlNo { get => Get<string>(); set => Set(value); }
+        public int? DueDays { get => Get<int?>(); set => Set(value); }
+        public DateTime? DueDate { get => Get<DateTime?>(); set => Set(value); }
         public DateTime? SerialDt { get => Get<DateTime?>(); set => Set(value); }
         public DateTime? InvDt { get => Get<DateTime?>(); set => Set(value); }
         public DateTime? EDate { get => Get<DateTime?>(); set => Set(value); }
@@ -37,6 +41,12 @@ namespace Transaction.Models.PurcMst
         public double? TDisc1Amt { get => Get<double?>(); set => Set(value); }
         public double? NetAmt { get => Get<double?>(); set => Set(value); }
         public double? FinalAmt { get => Get<double?>(); set => Set(value); }
+        public double? RndOffAmt { get => Get<double?>(); set => Set(value); }
+        public int? BranchId { get => Get<int?>(); set => Set(value); }
+        public int? CrtBy { get => Get<int?>(); set => Set(value); }
+        public DateTime? CrtDate { get => Get<DateTime?>(); set => Set(value); }
+        public int? MdfBy { get => Get<int?>(); set => Set(value); }
+        public DateTime? MdfDate { get => Get<DateTime?>(); set => Set(value); }
         public List<PurcDet> PurcDet { get; set; } = new List<PurcDet>();
     }
 
@@ -69,5 +79,6 @@ namespace Transaction.Models.PurcMst
         public double? GstGAmt { get => Get<double?>(); set => Set(value); }
         public string RateApp { get => Get<string>(); set => Set(value); }
         public string Remarks { get => Get<string>(); set => Set(value); }
+        public int? VehicleId { get => Get<int?>(); set => Set(value); }
     }
 }

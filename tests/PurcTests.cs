@@ -1,0 +1,128 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Liabrary;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("db")]
+    public class PurcTests
+    {
+        static string Cur => GlobalVars.gCurDatabase;
+        static string Com => GlobalVars.gComDatabase;
+        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+        static int Count(string sql) => BaseClass.Scalar(sql).ToInt32();
+
+        /// <summary>A supplier in another state, a purchase book and two delivery notes of the supplier (one reverse charge), item 1 at 12% GST.</summary>
+        static void Seed()
+        {
+            LrSaleTests.Seed();
+            foreach (var db in new[] { Com, Cur })
+                BaseClass.ExecuteSQL($"insert into {db}.AccMst (AccId, AccName, AccType, StateId, MobNo, BookChr) values (7, 'KHAN TRAVELS', 'PURCHASE', 2, '9812300000', ''), (8, 'TRIP PURCHASE', 'PURCHASE BOOK', 0, '', 'P')");
+            BaseClass.ExecuteSQL($"delete from {Cur}.PurcMst; delete from {Cur}.PurcDet; delete from {Cur}.PurcChlnMst; delete from {Cur}.PurcChlnDet; delete from {Cur}.PurcRtnAdjDet;" +
+                $"insert into {Cur}.PurcChlnMst (PurcChlnId, Entry, Code, ChlNo, ChlChr, ChlDt, AccId, OrdNo, WebIsRcm, BookId) values (21, 'PCHL', 'PCHL', 101, 'A', '2026-06-01', 7, 'B-77', 'N', 8), (22, 'PCHL', 'PCHL', 102, 'A', '2026-06-02', 7, 'B-78', 'Y', 8);" +
+                $"insert into {Cur}.PurcChlnDet (PurcChlnId, ItemId, Amt, GAmt) values (21, 1, 2000, 2000), (22, 1, 500, 500)");
+        }
+
+        static Transaction.frmPurcMst Open()
+        {
+            var f = new Transaction.frmPurcMst { Entry = "PURC", Code = "PURC", MenuName = "Purchase Invoice" };
+            f.Show(); f.Activate(); Application.DoEvents();
+            return f;
+        }
+
+        static void Pick(Form f, string combo, int id)
+        {
+            var c = F<ComboBox>(f, combo);
+            c.Focus(); Application.DoEvents();
+            c.SelectedValue = id;
+            F<Control>(f, "txtRemarks").Focus(); Application.DoEvents();
+        }
+
+        static void BillNotes(Transaction.frmPurcMst f)
+        {
+            f.Button("Add");
+            Pick(f, "cboBookId", 8);
+            Pick(f, "cboAccId", 7);
+            var from = F<ComboBox>(f, "cboFromOrdChl");
+            from.Text = "Challan";
+            from.Focus(); Application.DoEvents();
+            Dialogs.Run(() => { F<Control>(f, "txtDueDays").Focus(); Application.DoEvents(); }, onForm: d =>
+            {
+                if (!(d is frmSelectionList s)) return false;
+                s.Accept();
+                return true;
+            });
+        }
+
+        [Fact]
+        public void BillTwoNotesWithDueDate()
+        {
+            Seed();
+            using (var f = Open())
+            {
+                BillNotes(f);
+                Assert.Equal(2, F<DataGridView>(f, "grdPurc").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                var due = F<Control>(f, "txtDueDays");
+                due.Focus(); Application.DoEvents();
+                due.Text = "15";
+                F<Control>(f, "txtRemarks").Focus(); Application.DoEvents();
+                Assert.Equal(DateTime.Today.AddDays(15).ToShortDateString(), F<Control>(f, "txtDueDate").Text);
+                Assert.Empty(Dialogs.Run(() => f.Button("Save")));
+                f.Close();
+            }
+            var m = BaseClass.GetTable($"select * from {Cur}.PurcMst").Rows.Cast<DataRow>().Single();
+            Assert.Equal("101/A,102/A", m["ChlNo"]);
+            Assert.Equal(DateTime.Today.AddDays(15), m["DueDate"]);
+            var d = BaseClass.GetTable($"select * from {Cur}.PurcDet order by SrNo").Rows.Cast<DataRow>().ToList();
+            Assert.Equal(new[] { 2000.0, 500 }, d.Select(r => r["Amt"].ToDouble()));
+            // another state: IGST 12%; the reverse-charge note is billed without the tax in its gross
+            Assert.Equal(new[] { 240.0, 60 }, d.Select(r => r["IGstAmt"].ToDouble()));
+            Assert.Equal(new[] { 2240.0, 500 }, d.Select(r => r["GAmt"].ToDouble()));
+        }
+
+        [Fact]
+        public void EditGuardAndPrintChoices()
+        {
+            Seed();
+            using (var f = Open())
+            {
+                BillNotes(f);
+                Dialogs.Run(() => f.Button("Save"));
+                int id = BaseClass.Scalar($"select PurcId from {Cur}.PurcMst").ToInt32();
+
+                // a purchase return adjusted against the bill refers to it
+                BaseClass.ExecuteSQL($"insert into {Cur}.PurcRtnAdjDet (PurcRtnId, PurcId) values (1, {id})");
+                Assert.Equal(new[] { "Modify this ?" }, Dialogs.Run(() => f.Button("Edit"), DialogResult.No));
+                Assert.Equal(0, f.nAddEditMode);
+                BaseClass.ExecuteSQL($"delete from {Cur}.PurcRtnAdjDet; update {Cur}.PurcMst set Mode = 'Cash'");
+                f.FillViewTable();
+                Assert.Equal(new[] { "This Invoice has been closed.\nModify this ?" }, Dialogs.Run(() => f.Button("Edit"), DialogResult.No));
+                Assert.Equal(0, f.nAddEditMode);
+
+                var pdf = Path.Combine(PrintExcelFile.PrintFolder, BaseClass.PDF_BillNoChr("PURC", "1", "P") + ".pdf.txt");
+                File.Delete(pdf);
+                Dialogs.Run(() => f.Button("Print"), onForm: d => { if (!(d is frmPrintOption p)) return false; p.Choose("PDF"); return true; });
+                Assert.Contains("KHAN TRAVELS", File.ReadAllText(pdf));
+                Assert.Equal(new[] { "Record Not Found" }, Dialogs.Run(() => f.Button("Print"), DialogResult.OK, d =>
+                {
+                    if (!(d is frmPrintOption p)) return false;
+                    foreach (var n in new[] { "txtFrom", "txtTo" }) F<NumericUpDown>(p, n).Value = 99;
+                    p.Choose("Print");
+                    return true;
+                }));
+                f.Close();
+            }
+            BaseClass.ExecuteSQL($"update {Cur}.AccMst set AccType = 'AGENT' where AccId = 7");
+            using (var f = Open())
+            {
+                Assert.Equal(new[] { "Mobile Number not found. " }, Dialogs.Run(() => f.Button("Print"), DialogResult.OK, d => { if (!(d is frmPrintOption p)) return false; p.Choose("PDFWA"); return true; }));
+                f.Close();
+            }
+        }
+    }
+}
