@@ -22,6 +22,7 @@ namespace Start
             ("frmTravelsDutyImport", "Travels Duty Import", () => new Transaction.frmTravelsDutyImport()),
             ("frmLrSaleMst", "LR Invoice", () => new Transaction.frmLrSaleMst { Entry = "SALE", Code = "LRIN", MenuName = "LR Invoice" }),
             ("frmPurcMst", "Purchase Invoice", () => new Transaction.frmPurcMst { Entry = "PURC", Code = "PURC", MenuName = "Purchase Invoice" }),
+            ("frmSaleMst", "Sale Invoice", () => new Transaction.frmSaleMst { Entry = "SALE", Code = "SALE", MenuName = "Sale Invoice" }),
             ("frmLRLoadMst", "LR Load", () => new Transaction.frmLRLoadMst { Entry = "LRLD", Code = "LRLD", MenuName = "LR Load" }),
         };
 

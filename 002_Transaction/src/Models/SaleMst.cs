@@ -21,6 +21,7 @@ namespace Transaction.Models.SaleMst
         public DateTime? EDate { get => Get<DateTime?>(); set => Set(value); }
         public string OrdNo { get => Get<string>(); set => Set(value); }
         public DateTime? OrdDt { get => Get<DateTime?>(); set => Set(value); }
+        public string ChlNo { get => Get<string>(); set => Set(value); }
         public string ContainerNo { get => Get<string>(); set => Set(value); }
         public string ContainerSealNo { get => Get<string>(); set => Set(value); }
         public string Remarks { get => Get<string>(); set => Set(value); }
@@ -31,6 +32,7 @@ namespace Transaction.Models.SaleMst
         public int? ItemGrpId { get => Get<int?>(); set => Set(value); }
         public int? BookId { get => Get<int?>(); set => Set(value); }
         public int? HasteId { get => Get<int?>(); set => Set(value); }
+        public int? TransportId { get => Get<int?>(); set => Set(value); }
         public string WebUniqNumber { get => Get<string>(); set => Set(value); }
         public int? AgentId { get => Get<int?>(); set => Set(value); }
         public int? VehicleId { get => Get<int?>(); set => Set(value); }
@@ -117,5 +119,7 @@ namespace Transaction.Models.SaleMst
         public double? NetAmt { get => Get<double?>(); set => Set(value); }
         public string Mode { get => Get<string>(); set => Set(value); }
         public int? SaleChlnId { get => Get<int?>(); set => Set(value); }
+        public DateTime? TDate { get => Get<DateTime?>(); set => Set(value); }
+        public int? PurcSubDetId { get => Get<int?>(); set => Set(value); }
     }
 }
