@@ -23,6 +23,7 @@ namespace Start
             ("frmLrSaleMst", "LR Invoice", () => new Transaction.frmLrSaleMst { Entry = "SALE", Code = "LRIN", MenuName = "LR Invoice" }),
             ("frmPurcMst", "Purchase Invoice", () => new Transaction.frmPurcMst { Entry = "PURC", Code = "PURC", MenuName = "Purchase Invoice" }),
             ("frmSaleMst", "Sale Invoice", () => new Transaction.frmSaleMst { Entry = "SALE", Code = "SALE", MenuName = "Sale Invoice" }),
+            ("frmSaleBrcdMst", "Sale By Barcode", () => new Transaction.frmSaleBrcdMst { Entry = "SALE", Code = "BRCD", MenuName = "Sale By Barcode" }),
             ("frmLRLoadMst", "LR Load", () => new Transaction.frmLRLoadMst { Entry = "LRLD", Code = "LRLD", MenuName = "LR Load" }),
         };
 

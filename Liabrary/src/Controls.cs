@@ -253,24 +253,6 @@ namespace Liabrary
 
         void Repaint(object sender, System.ComponentModel.ListChangedEventArgs e) { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemChanged) Invalidate(); }
 
-        /// <summary>A value put into a bound cell goes into the line.</summary>
-        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
-        {
-            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && Rows[e.RowIndex].DataBoundItem is object item && !(item is DataRowView) && base.Columns[e.ColumnIndex].DataPropertyName != "")
-            {
-                var prop = item.GetType().GetProperty(base.Columns[e.ColumnIndex].DataPropertyName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
-                var v = Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
-                if (prop != null && prop.CanWrite)
-                {
-                    var t = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
-                    object nv = v == null || v == DBNull.Value || (v is string sv && sv.Trim() == "" && t != typeof(string)) ? null
-                        : t == typeof(string) ? v.Tostring() : t == typeof(int) ? v.ToInt32() : t == typeof(double) ? v.ToDouble() : t == typeof(DateTime) ? (object)v.ToDateTime() : v;
-                    if (!Equals(prop.GetValue(item), nv)) prop.SetValue(item, nv);
-                }
-            }
-            base.OnCellValueChanged(e);
-        }
-
         /// <summary>Bound cells show the line's current value, and list cells its name.</summary>
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
@@ -296,8 +278,51 @@ namespace Liabrary
         }
     }
 
+    /// <summary>A bound cell's value is the line's current value.</summary>
+    static class BoundCell
+    {
+        public static object Value(DataGridViewCell cell, int rowIndex, Func<object> stored)
+        {
+            var grid = cell.DataGridView;
+            var member = cell.OwningColumn?.DataPropertyName;
+            if (grid == null || rowIndex < 0 || rowIndex >= grid.Rows.Count || string.IsNullOrEmpty(member)) return stored();
+            var item = grid.Rows.SharedRow(rowIndex).DataBoundItem;
+            if (item == null || item is DataRowView) return stored();
+            var prop = item.GetType().GetProperty(member, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
+            return prop == null ? stored() : prop.GetValue(item);
+        }
+
+        /// <summary>A value put into a bound cell goes into the line.</summary>
+        public static void Set(DataGridViewCell cell, int rowIndex, object v)
+        {
+            var grid = cell.DataGridView;
+            var member = cell.OwningColumn?.DataPropertyName;
+            if (grid == null || rowIndex < 0 || rowIndex >= grid.Rows.Count || string.IsNullOrEmpty(member)) return;
+            var item = grid.Rows.SharedRow(rowIndex).DataBoundItem;
+            var prop = item == null || item is DataRowView ? null : item.GetType().GetProperty(member, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
+            if (prop == null || !prop.CanWrite) return;
+            var t = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
+            object nv = v == null || v == DBNull.Value || (v is string sv && sv.Trim() == "" && t != typeof(string)) ? null
+                : t == typeof(string) ? v.Tostring() : t == typeof(int) ? v.ToInt32() : t == typeof(double) ? v.ToDouble() : t == typeof(DateTime) ? (object)v.ToDateTime() : v;
+            if (!Equals(prop.GetValue(item), nv)) prop.SetValue(item, nv);
+        }
+    }
+
+    public class ZalverioTextBoxCell : DataGridViewTextBoxCell
+    {
+        protected override object GetValue(int rowIndex) => BoundCell.Value(this, rowIndex, () => base.GetValue(rowIndex));
+        protected override bool SetValue(int rowIndex, object value) { BoundCell.Set(this, rowIndex, value); return base.SetValue(rowIndex, value); }
+    }
+
+    public class ZalverioComboCell : DataGridViewComboBoxCell
+    {
+        protected override object GetValue(int rowIndex) => BoundCell.Value(this, rowIndex, () => base.GetValue(rowIndex));
+        protected override bool SetValue(int rowIndex, object value) { BoundCell.Set(this, rowIndex, value); return base.SetValue(rowIndex, value); }
+    }
+
     public class ZalverioTextBoxColumn : DataGridViewTextBoxColumn
     {
+        public ZalverioTextBoxColumn() { CellTemplate = new ZalverioTextBoxCell(); }
         public enumDataType DataType { get; set; }
         public bool SumThisColumn { get; set; }
         public bool TabStop { get; set; } = true;
@@ -315,6 +340,7 @@ namespace Liabrary
     /// <summary>A list column: SQLQuery gives the rows, DispMember shows and ValMember is stored.</summary>
     public class ZalverioComboColumn : DataGridViewComboBoxColumn
     {
+        public ZalverioComboColumn() { CellTemplate = new ZalverioComboCell(); }
         public enumDatabase Database { get; set; }
         public string DispMember { get; set; } = "";
         public string ValMember { get; set; } = "";
