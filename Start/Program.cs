@@ -24,6 +24,7 @@ namespace Start
             ("frmPurcMst", "Purchase Invoice", () => new Transaction.frmPurcMst { Entry = "PURC", Code = "PURC", MenuName = "Purchase Invoice" }),
             ("frmSaleMst", "Sale Invoice", () => new Transaction.frmSaleMst { Entry = "SALE", Code = "SALE", MenuName = "Sale Invoice" }),
             ("frmSaleBrcdMst", "Sale By Barcode", () => new Transaction.frmSaleBrcdMst { Entry = "SALE", Code = "BRCD", MenuName = "Sale By Barcode" }),
+            ("frmSaleInquiryMst", "Sale Inquiry", () => new Transaction.frmSaleInquiryMst { Entry = "SINQ", Code = "SINQ", MenuName = "Sale Inquiry" }),
             ("frmLRLoadMst", "LR Load", () => new Transaction.frmLRLoadMst { Entry = "LRLD", Code = "LRLD", MenuName = "LR Load" }),
         };
 

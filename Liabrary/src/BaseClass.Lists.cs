@@ -39,3 +39,26 @@ namespace Liabrary
         }
     }
 }
+
+namespace Liabrary
+{
+    public static partial class BaseClass
+    {
+        /// <summary>The row of the table whose column has the value (and matches the extra " And ..." filter); null when there is none.</summary>
+        public static System.Data.DataRow FindByPrimKey(string table, string column, int value, string database, string extraFilter)
+        {
+            var dt = GetTable("select * from " + database + ".dbo." + table + " where isnull(" + column + ",0) = @v " + extraFilter, P("@v", value));
+            return dt.Rows.Count > 0 ? dt.Rows[0] : null;
+        }
+    }
+
+    /// <summary>Refreshes the lists a screen shows.</summary>
+    public class UnitOfWork
+    {
+        /// <summary>Reloads the list of a grid's list column from its query.</summary>
+        public void FillCombo(object combo, System.Windows.Forms.DataGridViewColumn column, object p3, object p4, object p5)
+        {
+            (column as ZalverioComboColumn)?.Fill();
+        }
+    }
+}

@@ -87,6 +87,7 @@ namespace Liabrary
         protected override void OnEnter(EventArgs e)
         {
             if (CurrentDateTime && Blank) Text = DateTime.Today.ToString("dd/MM/yyyy");
+            if (!Focused && IsHandleCreated) { BeginInvoke(new Action(() => { if (Focused) base.OnEnter(e); })); return; }
             base.OnEnter(e);
         }
 
@@ -206,6 +207,13 @@ namespace Liabrary
         public string DisplayFormat { get; set; } = "";
         public string ToolTip { get; set; } = "";
         public bool Mendatory { get; set; }
+
+        /// <summary>Enter is raised once the box holds the focus, as the screens' handlers check.</summary>
+        protected override void OnEnter(EventArgs e)
+        {
+            if (!Focused && IsHandleCreated) { BeginInvoke(new Action(() => { if (Focused) base.OnEnter(e); })); return; }
+            base.OnEnter(e);
+        }
     }
 
     /// <summary>The document lines grid: its combo columns fill their lists from their SQLQuery.</summary>

@@ -10,5 +10,6 @@ namespace Transaction.Models.Services
     public class PurcRtnMstService : ModelService<PurcRtnMst.PurcRtnMst> { }
     public class SaleRtnMstService : ModelService<SaleRtnMst.SaleRtnMst> { }
     public class LRLoadMstService : ModelService<LRLoadMst.LRLoadMst> { public void DeleteLRLoadDet(LRLoadMst.LRLoadDet det) => DeleteDet(det); }
+    public class SaleInqMstService : ModelService<SaleInqMst.SaleInqMst> { }
     public class IssueMstService : ModelService<IssueMst.IssueMst> { }
 }
