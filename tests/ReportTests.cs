@@ -44,6 +44,9 @@ namespace Tests
                 Assert.Equal("Grand Total", rows.Last()["ItemName"]);
                 Assert.Equal(3, f.TitleRows.Count);
                 Assert.Equal("DateWise Stock For the Period 01/04/2026 To 31/03/2027", f.TitleRows[2][0]);
+
+                Field<ZalverioMaskTextBox>(f, "txtFDate").Text = "";
+                Assert.Equal(new[] { "Invalid date period" }, Dialogs.Run(() => Click(Field<ZalverioButton>(f, "btnShow")), DialogResult.OK));
             }
         }
 

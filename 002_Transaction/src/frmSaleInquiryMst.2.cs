@@ -82,7 +82,7 @@ namespace Transaction
             txtTAmt.ReadOnly = true;
             Name = "frmSaleInquiryMst";
             Text = "Sale Inquiry";
-            ClientSize = new Size(790, 420);
+            ClientSize = new Size(840, 420);
             EntityName = "SaleInqMst";
             txtOrdNo.Enter += new EventHandler(txtChlNo_Enter);
             txtOrdNo.Validating += new CancelEventHandler(txtChlNo_Validating);
