@@ -77,9 +77,8 @@ namespace Tests
             Seed();
             using (var f = Open(false))
             {
+                Assert.Empty(Scan(f, "42"));
                 Assert.Empty(Scan(f, "MX1"));
-                var unsold = BaseClass.Scalar($"select min(PurcSubDetId) from {Cur}.PurcSubDet where ifnull(SaleDetId,0) = 0").ToInt32();
-                Assert.Empty(Scan(f, unsold.ToString()));
                 f.Button("Cancel");
                 f.Close();
             }

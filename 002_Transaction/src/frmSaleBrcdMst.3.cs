@@ -57,7 +57,7 @@ namespace Transaction
             txtInvDt = AddField("Date :", new ZalverioMaskTextBox(components) { Name = "txtInvDt", Mask = "00/00/0000", DataType = enumDataType.Date, CurrentDateTime = true, FYValidating = true }, 240, 42, 100);
             TextPurcSubDetId = AddField("Scan :", Box("TextPurcSubDetId"), 10, 74, 200);
             ComboItemId = AddField("Item :", Combo("ComboItemId", "ItemName", "ItemId", "select ItemName, ItemId from CurrDb.ItemMst order by ItemName"), 360, 74, 250);
-            grdPurc = new ZalverioDataGridView(components) { Name = "grdPurc", Location = new Point(10, 110), Size = new Size(760, 260), RowHeadersWidth = 24, AllowUserToAddRows = false, FooterTotal = true };
+            grdPurc = new ZalverioDataGridView(components) { Name = "grdPurc", Location = new Point(10, 110), Size = new Size(760, 260), RowHeadersWidth = 24, FooterTotal = true };
             ZalverioTextBoxColumn Col(string name, string member, string header, int width) => new ZalverioTextBoxColumn { Name = name, DataPropertyName = member, HeaderText = header, Width = width };
             ColItemId = new ZalverioComboColumn { Name = "ColItemId", DataPropertyName = "ItemId", HeaderText = "Product", Width = 170, DispMember = "ItemName", ValMember = "ItemId", Database = enumDatabase.CurrDb };
             ColItemId.SQLQuery.Add("select ItemName, ItemId from CurrDb.ItemMst order by ItemName");
@@ -105,8 +105,6 @@ namespace Transaction
             Salemst.InvDt = DateTime.Today;
             Salemst.BranchId = GlobalVars.gnBranchId;
             Salemst.InvNo = BaseClass.GetMaxNumber("SaleMst", "InvNo", " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C"));
-            bindingSourceDet.AddNew();
-            ((SaleDet)bindingSourceDet.Current).SrNo = 1;
             grdPurc.CurrentCell = grdPurc[ColSrNo.Name, 0];
             TextPurcSubDetId.Focus();
         }
@@ -119,10 +117,11 @@ namespace Transaction
             FillViewTable();
         }
 
-        /// <summary>Numbers the lines and puts the totals on the sale.</summary>
+        /// <summary>Drops unsaved empty lines, numbers the lines and puts the totals on the sale.</summary>
         private void grdPurc_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
             if (Salemst == null) { return; }
+            foreach (var d in Salemst.SaleDet.Where(d => d.ItemId.ToInt32() == 0 && d.SaleDetId.ToInt32() == 0).ToList()) { bindingSourceDet.Remove(d); }
             int nSr = 1;
             foreach (var det in Salemst.SaleDet.Where(d => d.ItemId.ToInt32() > 0)) { det.SrNo = nSr++; }
             Salemst.TAmt = Math.Round(Salemst.SaleDet.Sum(d => d.Amt.ToDouble()), 2);

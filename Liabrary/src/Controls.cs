@@ -250,9 +250,28 @@ namespace Liabrary
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) => e.ThrowException = false;
 
         System.ComponentModel.IBindingList watched;
+        bool addingFromCode, userAdding;
+        readonly HashSet<BindingSource> hooked = new HashSet<BindingSource>();
+
+        /// <summary>A line added in code while the grid shows its new row must not make the grid add another.</summary>
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            if (addingFromCode) { addingFromCode = false; return; }
+            userAdding = true;
+            try { base.OnUserAddedRow(e); } finally { userAdding = false; }
+        }
 
         protected override void OnDataSourceChanged(EventArgs e)
         {
+            if (DataSource is BindingSource bs && !hooked.Contains(bs))
+            {
+                hooked.Add(bs);
+                bs.AddingNew += (o, a) =>
+                {
+                    addingFromCode = !userAdding;
+                    if (addingFromCode && IsHandleCreated) BeginInvoke(new Action(() => addingFromCode = false));
+                };
+            }
             if (watched != null) watched.ListChanged -= Repaint;
             watched = DataSource as System.ComponentModel.IBindingList;
             if (watched != null) watched.ListChanged += Repaint;
