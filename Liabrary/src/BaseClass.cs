@@ -48,10 +48,7 @@ namespace Liabrary
 
         static MySqlCommand Command(string sql, MySqlParameter[] prms)
         {
-            var text = SqlServerDialect.Translate(sql);
-            var log = Environment.GetEnvironmentVariable("SQL_LOG");
-            if (!string.IsNullOrEmpty(log)) System.IO.File.AppendAllText(log, text + "\n;\n");
-            var cmd = new MySqlCommand(text, Connection) { CommandTimeout = 0 };
+            var cmd = new MySqlCommand(SqlServerDialect.Translate(sql), Connection) { CommandTimeout = 0 };
             if (prms != null) cmd.Parameters.AddRange(prms);
             return cmd;
         }
