@@ -59,8 +59,8 @@ namespace Transaction
                     SaleChlnmst.Code = Code;
                     SaleChlnmst.TaxType = "TAX INVOICE";
                     SaleChlnmst.Mode = "Credit";
-                    SaleChlnmst.ChlNo = BaseClass.Scalar("Select ifnull(max(ChlNo),0) + 1 from " + GlobalVars.gCurDatabase + ".SaleChlnMst where BookId = @b and ifnull(Code,'') <> 'OPEN'", BaseClass.P("@b", BookId)).ToInt32();
-                    SaleChlnmst.ChlChr = BaseClass.Scalar("Select BookChr from " + GlobalVars.gCurDatabase + ".AccMst where AccId = @b", BaseClass.P("@b", BookId)) as string;
+                    SaleChlnmst.ChlNo = NextNumber("SaleChlnMst", "ChlNo", BookId);
+                    SaleChlnmst.ChlChr = BookChr(BookId);
                     if (r0["OrdDate"].ToDateTime().Year > 1911)
                     {
                         SaleChlnmst.ChlDt = r0["OrdDate"].ToDateTime().Date;

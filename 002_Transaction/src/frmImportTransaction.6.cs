@@ -86,12 +86,14 @@ namespace Transaction
         {
             var p = o.GetType().GetProperty(name);
             if (p == null || value == null) return;
-            var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
-            p.SetValue(o, t == typeof(string) ? value.Tostring() : t == typeof(int) ? value.ToInt32() : t == typeof(double) ? value.ToDouble() : t == typeof(DateTime) ? (object)value.ToDateTime() : value);
+            p.SetValue(o, value.ToType(p.PropertyType));
         }
 
         static int NextNumber(string table, string field, int BookId) =>
             BaseClass.Scalar("Select ifnull(max(" + field + "),0) + 1 from " + GlobalVars.gCurDatabase + "." + table + " where BookId = @b and ifnull(Code,'') <> 'OPEN'", BaseClass.P("@b", BookId)).ToInt32();
+
+        static string BookChr(int BookId) =>
+            BaseClass.Scalar("Select BookChr from " + GlobalVars.gCurDatabase + ".AccMst where AccId = @b", BaseClass.P("@b", BookId)) as string;
 
         static bool Imported(string table, string field, string entry, string uniq) =>
             BaseClass.Scalar("Select count(*) from " + GlobalVars.gCurDatabase + "." + table + " where Entry = @e and " + field + " = @u", BaseClass.P("@e", entry), BaseClass.P("@u", uniq)).ToInt32() > 0;
@@ -111,7 +113,7 @@ namespace Transaction
                 int PartyId = GetAccId(r0["AccName"].Tostring().Trim().ToUpper(), "AccName", "AccMst");
                 int AgentId = GetAccId(r0["AgentName"].Tostring().Trim().ToUpper(), "AccName", "AccMst");
                 int No = NextNumber(table, kind.No, BookId);
-                string Chr = BaseClass.Scalar("Select BookChr from " + GlobalVars.gCurDatabase + ".AccMst where AccId = @b", BaseClass.P("@b", BookId)) as string;
+                string Chr = BookChr(BookId);
                 DateTime Dt = r0["OrdDate"].ToDateTime().Date;
                 foreach (var f in new[] { "Entry", "Code" }) Set(mst, f, kind.Entry);
                 Set(mst, "TaxType", "TAX INVOICE"); Set(mst, "Mode", "Credit"); Set(mst, "Status", "P"); Set(mst, "IsRcm", "N");
@@ -143,7 +145,7 @@ namespace Transaction
                 Set(mst, "TDiscAmt", Sum("Dis1amt")); Set(mst, "TDisc1Amt", Sum("Dis2amt"));
                 kind.Create(mst);
                 if (kind.Journal == 0) continue;
-                int Id = mst.GetType().GetProperty(ModelService<object>.KeyOf(mst.GetType())).GetValue(mst).ToInt32();
+                int Id = mst.GetType().GetProperty(ModelService.KeyOf(mst.GetType())).GetValue(mst).ToInt32();
                 int DrAcId = kind.Journal > 0 ? PartyId : BookId, CrAcId = kind.Journal > 0 ? BookId : PartyId;
                 string VchCheque = "B.No:" + No;
                 if (chkNetAmtRndOff.Checked && TFinalAmt != TNetAmt)
@@ -183,7 +185,7 @@ namespace Transaction
                 DateTime Dt = r0["OrdDate"].ToDateTime().Date;
                 Bankmst = new BankMst { Entry = entry, Code = code, VchNo = NextNumber("BankMst", "VchNo", BookId), BookId = BookId, WebUniqNumber = lines.Key,
                     Amt = lines.Sum(r => r["Amt"].ToDouble()), Remarks = r0["Remarks"].Tostring() };
-                Bankmst.VchChr = BaseClass.Scalar("Select BookChr from " + GlobalVars.gCurDatabase + ".AccMst where AccId = @b", BaseClass.P("@b", BookId)) as string;
+                Bankmst.VchChr = BookChr(BookId);
                 if (Dt.Year > 1911) Bankmst.VchDt = Dt;
                 int SrNo = 1;
                 foreach (DataRow r in lines)

@@ -44,8 +44,6 @@ namespace Transaction
 
         private void frmPurcChlnMst_Load(object sender, EventArgs e)
         {
-            void Bind(Control c, string property, string member, string format = null) =>
-                c.DataBindings.Add(new Binding(property, bindingSource, member, true, DataSourceUpdateMode.OnValidation, property == "SelectedValue" ? null : "", format ?? "") { DataSourceNullValue = null });
             Bind(cboHasteId, "SelectedValue", "HasteId"); Bind(cboTHasteId, "SelectedValue", "THasteId"); Bind(cboVehicleId, "SelectedValue", "VehicleId");
             Bind(cboDriverId, "SelectedValue", "DriverId"); Bind(cboAccId, "SelectedValue", "AccId"); Bind(cboBookId, "SelectedValue", "BookId");
             Bind(cboFromOrdChl, "Text", "FromChl"); Bind(txtChlNo, "Text", "ChlNo"); Bind(txtChlDt, "Text", "ChlDt", "dd/MM/yyyy");

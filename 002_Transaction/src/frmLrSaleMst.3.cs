@@ -38,8 +38,6 @@ namespace Transaction
 
         private void frmPurcChlnMst_Load(object sender, EventArgs e)
         {
-            void Bind(Control c, string property, string member, string format = null) =>
-                c.DataBindings.Add(new Binding(property, bindingSource, member, true, DataSourceUpdateMode.OnValidation, property == "SelectedValue" ? null : "", format ?? "") { DataSourceNullValue = null });
             Bind(cboBookId, "SelectedValue", "BookId"); Bind(cboHasteId, "SelectedValue", "HasteId"); Bind(cboAccId, "SelectedValue", "AccId");
             Bind(cboMode, "Text", "Mode"); Bind(cboStatus, "Text", "Status"); Bind(cboFromOrdChl, "Text", "FromOrdChl");
             Bind(txtInvChr, "Text", "InvChr"); Bind(txtInvNo, "Text", "InvNo"); Bind(txtInvDt, "Text", "InvDt", "dd/MM/yyyy");

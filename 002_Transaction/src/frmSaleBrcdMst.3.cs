@@ -43,20 +43,13 @@ namespace Transaction
         private void InitializeComponent()
         {
             components = new Container();
-            ZalverioMultiCombo Combo(string name, string display, string value, string sql)
-            {
-                var c = new ZalverioMultiCombo(components) { Name = name, DisplayMember = display, ValueMember = value, Database = enumDatabase.CurrDb };
-                c.SQLQuery.Add(sql);
-                return c;
-            }
-            ZalverioTextBox Box(string name, bool number = false) => new ZalverioTextBox(components) { Name = name, TextAlign = number ? HorizontalAlignment.Right : HorizontalAlignment.Left };
-            cboBookId = AddField("Book :", Combo("cboBookId", "BookName", "BookId", "select AM.AccName as BookName, AM.AccId as BookId, isnull(AM.BookChr,'') BookChr from CurrDb.AccMst AM where AM.AccType = 'SALES BOOK' order by AM.AccName"), 10, 10, 250);
-            cboAccId = AddField("Customer :", Combo("cboAccId", "AccName", "AccId", "select AM.AccName, AM.AccId, isnull(AM.MobNo,'') MobNo from CurrDb.AccMst AM where AM.AccType in ('SALES','CASH') order by AM.AccName"), 360, 10, 250);
-            txtInvChr = AddField("Invoice No :", Box("txtInvChr"), 10, 42, 40);
-            txtInvNo = Box("txtInvNo", true); txtInvNo.Location = new Point(145, 42); txtInvNo.Width = 80; Controls.Add(txtInvNo);
+            cboBookId = AddField("Book :", NewCombo(components, "cboBookId", "BookName", "BookId", "select AM.AccName as BookName, AM.AccId as BookId, isnull(AM.BookChr,'') BookChr from CurrDb.AccMst AM where AM.AccType = 'SALES BOOK' order by AM.AccName"), 10, 10, 250);
+            cboAccId = AddField("Customer :", NewCombo(components, "cboAccId", "AccName", "AccId", "select AM.AccName, AM.AccId, isnull(AM.MobNo,'') MobNo from CurrDb.AccMst AM where AM.AccType in ('SALES','CASH') order by AM.AccName"), 360, 10, 250);
+            txtInvChr = AddField("Invoice No :", NewBox(components, "txtInvChr"), 10, 42, 40);
+            txtInvNo = NewBox(components, "txtInvNo", true); txtInvNo.Location = new Point(145, 42); txtInvNo.Width = 80; Controls.Add(txtInvNo);
             txtInvDt = AddField("Date :", new ZalverioMaskTextBox(components) { Name = "txtInvDt", Mask = "00/00/0000", DataType = enumDataType.Date, CurrentDateTime = true, FYValidating = true }, 240, 42, 100);
-            TextPurcSubDetId = AddField("Scan :", Box("TextPurcSubDetId"), 10, 74, 200);
-            ComboItemId = AddField("Item :", Combo("ComboItemId", "ItemName", "ItemId", "select ItemName, ItemId from CurrDb.ItemMst order by ItemName"), 360, 74, 250);
+            TextPurcSubDetId = AddField("Scan :", NewBox(components, "TextPurcSubDetId"), 10, 74, 200);
+            ComboItemId = AddField("Item :", NewCombo(components, "ComboItemId", "ItemName", "ItemId", "select ItemName, ItemId from CurrDb.ItemMst order by ItemName"), 360, 74, 250);
             grdPurc = new ZalverioDataGridView(components) { Name = "grdPurc", Location = new Point(10, 110), Size = new Size(760, 260), RowHeadersWidth = 24, FooterTotal = true };
             ZalverioTextBoxColumn Col(string name, string member, string header, int width) => new ZalverioTextBoxColumn { Name = name, DataPropertyName = member, HeaderText = header, Width = width };
             ColItemId = new ZalverioComboColumn { Name = "ColItemId", DataPropertyName = "ItemId", HeaderText = "Product", Width = 170, DispMember = "ItemName", ValMember = "ItemId", Database = enumDatabase.CurrDb };
@@ -66,10 +59,10 @@ namespace Transaction
                 colAmt = Col("colAmt", "Amt", "Amount", 90), ColGAmt = Col("ColGAmt", "GAmt", "Gross", 90), ColRemarks = Col("ColRemarks", "Remarks", "Product No", 110) });
             ColMstRate.Visible = false;
             Controls.Add(grdPurc);
-            txtDueDays = AddField("Due Days :", Box("txtDueDays", true), 10, 380, 50);
-            txtTAmt = AddField("Amt :", Box("txtTAmt", true), 360, 380, 100);
-            txtRemarks = AddField("Remarks :", Box("txtRemarks"), 10, 412, 250);
-            txtNetAmt = AddField("Net.Amt :", Box("txtNetAmt", true), 360, 412, 100);
+            txtDueDays = AddField("Due Days :", NewBox(components, "txtDueDays", true), 10, 380, 50);
+            txtTAmt = AddField("Amt :", NewBox(components, "txtTAmt", true), 360, 380, 100);
+            txtRemarks = AddField("Remarks :", NewBox(components, "txtRemarks"), 10, 412, 250);
+            txtNetAmt = AddField("Net.Amt :", NewBox(components, "txtNetAmt", true), 360, 412, 100);
             txtTAmt.ReadOnly = txtNetAmt.ReadOnly = true;
             Name = "frmSaleBrcdMst";
             Text = "Sale By Barcode";
@@ -111,7 +104,7 @@ namespace Transaction
 
         private void frmSaleBrcdMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
-            Salemst.SaleDet.RemoveAll(d => d.ItemId.ToInt32() == 0 && d.SaleDetId.ToInt32() == 0);
+            grdPurc_CellValidated(null, null);
             if (Salemst.SaleId.ToInt32() == 0) { SalemstService.Create(Salemst); } else { SalemstService.Edit(Salemst); }
             nSearchId = Salemst.SaleId.ToInt32();
             FillViewTable();

@@ -44,26 +44,19 @@ namespace Transaction
         private void InitializeComponent()
         {
             components = new Container();
-            ZalverioMultiCombo Combo(string name, string display, string value, string sql)
-            {
-                var c = new ZalverioMultiCombo(components) { Name = name, DisplayMember = display, ValueMember = value, Database = enumDatabase.CurrDb };
-                if (sql != null) c.SQLQuery.Add(sql);
-                return c;
-            }
-            ZalverioTextBox Box(string name, bool number = false) => new ZalverioTextBox(components) { Name = name, TextAlign = number ? HorizontalAlignment.Right : HorizontalAlignment.Left };
-            cboBookId = AddField("Book :", Combo("cboBookId", "BookName", "BookId", "select AM.AccName as BookName, AM.AccId as BookId from CurrDb.AccMst AM where AM.AccType = 'SALES BOOK' order by AM.AccName"), 10, 10, 250);
-            txtOrdChr = AddField("Inquiry No :", Box("txtOrdChr"), 360, 10, 40);
-            txtOrdNo = Box("txtOrdNo", true); txtOrdNo.Location = new Point(495, 10); txtOrdNo.Width = 80; Controls.Add(txtOrdNo);
+            cboBookId = AddField("Book :", NewCombo(components, "cboBookId", "BookName", "BookId", "select AM.AccName as BookName, AM.AccId as BookId from CurrDb.AccMst AM where AM.AccType = 'SALES BOOK' order by AM.AccName"), 10, 10, 250);
+            txtOrdChr = AddField("Inquiry No :", NewBox(components, "txtOrdChr"), 360, 10, 40);
+            txtOrdNo = NewBox(components, "txtOrdNo", true); txtOrdNo.Location = new Point(495, 10); txtOrdNo.Width = 80; Controls.Add(txtOrdNo);
             txtOrdDt = AddField("Date :", new ZalverioMaskTextBox(components) { Name = "txtOrdDt", Mask = "00/00/0000", DataType = enumDataType.Date, InsertKeyMode = InsertKeyMode.Overwrite }, 600, 10, 100);
-            cboAccId = AddField("Customer :", Combo("cboAccId", "AccName", "AccId", "select AM.AccName, AM.AccId, isnull(AM.AgentId,0) AgentId, isnull(AM.TransportId,0) TransportId, isnull(AM.MobNo,'') MobNo, " +
+            cboAccId = AddField("Customer :", NewCombo(components, "cboAccId", "AccName", "AccId", "select AM.AccName, AM.AccId, isnull(AM.AgentId,0) AgentId, isnull(AM.TransportId,0) TransportId, isnull(AM.MobNo,'') MobNo, " +
                 "concat(isnull(AM.Add1,''), ' ', isnull(AM.Add2,'')) Address, isnull(StateMst.StateName,'') StateName from CurrDb.AccMst AM left join CurrDb.StateMst on StateMst.StateId = AM.StateId " +
                 "where AM.AccType in ('SALES','CASH') order by AM.AccName"), 10, 42, 250);
             cboAccId.Mendatory = true;
-            TextAddress = AddField("Address :", Box("TextAddress"), 360, 42, 340);
+            TextAddress = AddField("Address :", NewBox(components, "TextAddress"), 360, 42, 340);
             TextAddress.Enabled = false;
-            cboAgentId = AddField("Agent :", Combo("cboAgentId", "AgentName", "AgentId", "select AccName as AgentName, AccId as AgentId from CurrDb.AccMst where isnull(AccType,'') = 'AGENT' order by AccName"), 10, 74, 250);
-            cboTransportId = AddField("Transport :", Combo("cboTransportId", "TransportName", "TransportId", "select TransportName, TransportId from CurrDb.TransportMst order by TransportName"), 360, 74, 200);
-            cboLocalOgs = AddField("Local/Ogs :", Combo("cboLocalOgs", "LocalOgs", "LocalOgs", null), 650, 74, 80);
+            cboAgentId = AddField("Agent :", NewCombo(components, "cboAgentId", "AgentName", "AgentId", "select AccName as AgentName, AccId as AgentId from CurrDb.AccMst where isnull(AccType,'') = 'AGENT' order by AccName"), 10, 74, 250);
+            cboTransportId = AddField("Transport :", NewCombo(components, "cboTransportId", "TransportName", "TransportId", "select TransportName, TransportId from CurrDb.TransportMst order by TransportName"), 360, 74, 200);
+            cboLocalOgs = AddField("Local/Ogs :", NewCombo(components, "cboLocalOgs", "LocalOgs", "LocalOgs"), 650, 74, 80);
             cboLocalOgs.Items.AddRange(new object[] { "Local", "Ogs" });
             grdPurc = new ZalverioDataGridView(components) { Name = "grdPurc", Location = new Point(10, 110), Size = new Size(760, 260), RowHeadersWidth = 24, FooterTotal = true };
             ZalverioTextBoxColumn Col(string name, string member, string header, int width, bool sum = false) => new ZalverioTextBoxColumn { Name = name, DataPropertyName = member, HeaderText = header, Width = width, SumThisColumn = sum };
@@ -77,8 +70,8 @@ namespace Transaction
                 ColPCase = Col("ColPCase", "PCase", "Case", 60, true), ColPcs = Col("ColPcs", "Pcs", "Pcs", 60, true), ColRate = Col("ColRate", "Rate", "Rate", 80), ColAmount = Col("ColAmount", "Amount", "Amount", 90, true),
                 ColRemarks = Col("ColRemarks", "Remarks", "Remarks", 150) });
             Controls.Add(grdPurc);
-            txtRemarks = AddField("Remarks :", Box("txtRemarks"), 10, 380, 400);
-            txtTAmt = AddField("Amount :", Box("txtTAmt", true), 560, 380, 110);
+            txtRemarks = AddField("Remarks :", NewBox(components, "txtRemarks"), 10, 380, 400);
+            txtTAmt = AddField("Amount :", NewBox(components, "txtTAmt", true), 560, 380, 110);
             txtTAmt.ReadOnly = true;
             Name = "frmSaleInquiryMst";
             Text = "Sale Inquiry";

@@ -44,29 +44,21 @@ namespace Transaction
         private void InitializeComponent()
         {
             components = new Container();
-            ZalverioMultiCombo Combo(string name, string display, string value, params string[] sql)
-            {
-                var c = new ZalverioMultiCombo(components) { Name = name, DisplayMember = display, ValueMember = value, Database = enumDatabase.CurrDb };
-                c.SQLQuery.AddRange(sql);
-                return c;
-            }
-            ZalverioTextBox Box(string name, bool number = false) => new ZalverioTextBox(components) { Name = name, TextAlign = number ? HorizontalAlignment.Right : HorizontalAlignment.Left };
-            ZalverioMaskTextBox Date(string name) => new ZalverioMaskTextBox(components) { Name = name, Mask = "00/00/0000", DataType = enumDataType.Date, InsertKeyMode = InsertKeyMode.Overwrite };
-            cboBookId = AddField("Book :", Combo("cboBookId", "BookName", "BookId", "select AM.AccName as BookName, AM.AccId as BookId, isnull(AM.BookChr,'') BookChr from CurrDb.AccMst AM where AM.AccType = 'SALES BOOK' order by AM.AccName"), 10, 10, 250);
-            cboAccId = AddField("Customer :", Combo("cboAccId", "AccName", "AccId", "select AM.AccName, AM.AccId, isnull(AM.MobNo,'') MobNo, isnull(AM.DueDays,0) DueDays, isnull(StateMst.StateName,'') StateName",
+            cboBookId = AddField("Book :", NewCombo(components, "cboBookId", "BookName", "BookId", "select AM.AccName as BookName, AM.AccId as BookId, isnull(AM.BookChr,'') BookChr from CurrDb.AccMst AM where AM.AccType = 'SALES BOOK' order by AM.AccName"), 10, 10, 250);
+            cboAccId = AddField("Customer :", NewCombo(components, "cboAccId", "AccName", "AccId", "select AM.AccName, AM.AccId, isnull(AM.MobNo,'') MobNo, isnull(AM.DueDays,0) DueDays, isnull(StateMst.StateName,'') StateName",
                 "from CurrDb.AccMst AM left join CurrDb.StateMst on StateMst.StateId = AM.StateId where AM.AccType in ('SALES','CASH') order by AM.AccName"), 360, 10, 250);
             cboAccId.Mendatory = true;
-            cboMode = AddField("Mode :", Combo("cboMode", "Mode", "Mode"), 710, 10, 100);
+            cboMode = AddField("Mode :", NewCombo(components, "cboMode", "Mode", "Mode"), 710, 10, 100);
             cboMode.Items.AddRange(new object[] { "Credit", "Cash" });
-            txtInvChr = AddField("Invoice No :", Box("txtInvChr"), 10, 42, 40);
-            txtInvNo = Box("txtInvNo", true); txtInvNo.Location = new Point(145, 42); txtInvNo.Width = 80; Controls.Add(txtInvNo);
-            txtInvDt = AddField("Date :", Date("txtInvDt"), 240, 42, 100);
+            txtInvChr = AddField("Invoice No :", NewBox(components, "txtInvChr"), 10, 42, 40);
+            txtInvNo = NewBox(components, "txtInvNo", true); txtInvNo.Location = new Point(145, 42); txtInvNo.Width = 80; Controls.Add(txtInvNo);
+            txtInvDt = AddField("Date :", NewDate(components, "txtInvDt"), 240, 42, 100);
             txtInvDt.CurrentDateTime = txtInvDt.FYValidating = txtInvDt.Mendatory = true;
-            cboFromOrdChl = AddField("From :", Combo("cboFromOrdChl", "FromOrdChl", "FromOrdChl"), 10, 74, 100);
+            cboFromOrdChl = AddField("From :", NewCombo(components, "cboFromOrdChl", "FromOrdChl", "FromOrdChl"), 10, 74, 100);
             cboFromOrdChl.Items.AddRange(new object[] { "Direct", "Challan" });
-            txtChlNo = AddField("Challans :", Box("txtChlNo"), 210, 74, 200);
-            txtIsRcm = AddField("RCM :", Box("txtIsRcm"), 510, 74, 30);
-            cboTransportId = AddField("Transport :", Combo("cboTransportId", "TransportName", "TransportId", "select TransportName, TransportId from CurrDb.TransportMst order by TransportName"), 640, 74, 170);
+            txtChlNo = AddField("Challans :", NewBox(components, "txtChlNo"), 210, 74, 200);
+            txtIsRcm = AddField("RCM :", NewBox(components, "txtIsRcm"), 510, 74, 30);
+            cboTransportId = AddField("Transport :", NewCombo(components, "cboTransportId", "TransportName", "TransportId", "select TransportName, TransportId from CurrDb.TransportMst order by TransportName"), 640, 74, 170);
             grdPurc = new ZalverioDataGridView(components) { Name = "grdPurc", Location = new Point(10, 110), Size = new Size(900, 300), RowHeadersWidth = 24, FooterTotal = true };
             ZalverioTextBoxColumn Col(string name, string member, string header, int width, bool sum = false) =>
                 new ZalverioTextBoxColumn { Name = name, DataPropertyName = member, HeaderText = header, Width = width, SumThisColumn = sum, DataType = sum ? enumDataType.NUMERIC : enumDataType.TEXT_STRING };
@@ -79,10 +71,10 @@ namespace Transaction
                 ColPCase = Col("ColPCase", "PCase", "Qty", 50, true), ColRateApp = Col("ColRateApp", "RateApp", "Per", 50), ColRate = Col("ColRate", "Rate", "Rate", 80), ColAmt = Col("ColAmt", "Amt", "Amount", 90, true),
                 ColSGstAmt = Col("ColSGstAmt", "SGstAmt", "SGST", 70, true), ColCGstAmt = Col("ColCGstAmt", "CGstAmt", "CGST", 70, true), ColIGstAmt = Col("ColIGstAmt", "IGstAmt", "IGST", 70, true), ColGAmt = Col("ColGAmt", "GAmt", "Gross", 90, true) });
             Controls.Add(grdPurc);
-            txtTAmt = AddField("Amt :", Box("txtTAmt", true), 360, 420, 100);
-            txtTGAmt = AddField("Grs.Amt :", Box("txtTGAmt", true), 560, 420, 100);
-            txtRemarks = AddField("Remarks :", Box("txtRemarks"), 10, 452, 400);
-            txtNetAmt = AddField("Net.Amt :", Box("txtNetAmt", true), 560, 452, 100);
+            txtTAmt = AddField("Amt :", NewBox(components, "txtTAmt", true), 360, 420, 100);
+            txtTGAmt = AddField("Grs.Amt :", NewBox(components, "txtTGAmt", true), 560, 420, 100);
+            txtRemarks = AddField("Remarks :", NewBox(components, "txtRemarks"), 10, 452, 400);
+            txtNetAmt = AddField("Net.Amt :", NewBox(components, "txtNetAmt", true), 560, 452, 100);
             foreach (var t in new[] { txtTAmt, txtTGAmt, txtNetAmt, txtIsRcm }) t.ReadOnly = true;
             Name = "frmSaleMst";
             Text = "Sale Invoice";

@@ -283,23 +283,21 @@ namespace Liabrary
         /// <summary>Bound cells show the line's current value, and list cells its name.</summary>
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && e.RowIndex < Rows.Count && Rows[e.RowIndex].DataBoundItem is object item && !(item is DataRowView))
+            var col = e.ColumnIndex >= 0 ? base.Columns[e.ColumnIndex] : null;
+            object item = null;
+            var prop = col == null ? null : BoundCell.Property(this, e.RowIndex, col.DataPropertyName, out item);
+            if (prop != null)
             {
-                var col = base.Columns[e.ColumnIndex];
-                var prop = col.DataPropertyName == "" ? null : item.GetType().GetProperty(col.DataPropertyName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
-                if (prop != null)
+                var v = prop.GetValue(item);
+                if (col is DataGridViewComboBoxColumn cc && cc.DataSource is DataTable dt && cc.ValueMember != "" && cc.DisplayMember != "")
                 {
-                    var v = prop.GetValue(item);
-                    if (col is DataGridViewComboBoxColumn cc && cc.DataSource is DataTable dt && cc.ValueMember != "" && cc.DisplayMember != "")
-                    {
-                        var r = v == null ? null : dt.Rows.Cast<DataRow>().FirstOrDefault(x => x[cc.ValueMember].Tostring() == v.Tostring());
-                        e.Value = r?[cc.DisplayMember].Tostring() ?? "";
-                    }
-                    else if (v is IFormattable f && !string.IsNullOrEmpty(e.CellStyle.Format)) e.Value = f.ToString(e.CellStyle.Format, null);
-                    else if (v is DateTime d) e.Value = d.ToString("dd/MM/yyyy");
-                    else e.Value = v.Tostring();
-                    e.FormattingApplied = true;
+                    var r = v == null ? null : dt.Rows.Cast<DataRow>().FirstOrDefault(x => x[cc.ValueMember].Tostring() == v.Tostring());
+                    e.Value = r?[cc.DisplayMember].Tostring() ?? "";
                 }
+                else if (v is IFormattable f && !string.IsNullOrEmpty(e.CellStyle.Format)) e.Value = f.ToString(e.CellStyle.Format, null);
+                else if (v is DateTime d) e.Value = d.ToString("dd/MM/yyyy");
+                else e.Value = v.Tostring();
+                e.FormattingApplied = true;
             }
             base.OnCellFormatting(e);
         }
@@ -308,29 +306,27 @@ namespace Liabrary
     /// <summary>A bound cell's value is the line's current value.</summary>
     static class BoundCell
     {
+        /// <summary>The property that a bound grid row's line holds for the member; null for unbound rows and members.</summary>
+        public static System.Reflection.PropertyInfo Property(DataGridView grid, int rowIndex, string member, out object item)
+        {
+            item = null;
+            if (grid == null || rowIndex < 0 || rowIndex >= grid.Rows.Count || string.IsNullOrEmpty(member)) return null;
+            item = grid.Rows.SharedRow(rowIndex).DataBoundItem;
+            return item == null || item is DataRowView ? null : item.GetType().GetProperty(member, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
+        }
+
         public static object Value(DataGridViewCell cell, int rowIndex, Func<object> stored)
         {
-            var grid = cell.DataGridView;
-            var member = cell.OwningColumn?.DataPropertyName;
-            if (grid == null || rowIndex < 0 || rowIndex >= grid.Rows.Count || string.IsNullOrEmpty(member)) return stored();
-            var item = grid.Rows.SharedRow(rowIndex).DataBoundItem;
-            if (item == null || item is DataRowView) return stored();
-            var prop = item.GetType().GetProperty(member, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
+            var prop = Property(cell.DataGridView, rowIndex, cell.OwningColumn?.DataPropertyName, out var item);
             return prop == null ? stored() : prop.GetValue(item);
         }
 
         /// <summary>A value put into a bound cell goes into the line.</summary>
         public static void Set(DataGridViewCell cell, int rowIndex, object v)
         {
-            var grid = cell.DataGridView;
-            var member = cell.OwningColumn?.DataPropertyName;
-            if (grid == null || rowIndex < 0 || rowIndex >= grid.Rows.Count || string.IsNullOrEmpty(member)) return;
-            var item = grid.Rows.SharedRow(rowIndex).DataBoundItem;
-            var prop = item == null || item is DataRowView ? null : item.GetType().GetProperty(member, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
+            var prop = Property(cell.DataGridView, rowIndex, cell.OwningColumn?.DataPropertyName, out var item);
             if (prop == null || !prop.CanWrite) return;
-            var t = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
-            object nv = v == null || v == DBNull.Value || (v is string sv && sv.Trim() == "" && t != typeof(string)) ? null
-                : t == typeof(string) ? v.Tostring() : t == typeof(int) ? v.ToInt32() : t == typeof(double) ? v.ToDouble() : t == typeof(DateTime) ? (object)v.ToDateTime() : v;
+            object nv = v == null || v == DBNull.Value || (v is string sv && sv.Trim() == "" && prop.PropertyType != typeof(string)) ? null : v.ToType(prop.PropertyType);
             if (!Equals(prop.GetValue(item), nv)) prop.SetValue(item, nv);
         }
     }

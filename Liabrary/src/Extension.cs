@@ -41,6 +41,13 @@ namespace Liabrary
             return s.Length <= length ? s : s.Substring(s.Length - length);
         }
 
+        /// <summary>The value converted for a property of the given (possibly nullable) type: text, int, double or date.</summary>
+        public static object ToType(this object value, Type type)
+        {
+            var t = Nullable.GetUnderlyingType(type) ?? type;
+            return t == typeof(string) ? Tostring(value) : t == typeof(int) ? ToInt32(value) : t == typeof(double) ? ToDouble(value) : t == typeof(DateTime) ? (object)ToDateTime(value) : value;
+        }
+
         public static bool IsNumeric(this object value) =>
             double.TryParse(Tostring(value).Trim(), NumberStyles.Any, CultureInfo.CurrentCulture, out _);
     }

@@ -100,8 +100,6 @@ namespace Liabrary
     /// <summary>The service of one document type.</summary>
     public class ModelService<TMst> where TMst : class
     {
-        public static string KeyOf(Type t) => ModelService.KeyOf(t);
-
         /// <summary>Inserts the header and its lines and sets the new ids back on them.</summary>
         public void Create(TMst mst)
         {
@@ -118,7 +116,7 @@ namespace Liabrary
                 foreach (var det in list)
                 {
                     ModelService.SetParent(det, mst);
-                    if (det.GetType().GetProperty(KeyOf(det.GetType())).GetValue(det).ToInt32() > 0) ModelService.Update(det); else ModelService.Insert(det);
+                    if (det.GetType().GetProperty(ModelService.KeyOf(det.GetType())).GetValue(det).ToInt32() > 0) ModelService.Update(det); else ModelService.Insert(det);
                 }
         }
 

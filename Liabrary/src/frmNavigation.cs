@@ -50,6 +50,20 @@ namespace Liabrary
             bindingSource.PositionChanged += (s, e) => Watch(bindingSource.Current as INotifyPropertyChanged);
         }
 
+        /// <summary>A list over the current year's masters: display and value members and its query.</summary>
+        protected static ZalverioMultiCombo NewCombo(IContainer components, string name, string display, string value, params string[] sql)
+        {
+            var c = new ZalverioMultiCombo(components) { Name = name, DisplayMember = display, ValueMember = value, Database = enumDatabase.CurrDb };
+            if (sql != null) c.SQLQuery.AddRange(sql);
+            return c;
+        }
+
+        protected static ZalverioTextBox NewBox(IContainer components, string name, bool number = false) =>
+            new ZalverioTextBox(components) { Name = name, TextAlign = number ? HorizontalAlignment.Right : HorizontalAlignment.Left };
+
+        protected static ZalverioMaskTextBox NewDate(IContainer components, string name) =>
+            new ZalverioMaskTextBox(components) { Name = name, Mask = "00/00/0000", DataType = enumDataType.Date, InsertKeyMode = InsertKeyMode.Overwrite };
+
         /// <summary>Places a caption and its control at (x, y) on the screen.</summary>
         protected T AddField<T>(string caption, T control, int x, int y, int width) where T : Control
         {
