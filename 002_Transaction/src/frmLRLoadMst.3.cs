@@ -123,7 +123,7 @@ namespace Transaction
             {
                 nSearchId = v.Result[0]["LRLoadId"].ToInt32();
                 FillViewTable();
-                foreach (DataGridViewRow r in grdPurc.Rows) if (!r.IsNewRow) FillFromChallan(r, r.DataBoundItem is LRLoadDet d ? d.SaleChlnId.ToInt32() : 0);
+                foreach (DataGridViewRow r in grdPurc.Rows) if (!r.IsNewRow) FillFromChallan(r, grdPurc.LineAt(r.Index) is LRLoadDet d ? d.SaleChlnId.ToInt32() : 0);
             }
         }
 
@@ -204,7 +204,7 @@ namespace Transaction
                     MessageBox.Show(this, "Record Not found", "Alert Message!");
                     return;
                 }
-                if (row.DataBoundItem is LRLoadDet det)
+                if (grdPurc.LineAt(row.Index) is LRLoadDet det)
                 {
                     var r = BaseClass.GetTable("Select * from " + GlobalVars.gCurDatabase + ".SaleChlnMst where SaleChlnId = @id", BaseClass.P("@id", id)).Rows[0];
                     det.SaleChlnId = id;
@@ -247,7 +247,7 @@ namespace Transaction
 
         private void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (e.Row.DataBoundItem is LRLoadDet det)
+            if (grdPurc.LineAt(e.Row.Index) is LRLoadDet det)
             {
                 LRLoadmstService.DeleteLRLoadDet(det);
             }

@@ -193,7 +193,7 @@ namespace Transaction
 
         private void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (e.Row.DataBoundItem is SaleDet det)
+            if (grdPurc.LineAt(e.Row.Index) is SaleDet det)
             {
                 SalemstService.DeleteSaleDet(det);
             }

@@ -161,7 +161,7 @@ namespace Transaction
 
         private void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (e.Row.DataBoundItem is PurcDet det) { PurcmstService.DeletePurcDet(det); }
+            if (grdPurc.LineAt(e.Row.Index) is PurcDet det) { PurcmstService.DeletePurcDet(det); }
         }
 
         private void frmPurcMst_SaveBefore_Click(object sender, CancelEventArgs e)

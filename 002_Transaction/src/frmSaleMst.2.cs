@@ -154,7 +154,7 @@ namespace Transaction
 
         private void grdPurc_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            if (e.Row.DataBoundItem is SaleDet det) { SalemstService.DeleteSaleDet(det); }
+            if (grdPurc.LineAt(e.Row.Index) is SaleDet det) { SalemstService.DeleteSaleDet(det); }
         }
 
         private void frmSaleMst_SaveBefore_Click(object sender, CancelEventArgs e)

@@ -249,36 +249,143 @@ namespace Liabrary
 
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) => e.ThrowException = false;
 
-        System.ComponentModel.IBindingList watched;
-        bool addingFromCode, userAdding;
-        readonly HashSet<BindingSource> hooked = new HashSet<BindingSource>();
+        // Mono's grid loses typed rows when it is bound to a list, so the grid stays unbound and keeps one row a line
+        // of the binding source: a line is added when the user enters the new row, and the current row is Current.
+        BindingSource lines;
+        bool syncing;
+        readonly HashSet<object> untouched = new HashSet<object>();
 
-        /// <summary>A line added in code while the grid shows its new row must not make the grid add another.</summary>
+        /// <summary>The binding source of the lines.</summary>
+        public new object DataSource
+        {
+            get => lines;
+            set
+            {
+                if (lines != null) { lines.ListChanged -= LinesChanged; lines.PositionChanged -= LinePositionChanged; }
+                lines = value as BindingSource;
+                if (lines != null) { lines.ListChanged += LinesChanged; lines.PositionChanged += LinePositionChanged; }
+                ResetRows();
+            }
+        }
+
+        /// <summary>The line that the row at rowIndex shows; null for the new row.</summary>
+        public object LineAt(int rowIndex) => lines != null && rowIndex >= 0 && rowIndex < lines.Count ? lines[rowIndex] : null;
+
+        internal void Touched(object line) => untouched.Remove(line);
+
+        /// <summary>Drops the lines the user added and left empty.</summary>
+        public void DropUntouched()
+        {
+            foreach (var line in untouched.ToList()) if (lines != null && lines.IndexOf(line) >= 0) lines.Remove(line);
+            untouched.Clear();
+        }
+
+        void Sync(Action act)
+        {
+            bool was = syncing;
+            syncing = true;
+            try { act(); } finally { syncing = was; }
+        }
+
+        void ResetRows()
+        {
+            if (Columns.Count == 0) return;
+            Sync(() =>
+            {
+                untouched.Clear();
+                if (IsCurrentCellInEditMode) CancelEdit();
+                CurrentCell = null;
+                bool add = AllowUserToAddRows;
+                AllowUserToAddRows = false;
+                Rows.Clear();
+                if (lines != null && lines.Count > 0) Rows.Add(lines.Count);
+                AllowUserToAddRows = add;
+            });
+            LinePositionChanged(this, EventArgs.Empty);
+        }
+
+        void LinesChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemChanged) { if (e.NewIndex >= 0 && e.NewIndex < Rows.Count) InvalidateRow(e.NewIndex); return; }
+            if (syncing || e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorChanged || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted) return;
+            if (e.ListChangedType == ListChangedType.ItemAdded && AllowUserToAddRows && e.NewIndex == Rows.Count && e.NewIndex == lines.Count - 1) Sync(CommitNewRow);
+            if (e.ListChangedType == ListChangedType.ItemAdded && e.NewIndex <= Rows.Count - (AllowUserToAddRows ? 1 : 0)) { Sync(() => Rows.Insert(e.NewIndex, 1)); LinePositionChanged(this, e); }
+            else if (e.ListChangedType == ListChangedType.ItemDeleted && e.NewIndex < Rows.Count && !Rows[e.NewIndex].IsNewRow) Sync(() => Rows.RemoveAt(e.NewIndex));
+            else ResetRows();
+        }
+
+        /// <summary>The current line is the current row.</summary>
+        void LinePositionChanged(object sender, EventArgs e)
+        {
+            if (syncing || lines == null || lines.Position < 0 || lines.Position >= Rows.Count || CurrentCell?.RowIndex == lines.Position) return;
+            var col = CurrentCell?.OwningColumn ?? Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            if (col != null) Sync(() => CurrentCell = this[col.Index, lines.Position]);
+        }
+
+        protected override void OnRowEnter(DataGridViewCellEventArgs e)
+        {
+            if (!syncing && lines != null && e.RowIndex < lines.Count && lines.Position != e.RowIndex) Sync(() => lines.Position = e.RowIndex);
+            base.OnRowEnter(e);
+        }
+
+        /// <summary>Entering the new row adds a line for it; the row stays the new row until a cell of it is committed.</summary>
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
-            if (addingFromCode) { addingFromCode = false; return; }
-            userAdding = true;
-            try { base.OnUserAddedRow(e); } finally { userAdding = false; }
+            if (lines?.List is IBindingList && !syncing && e.Row.Index == lines.Count) Sync(() => { untouched.Add(lines.AddNew()); lines.Position = lines.Count - 1; });
+            base.OnUserAddedRow(e);
         }
 
-        protected override void OnDataSourceChanged(EventArgs e)
+        /// <summary>Leaving the new row untouched (or Esc) drops its line.</summary>
+        protected override void OnUserDeletedRow(DataGridViewRowEventArgs e)
         {
-            if (DataSource is BindingSource bs && !hooked.Contains(bs))
-            {
-                hooked.Add(bs);
-                bs.AddingNew += (o, a) =>
-                {
-                    addingFromCode = !userAdding;
-                    if (addingFromCode && IsHandleCreated) BeginInvoke(new Action(() => addingFromCode = false));
-                };
-            }
-            if (watched != null) watched.ListChanged -= Repaint;
-            watched = DataSource as System.ComponentModel.IBindingList;
-            if (watched != null) watched.ListChanged += Repaint;
-            base.OnDataSourceChanged(e);
+            if (lines != null && !syncing && e.Row.IsNewRow && e.Row.Index < lines.Count) Sync(() => lines.RemoveAt(e.Row.Index));
+            base.OnUserDeletedRow(e);
         }
 
-        void Repaint(object sender, System.ComponentModel.ListChangedEventArgs e) { if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemChanged) Invalidate(); }
+        /// <summary>A line added in code after the new row's line makes that row a line of its own, under a fresh new row.</summary>
+        void CommitNewRow()
+        {
+            foreach (var (field, value) in new[] { ("new_row_editing", (object)false), ("editing_row", null) })
+                typeof(DataGridView).GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.SetValue(this, value);
+            AllowUserToAddRows = false;
+            AllowUserToAddRows = true;
+        }
+
+        /// <summary>Delete removes the selected lines, asking the screen first, as the UserDeletingRow event does.</summary>
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Delete || lines == null || !AllowUserToDeleteRows || IsCurrentCellInEditMode) return base.ProcessDataGridViewKey(e);
+            foreach (var row in SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Index < lines.Count).OrderByDescending(r => r.Index).ToList())
+            {
+                var a = new DataGridViewRowCancelEventArgs(row);
+                OnUserDeletingRow(a);
+                if (!a.Cancel) lines.RemoveAt(row.Index);
+            }
+            return true;
+        }
+
+        bool newRowEnded;
+
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            newRowEnded = e.RowIndex == NewRowIndex;
+            base.OnCellEndEdit(e);
+        }
+
+        /// <summary>Mono moves to a fresh new row once a cell of the new row is committed; the user stays on the row typed.</summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            bool skip = newRowEnded && rowIndex == NewRowIndex && CurrentCell != null && rowIndex == CurrentCell.RowIndex + 1;
+            newRowEnded = false;
+            return skip || base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
+        /// <summary>Mono raises CellValidated before it stores the value: store it first, so the handlers read what was typed.</summary>
+        protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
+        {
+            base.OnCellValidating(e);
+            if (!e.Cancel && IsCurrentCellInEditMode && CurrentCell != null && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex) CurrentCell.Value = e.FormattedValue;
+        }
 
         /// <summary>Bound cells show the line's current value, and list cells its name.</summary>
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
@@ -311,7 +418,7 @@ namespace Liabrary
         {
             item = null;
             if (grid == null || rowIndex < 0 || rowIndex >= grid.Rows.Count || string.IsNullOrEmpty(member)) return null;
-            item = grid.Rows.SharedRow(rowIndex).DataBoundItem;
+            item = (grid as ZalverioDataGridView)?.LineAt(rowIndex);
             return item == null || item is DataRowView ? null : item.GetType().GetProperty(member, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
         }
 
@@ -327,6 +434,7 @@ namespace Liabrary
             var prop = Property(cell.DataGridView, rowIndex, cell.OwningColumn?.DataPropertyName, out var item);
             if (prop == null || !prop.CanWrite) return;
             object nv = v == null || v == DBNull.Value || (v is string sv && sv.Trim() == "" && prop.PropertyType != typeof(string)) ? null : v.ToType(prop.PropertyType);
+            if (nv != null) ((ZalverioDataGridView)cell.DataGridView).Touched(item);
             if (!Equals(prop.GetValue(item), nv)) prop.SetValue(item, nv);
         }
     }

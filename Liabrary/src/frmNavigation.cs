@@ -86,19 +86,14 @@ namespace Liabrary
             {
                 var list = bindingSource.Current?.GetType().GetProperty(member)?.GetValue(bindingSource.Current);
                 if (list != null && ReferenceEquals((det.DataSource as System.ComponentModel.IBindingList)?.GetType().GetProperty("Items", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(det.DataSource), list)) return;
-                // a BindingList over the same lines, so a line set in code shows at once in the grid; the grid's new row
-                // is held back while the lines change under it
-                var grids = AllControls(this).OfType<DataGridView>().Where(g => g.DataSource == det && g.AllowUserToAddRows).ToList();
-                grids.ForEach(g => g.AllowUserToAddRows = false);
+                // a BindingList over the same lines, so a line set in code shows at once in the grid
                 det.DataSource = list == null ? (object)new System.Collections.ArrayList() : Activator.CreateInstance(typeof(BindingList<>).MakeGenericType(list.GetType().GetGenericArguments()[0]), list);
-                grids.ForEach(g => g.AllowUserToAddRows = true);
             }
             var hooked = new System.Collections.Generic.HashSet<INotifyPropertyChanged>();
             det.ListChanged += (s, e) =>
             {
                 // an added line becomes the current one, as code that fills it through Current expects
-                if (e.ListChangedType == ListChangedType.ItemAdded && det.Position != e.NewIndex && !AllControls(this).OfType<DataGridView>().Any(g => g.DataSource == det && g.AllowUserToAddRows))
-                    det.Position = e.NewIndex;
+                if (e.ListChangedType == ListChangedType.ItemAdded && det.Position != e.NewIndex) det.Position = e.NewIndex;
                 // a line set in code shows at once in the grid
                 foreach (var item in det.List.OfType<INotifyPropertyChanged>().Where(hooked.Add))
                     item.PropertyChanged += (o, a) => { int i = det.IndexOf(o); if (i >= 0 && !refreshing) { refreshing = true; try { det.ResetItem(i); } finally { refreshing = false; } } };
@@ -192,9 +187,12 @@ namespace Liabrary
                     Item("Save").Checked = true;
                     try
                     {
+                        var grids = AllControls(this).OfType<ZalverioDataGridView>().ToList();
+                        grids.ForEach(g => g.EndEdit());
                         if (!ValidateChildren()) return;
                         var blank = AllControls(this).FirstOrDefault(c => c is ComboBox && c.GetType().GetProperty("Mendatory")?.GetValue(c) is bool m && m && c.Text.Trim() == "");
                         if (blank != null) { MessageBox.Show(this, "Value can not be blank", "Alert Message!"); blank.Focus(); return; }
+                        grids.ForEach(g => g.DropUntouched());
                         foreach (var b in Sources()) if (b.Count > 0 && b.Position >= 0) b.EndEdit();
                         if (!Raise(SaveBefore_Click, sender)) return;
                         Raise(SaveAfter_Click, sender);
