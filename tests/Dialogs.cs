@@ -21,6 +21,18 @@ namespace Tests
 
         static T F<T>(object o, string name) => (T)typeof(FileDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
+        /// <summary>Types text into a grid cell as a user does: the cell becomes current (entering the new row adds
+        /// its line), the edit begins, the text goes into the editing control, and Tab leaves the cell.</summary>
+        public static void TypeCell(DataGridView grid, string column, int row, string text)
+        {
+            grid.Focus(); Application.DoEvents();
+            grid.CurrentCell = grid[column, row];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { Keys.Tab });
+            Application.DoEvents();
+        }
+
         public static List<string> Run(Action act, DialogResult answer = DialogResult.Yes, Func<Form, bool> onForm = null)
         {
             var texts = new List<string>();

@@ -57,21 +57,20 @@ namespace Tests
                 c.SelectedValue = id;
                 F<Control>(f, "txtRemarks").Focus(); Application.DoEvents();
             }
+            // the LR challans are typed into the grid's new row: the row fills from each challan on leaving its number
             var grid = F<DataGridView>(f, "grdPurc");
-            var bsd = F<BindingSource>(f, "bindingSourceDet");
-            var validated = typeof(DataGridView).GetMethod("OnCellValidated", BindingFlags.NonPublic | BindingFlags.Instance);
-            grid.AllowUserToAddRows = false;
-            foreach (var no in new[] { 501, 502 })
+            foreach (var (no, row) in new[] { (501, 0), (502, 1) })
             {
-                bsd.AddNew();
-                var row = grid.Rows[grid.Rows.Count - 1];
-                row.Cells["ColChlChr"].Value = "A";
-                row.Cells["ColChlNo"].Value = no;
-                validated.Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["ColChlNo"].Index, row.Index) });
-                bsd.EndEdit();
+                Dialogs.TypeCell(grid, "ColChlChr", row, "A");
+                Dialogs.TypeCell(grid, "ColChlNo", row, no.ToString());
+                Assert.Equal("LR" + no, grid.Rows[row].Cells["ColLrNo"].Value);
             }
-            bsd.EndEdit();
-            grid.AllowUserToAddRows = true;
+            // a number with no challan is refused; Delete then removes that line
+            Assert.Equal(new[] { "Record Not found" }, Dialogs.Run(() => { Dialogs.TypeCell(grid, "ColChlChr", 2, "A"); Dialogs.TypeCell(grid, "ColChlNo", 2, "999"); }));
+            grid.ClearSelection(); grid.Rows[2].Selected = true;
+            typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Delete) });
+            Assert.Equal(3, grid.Rows.Count);
+            grid.CurrentCell = grid["ColChlChr", 2]; // the new row, left empty: not stored
             Type(f, "txtHireAmt", "12345");
             Type(f, "txtTDSPer", "1");
         }
@@ -97,6 +96,9 @@ namespace Tests
                     File.Delete(pdf);
                     Dialogs.Run(() => f.Button("Print"), onForm: d => { if (!(d is frmPrintOption p)) return false; p.Choose("PDF"); return true; });
                     Assert.Contains("GJ05AB1234", File.ReadAllText(pdf));
+                    f.Button("Add");
+                    Assert.True(F<DataGridView>(f, "grdPurc").Rows.Cast<DataGridViewRow>().Single().IsNewRow);
+                    f.Button("Cancel");
                     f.Close();
                 }
                 var m = BaseClass.GetTable($"select * from {Cur}.LRLoadMst").Rows.Cast<DataRow>().Single();

@@ -247,7 +247,7 @@ namespace Liabrary
 
         protected override void OnBindingContextChanged(EventArgs e) { RefreshLists(); base.OnBindingContextChanged(e); }
 
-        protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) => e.ThrowException = false;
+        protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { Console.WriteLine("DATAERR " + e.Exception); e.ThrowException = false; }
 
         // Mono's grid loses typed rows when it is bound to a list, so the grid stays unbound and keeps one row a line
         // of the binding source: a line is added when the user enters the new row, and the current row is Current.
@@ -271,7 +271,7 @@ namespace Liabrary
         /// <summary>The line that the row at rowIndex shows; null for the new row.</summary>
         public object LineAt(int rowIndex) => lines != null && rowIndex >= 0 && rowIndex < lines.Count ? lines[rowIndex] : null;
 
-        internal void Touched(object line) => untouched.Remove(line);
+        internal void Touched(object line) { if (line != null) untouched.Remove(line); }
 
         /// <summary>Drops the lines the user added and left empty.</summary>
         public void DropUntouched()
@@ -331,8 +331,10 @@ namespace Liabrary
         /// <summary>Entering the new row adds a line for it; the row stays the new row until a cell of it is committed.</summary>
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
-            if (lines?.List is IBindingList && !syncing && e.Row.Index == lines.Count) Sync(() => { untouched.Add(lines.AddNew()); lines.Position = lines.Count - 1; });
+            bool add = lines?.List is IBindingList && !syncing && e.Row.Index == lines.Count;
+            if (add) Sync(() => { untouched.Add(lines.AddNew()); lines.Position = lines.Count - 1; });
             base.OnUserAddedRow(e);
+            if (add) OnRowsAdded(new DataGridViewRowsAddedEventArgs(e.Row.Index, 1));
         }
 
         /// <summary>Leaving the new row untouched (or Esc) drops its line.</summary>
@@ -384,7 +386,9 @@ namespace Liabrary
         protected override void OnCellValidating(DataGridViewCellValidatingEventArgs e)
         {
             base.OnCellValidating(e);
-            if (!e.Cancel && IsCurrentCellInEditMode && CurrentCell != null && CurrentCell.RowIndex == e.RowIndex && CurrentCell.ColumnIndex == e.ColumnIndex) CurrentCell.Value = e.FormattedValue;
+            if (e.Cancel || !IsCurrentCellInEditMode || CurrentCell == null || CurrentCell.RowIndex != e.RowIndex || CurrentCell.ColumnIndex != e.ColumnIndex) return;
+            CurrentCell.Value = e.FormattedValue;
+            if (e.FormattedValue.Tostring().Trim() != "") Touched(LineAt(e.RowIndex));
         }
 
         /// <summary>Bound cells show the line's current value, and list cells its name.</summary>
@@ -449,6 +453,12 @@ namespace Liabrary
     {
         protected override object GetValue(int rowIndex) => BoundCell.Value(this, rowIndex, () => base.GetValue(rowIndex));
         protected override bool SetValue(int rowIndex, object value) { BoundCell.Set(this, rowIndex, value); return base.SetValue(rowIndex, value); }
+
+        /// <summary>The name picked in the list stands for its value (Mono parses the name itself).</summary>
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter) =>
+            OwningColumn is DataGridViewComboBoxColumn c && c.DataSource is DataTable dt && c.DisplayMember != "" && c.ValueMember != ""
+                ? dt.Rows.Cast<DataRow>().FirstOrDefault(r => r[c.DisplayMember].Tostring() == formattedValue.Tostring())?[c.ValueMember]
+                : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
     }
 
     public class ZalverioTextBoxColumn : DataGridViewTextBoxColumn
@@ -463,6 +473,7 @@ namespace Liabrary
 
     public class ZalverioMaskTextBoxColumn : DataGridViewTextBoxColumn
     {
+        public ZalverioMaskTextBoxColumn() { CellTemplate = new ZalverioTextBoxCell(); }
         public enumDataType DataType { get; set; }
         public string Mask { get; set; } = "";
         public bool TabStop { get; set; } = true;
@@ -487,6 +498,10 @@ namespace Liabrary
             var dt = ListQuery.Fill(SQLQuery, Database);
             DisplayMember = DispMember; ValueMember = ValMember;
             DataSource = dt;
+            // Mono's cells keep the list they were made with
+            if (DataGridView != null)
+                foreach (DataGridViewRow r in DataGridView.Rows)
+                    if (r.Cells[Index] is DataGridViewComboBoxCell cell) { cell.DisplayMember = DispMember; cell.ValueMember = ValMember; cell.DataSource = dt; }
         }
 
         public override object Clone()
