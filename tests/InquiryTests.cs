@@ -48,12 +48,14 @@ namespace Tests
             Assert.Equal(9, F<ComboBox>(f, "cboAgentId").SelectedValue.ToInt32());
             Assert.Equal(1, F<ComboBox>(f, "cboTransportId").SelectedValue.ToInt32());
             var grid = F<DataGridView>(f, "grdPurc");
-            grid.AllowUserToAddRows = false;
-            var bsd = F<BindingSource>(f, "bindingSourceDet");
-            bsd.AddNew();
-            var det = (Transaction.Models.SaleInqMst.SaleInqDet)bsd.Current;
-            det.ItemId = 1; det.Pcs = 10; det.Rate = 25;
-            bsd.EndEdit();
+            // two lines typed into the grid's new row: product picked by name, pcs and rate typed, Tab between
+            foreach (var (row, pcs) in new[] { (0, "10"), (1, "4") })
+            {
+                Dialogs.TypeCell(grid, "ColItemId", row, "FREIGHT");
+                Dialogs.TypeCell(grid, "ColPcs", row, pcs);
+                Dialogs.TypeCell(grid, "ColRate", row, "25");
+            }
+            Assert.Equal(3, grid.Rows.Count);
             F<Control>(f, "txtRemarks").Text = "urgent";
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F<Control>(f, "txtRemarks"), new object[] { new KeyEventArgs(Keys.Return) });
             Dialogs.Run(() => f.Button("Save"));
@@ -61,7 +63,7 @@ namespace Tests
             Assert.Equal(1, m["OrdNo"].ToInt32());
             Assert.Equal("urgent", m["Remarks"]);
             Assert.Equal(9, m["AgentId"].ToInt32());
-            Assert.Equal(250, BaseClass.Scalar($"select Amount from {Cur}.SaleInqDet").ToDouble());
+            Assert.Equal("1:1:10:25:250,2:1:4:25:100", BaseClass.Scalar($"select group_concat(concat_ws(':', SrNo, ItemId, Pcs, Rate, Amount) order by SrNo) from {Cur}.SaleInqDet").Tostring());
 
             // View lists the inquiries and opens the one picked, read-only
             f.nSearchId = 0; f.FillViewTable();
