@@ -56,6 +56,7 @@ namespace Tests
                 Dialogs.TypeCell(grid, "ColRate", row, "25");
             }
             Assert.Equal(3, grid.Rows.Count);
+            Assert.Equal("350.00", F<Control>(f, "txtTAmt").Text);
             F<Control>(f, "txtRemarks").Text = "urgent";
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(F<Control>(f, "txtRemarks"), new object[] { new KeyEventArgs(Keys.Return) });
             Dialogs.Run(() => f.Button("Save"));

@@ -67,6 +67,9 @@ namespace Tests
             {
                 BillNotes(f);
                 Assert.Equal(2, F<DataGridView>(f, "grdPurc").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                // a new rate typed on the first line: its amount, GST and gross follow, and the footer
+                Dialogs.TypeCell(F<DataGridView>(f, "grdPurc"), "ColRate", 0, "1100");
+                Assert.Equal("1,600.00", F<Control>(f, "txtTAmt").Text);
                 var due = F<Control>(f, "txtDueDays");
                 due.Focus(); Application.DoEvents();
                 due.Text = "15";
@@ -79,10 +82,11 @@ namespace Tests
             Assert.Equal("101/A,102/A", m["ChlNo"]);
             Assert.Equal(DateTime.Today.AddDays(15), m["DueDate"]);
             var d = BaseClass.GetTable($"select * from {Cur}.PurcDet order by SrNo").Rows.Cast<DataRow>().ToList();
-            Assert.Equal(new[] { 2000.0, 500 }, d.Select(r => r["Amt"].ToDouble()));
+            Assert.Equal(new[] { 1100.0, 500 }, d.Select(r => r["Amt"].ToDouble()));
             // another state: IGST 12%; the reverse-charge note is billed without the tax in its gross
-            Assert.Equal(new[] { 240.0, 60 }, d.Select(r => r["IGstAmt"].ToDouble()));
-            Assert.Equal(new[] { 2240.0, 500 }, d.Select(r => r["GAmt"].ToDouble()));
+            Assert.Equal(new[] { 132.0, 60 }, d.Select(r => r["IGstAmt"].ToDouble()));
+            Assert.Equal(new[] { 1232.0, 500 }, d.Select(r => r["GAmt"].ToDouble()));
+            Assert.Equal(1600, m["TAmt"].ToDouble());
         }
 
         [Fact]

@@ -180,6 +180,15 @@ namespace Transaction
         {
             if ((bindingNavigator.Items["btnSave"] as ToolStripButton).Checked || (bindingNavigator.Items["btnCancel"] as ToolStripButton).Checked) { return; }
             if (nAddEditMode == 0) { return; }
+            if (grdPurc.LineAt(e.RowIndex) is SaleDet det && new[] { colAmt, ColTVatAmt, ColTDiscAmt, ColTDisc1Amt }.Any(c => c.Index == e.ColumnIndex))
+            {
+                // the line's gross follows its freight and charges (hamali, LR charge, other), with GST at the line's rates
+                double lnAmt1 = det.Amt.ToDouble() + det.TVatAmt.ToDouble() + det.TDiscAmt.ToDouble() + det.TDisc1Amt.ToDouble();
+                det.SGstAmt = Math.Round(lnAmt1 * det.SGstPer.ToDouble() / 100, 3);
+                det.CGstAmt = Math.Round(lnAmt1 * det.CGstPer.ToDouble() / 100, 3);
+                det.IGstAmt = Math.Round(lnAmt1 * det.IGstPer.ToDouble() / 100, 3);
+                det.GAmt = lnAmt1 + det.SGstAmt.ToDouble() + det.CGstAmt.ToDouble() + det.IGstAmt.ToDouble();
+            }
             UpdateValues();
         }
 

@@ -92,7 +92,7 @@ namespace Transaction
             grdPurc.KeyDown += new KeyEventHandler(grdPurc_KeyDown);
             grdPurc.CellFormatting += new DataGridViewCellFormattingEventHandler(grdPurc_CellFormatting);
             grdPurc.CellEnter += new DataGridViewCellEventHandler(grdPurc_CellEnter);
-            grdPurc.CellValidated += (s, e) => { if (nAddEditMode != 0) { CallFooterTotal(); } };
+            grdPurc.CellValidated += (s, e) => { if (nAddEditMode != 0) { if (grdPurc.LineAt(e.RowIndex) is SaleInqDet det) { det.Amount = Math.Round(det.Pcs.ToDouble() * det.Rate.ToDouble(), 2); } CallFooterTotal(); } };
             InsertBefore_Click += new eventDelegate(frmPurcMst_InsertBefore_Click);
             InsertAfter_Click += new eventDelegate(frmSaleInquiryMst_InsertAfter_Click);
             EditAfter_Click += (s, e) => { grdPurc.ReadOnly = false; grdPurc.AllowUserToAddRows = true; };
@@ -133,7 +133,7 @@ namespace Transaction
         {
             SaleInqmst.SaleInqDet.RemoveAll(d => d.ItemId.ToInt32() == 0);
             int nSr = 1;
-            foreach (var det in SaleInqmst.SaleInqDet) { det.SrNo = nSr++; det.Amount = det.Amount ?? Math.Round(det.Pcs.ToDouble() * det.Rate.ToDouble(), 2); }
+            foreach (var det in SaleInqmst.SaleInqDet) { det.SrNo = nSr++; det.Amount = Math.Round(det.Pcs.ToDouble() * det.Rate.ToDouble(), 2); }
             SaleInqmst.TAmt = SaleInqmst.NetAmt = SaleInqmst.SaleInqDet.Sum(d => d.Amount.ToDouble());
         }
 

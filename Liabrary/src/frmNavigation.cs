@@ -75,8 +75,17 @@ namespace Liabrary
         }
 
         /// <summary>Binds a control's property to a member of the document.</summary>
-        protected void Bind(Control c, string property, string member, string format = null) =>
-            c.DataBindings.Add(new Binding(property, bindingSource, member, true, DataSourceUpdateMode.OnValidation, property == "SelectedValue" ? null : "", format ?? "") { DataSourceNullValue = null });
+        protected void Bind(Control c, string property, string member, string format = null)
+        {
+            var b = new Binding(property, bindingSource, member, true, DataSourceUpdateMode.OnValidation, property == "SelectedValue" ? null : "", format ?? "") { DataSourceNullValue = null };
+            // Mono's binding leaves the format out: numbers show in it and read back without its group separators
+            if (!string.IsNullOrEmpty(format) && format.StartsWith("N"))
+            {
+                b.Format += (s, e) => { if (e.Value is IFormattable f) e.Value = f.ToString(format, null); };
+                b.Parse += (s, e) => { if (e.Value is string t) e.Value = t.Replace(",", "").Trim() == "" ? null : t.Replace(",", "").ToType(e.DesiredType); };
+            }
+            c.DataBindings.Add(b);
+        }
 
         /// <summary>A binding source over the document's lines (its list property member), kept in step with Current.</summary>
         protected BindingSource DetailSource(string member)
@@ -137,6 +146,15 @@ namespace Liabrary
             // The screen's own controls sit below the navigator.
             foreach (Control c in Controls) if (c != bindingNavigator && c.Dock == DockStyle.None) c.Top += bindingNavigator.Height;
             ClientSize = new System.Drawing.Size(ClientSize.Width, ClientSize.Height + bindingNavigator.Height);
+            // and fit inside the window: it widens to the rightmost one, the anchors held meanwhile
+            int right = Controls.Cast<Control>().Where(c => c.Dock == DockStyle.None).Select(c => c.Right + 4).DefaultIfEmpty(0).Max();
+            if (right > ClientSize.Width)
+            {
+                var anchors = Controls.Cast<Control>().ToDictionary(c => c, c => c.Anchor);
+                foreach (var c in anchors.Keys) c.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+                ClientSize = new System.Drawing.Size(right, ClientSize.Height);
+                foreach (var a in anchors) a.Key.Anchor = a.Value;
+            }
             base.OnLoad(e);
             SetMode(0);
             OnLoadNav?.Invoke(this, e);
