@@ -220,5 +220,22 @@ namespace Tests
                 f.Close();
             }
         }
+
+        [Fact]
+        public void UsedNumberIsRefusedOnSave()
+        {
+            Seed();
+            BaseClass.ExecuteSQL($"insert into {Cur}.SaleMst (Entry, Code, InvNo) values ('SALE', 'LRIN', 42)");
+            using (var f = Open())
+            {
+                f.Button("Add");
+                var no = F<Control>(f, "txtInvNo");
+                no.Focus(); Application.DoEvents();
+                no.Text = "42";
+                Assert.Contains("This number alreay Exists", Dialogs.Run(() => f.Button("Save"), DialogResult.OK));
+                Dialogs.Run(() => { f.Button("Cancel"); f.Close(); }, DialogResult.OK);
+            }
+            Assert.Equal(1, BaseClass.Scalar($"select count(*) from {Cur}.SaleMst").ToInt32());
+        }
     }
 }

@@ -202,12 +202,13 @@ namespace Liabrary
                     Raise(EditAfter_Click, sender);
                     break;
                 case "Save":
+                    // the boxes are checked (a used number, a date outside the year) before the save starts
+                    var grids = AllControls(this).OfType<ZalverioDataGridView>().ToList();
+                    grids.ForEach(g => g.EndEdit());
+                    if (!ValidateChildren()) return;
                     Item("Save").Checked = true;
                     try
                     {
-                        var grids = AllControls(this).OfType<ZalverioDataGridView>().ToList();
-                        grids.ForEach(g => g.EndEdit());
-                        if (!ValidateChildren()) return;
                         var blank = AllControls(this).FirstOrDefault(c => c is ComboBox && c.GetType().GetProperty("Mendatory")?.GetValue(c) is bool m && m && c.Text.Trim() == "");
                         if (blank != null) { MessageBox.Show(this, "Value can not be blank", "Alert Message!"); blank.Focus(); return; }
                         grids.ForEach(g => g.DropUntouched());
