@@ -90,6 +90,49 @@ namespace Tests
         }
 
         [Fact]
+        public void NotesShowTheirTicksAndEditListsTheInvoicesNotes()
+        {
+            Seed();
+            using (var f = Open())
+            {
+                f.Button("Add");
+                Pick(f, "cboBookId", 8);
+                Pick(f, "cboAccId", 7);
+                var from = F<ComboBox>(f, "cboFromOrdChl");
+                from.Text = "Challan";
+                from.Focus(); Application.DoEvents();
+                bool[] shown = null;
+                // both notes come ticked and show their ticks
+                Dialogs.Run(() => { F<Control>(f, "txtDueDays").Focus(); Application.DoEvents(); }, onForm: d =>
+                {
+                    if (!(d is frmSelectionList s)) return false;
+                    var g = s.Controls.OfType<DataGridView>().Single();
+                    shown = g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ColChk"].Value is bool b && b).ToArray();
+                    s.Accept();
+                    return true;
+                });
+                Assert.Equal(new[] { true, true }, shown);
+                Dialogs.Run(() => f.Button("Save"));
+                Assert.Equal(2, BaseClass.Scalar($"select count(distinct PurcChlnId) from {Cur}.PurcDet where PurcChlnId > 0").ToInt32());
+
+                // Edit, leaving From = Challan again: the list opens with the invoice's notes ticked
+                f.Button("Edit");
+                from.Focus(); Application.DoEvents();
+                int ticked = -1;
+                Dialogs.Run(() => { F<Control>(f, "txtDueDays").Focus(); Application.DoEvents(); }, onForm: d =>
+                {
+                    if (!(d is frmSelectionList s)) return false;
+                    ticked = ((DataView)s.Controls.OfType<DataGridView>().Single().DataSource).Cast<DataRowView>().Count(r => r["ColChk"].ToInt32() == 1);
+                    s.DialogResult = DialogResult.Cancel; s.Close();
+                    return true;
+                });
+                Assert.Equal(2, ticked);
+                f.Button("Cancel");
+                f.Close();
+            }
+        }
+
+        [Fact]
         public void EditGuardAndPrintChoices()
         {
             Seed();

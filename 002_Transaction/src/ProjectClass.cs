@@ -866,6 +866,7 @@ namespace Transaction
                 //PurcDet
                 { "PurcDet","(PurcDetId int primary key IDENTITY(1,1) NOT NULL," +
                                "PurcId   INT Not Null," +
+                               "PurcChlnId   INT ," +
                                "PurcChlnDetId   INT ," +
                                "PurcOrdDetId   INT ,"+
                                "PrevPurcDetId   INT ,"+

@@ -177,6 +177,7 @@ namespace Transaction
                     bindingSourceDet.AddNew();
                     ((PurcDet)bindingSourceDet.Current).SrNo = nSr + 1;
                     ((PurcDet)bindingSourceDet.Current).ItemId = 1;
+                    ((PurcDet)bindingSourceDet.Current).PurcChlnId = row["PurcChlnId"].ToInt32();
 
                     if (row["VehicleId"].ToInt32() > 0)
                     {

@@ -34,8 +34,11 @@ namespace Liabrary
             CancelButton = cancel;
             if (Ticks)
             {
-                var t = table.Columns["ColChk"].DataType;
-                grid.Columns.Add(new DataGridViewCheckBoxColumn { Name = "ColChk", HeaderText = "", DataPropertyName = "ColChk", Width = 30, TrueValue = Convert.ChangeType(1, t), FalseValue = Convert.ChangeType(0, t) });
+                // the ticks show and turn through a yes/no column (Mono shows no tick for a number), kept in ColChk
+                var tick = table.Columns.Contains("ColTick") ? table.Columns["ColTick"] : table.Columns.Add("ColTick", typeof(bool));
+                foreach (DataRow r in table.Rows) r[tick] = r["ColChk"].ToInt32() == 1;
+                table.ColumnChanged += (s, e) => { if (e.Column == tick) e.Row["ColChk"] = e.ProposedValue is bool b && b ? 1 : 0; };
+                grid.Columns.Add(new DataGridViewCheckBoxColumn { Name = "ColChk", HeaderText = "", DataPropertyName = "ColTick", Width = 30 });
             }
             grid.DataSource = table.DefaultView;
             grid.DataBindingComplete += (s, e) =>

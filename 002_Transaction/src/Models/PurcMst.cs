@@ -54,6 +54,7 @@ namespace Transaction.Models.PurcMst
     {
         public int? PurcDetId { get => Get<int?>(); set => Set(value); }
         public int? PurcId { get => Get<int?>(); set => Set(value); }
+        public int? PurcChlnId { get => Get<int?>(); set => Set(value); }
         public int? ItemId { get => Get<int?>(); set => Set(value); }
         public int? SrNo { get => Get<int?>(); set => Set(value); }
         public double? RatePerUnit { get => Get<double?>(); set => Set(value); }
