@@ -43,7 +43,7 @@ namespace Tests
             F<Control>(f, "txtRemarks").Focus(); Application.DoEvents();
         }
 
-        static void BillNotes(Transaction.frmPurcMst f)
+        static void BillNotes(Transaction.frmPurcMst f, Action<frmSelectionList> look = null)
         {
             f.Button("Add");
             Pick(f, "cboBookId", 8);
@@ -54,6 +54,7 @@ namespace Tests
             Dialogs.Run(() => { F<Control>(f, "txtDueDays").Focus(); Application.DoEvents(); }, onForm: d =>
             {
                 if (!(d is frmSelectionList s)) return false;
+                look?.Invoke(s);
                 s.Accept();
                 return true;
             });
@@ -95,29 +96,16 @@ namespace Tests
             Seed();
             using (var f = Open())
             {
-                f.Button("Add");
-                Pick(f, "cboBookId", 8);
-                Pick(f, "cboAccId", 7);
-                var from = F<ComboBox>(f, "cboFromOrdChl");
-                from.Text = "Challan";
-                from.Focus(); Application.DoEvents();
                 bool[] shown = null;
                 // both notes come ticked and show their ticks
-                Dialogs.Run(() => { F<Control>(f, "txtDueDays").Focus(); Application.DoEvents(); }, onForm: d =>
-                {
-                    if (!(d is frmSelectionList s)) return false;
-                    var g = s.Controls.OfType<DataGridView>().Single();
-                    shown = g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ColChk"].Value is bool b && b).ToArray();
-                    s.Accept();
-                    return true;
-                });
+                BillNotes(f, s => shown = s.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ColChk"].Value is bool b && b).ToArray());
                 Assert.Equal(new[] { true, true }, shown);
                 Dialogs.Run(() => f.Button("Save"));
                 Assert.Equal(2, BaseClass.Scalar($"select count(distinct PurcChlnId) from {Cur}.PurcDet where PurcChlnId > 0").ToInt32());
 
                 // Edit, leaving From = Challan again: the list opens with the invoice's notes ticked
                 f.Button("Edit");
-                from.Focus(); Application.DoEvents();
+                F<ComboBox>(f, "cboFromOrdChl").Focus(); Application.DoEvents();
                 int ticked = -1;
                 Dialogs.Run(() => { F<Control>(f, "txtDueDays").Focus(); Application.DoEvents(); }, onForm: d =>
                 {

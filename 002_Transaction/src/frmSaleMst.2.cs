@@ -148,7 +148,7 @@ namespace Transaction
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
             if (nAddEditMode == 0) { return; }
-            if (e != null && grdPurc.LineAt(e.RowIndex) is SaleDet det && (e.ColumnIndex == ColRate.Index || e.ColumnIndex == ColPCase.Index)) { UpdateLine(det); }
+            if (e != null && grdPurc.LineAt(e.RowIndex) is SaleDet det && (e.ColumnIndex == ColRate.Index || e.ColumnIndex == ColPCase.Index)) { Models.GstLine.Update(det); }
             UpdateValues();
             CallFooterTotal();
         }
@@ -210,19 +210,6 @@ namespace Transaction
             Salemst.NetAmt = lNetAmtRndOff ? Math.Round(Salemst.TGAmt.ToDouble(), 0, MidpointRounding.AwayFromZero) : Salemst.TGAmt;
             Salemst.RndOffAmt = Math.Round(Salemst.NetAmt.ToDouble() - Salemst.TGAmt.ToDouble(), 2);
             Salemst.FinalAmt = Salemst.NetAmt;
-        }
-
-        /// <summary>A line's amount, GST and gross from its qty and rate, as billing a note computes them: at the rates
-        /// billing put on the line by the party's state; a reverse-charge line's gross stays without the tax.</summary>
-        private void UpdateLine(SaleDet det)
-        {
-            bool lTaxed = Math.Round(det.GAmt.ToDouble() - det.GstGAmt.ToDouble(), 2) != 0;
-            det.Amt = Math.Round(det.PCase.ToDouble() * det.Rate.ToDouble(), 2, MidpointRounding.AwayFromZero);
-            det.GstGAmt = det.Amt;
-            det.SGstAmt = Math.Round(det.Amt.ToDouble() * det.SGstPer.ToDouble() / 100, 2, MidpointRounding.AwayFromZero);
-            det.CGstAmt = Math.Round(det.Amt.ToDouble() * det.CGstPer.ToDouble() / 100, 2, MidpointRounding.AwayFromZero);
-            det.IGstAmt = Math.Round(det.Amt.ToDouble() * det.IGstPer.ToDouble() / 100, 2, MidpointRounding.AwayFromZero);
-            det.GAmt = Math.Round(det.Amt.ToDouble() + (lTaxed ? det.SGstAmt.ToDouble() + det.CGstAmt.ToDouble() + det.IGstAmt.ToDouble() : 0), 2, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>Shows the totals of the summed columns in the footer boxes.</summary>

@@ -247,7 +247,7 @@ namespace Liabrary
 
         protected override void OnBindingContextChanged(EventArgs e) { RefreshLists(); base.OnBindingContextChanged(e); }
 
-        protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { Console.WriteLine("DATAERR " + e.Exception); e.ThrowException = false; }
+        protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) => e.ThrowException = false;
 
         // Mono's grid loses typed rows when it is bound to a list, so the grid stays unbound and keeps one row a line
         // of the binding source: a line is added when the user enters the new row, and the current row is Current.

@@ -82,7 +82,7 @@ namespace Liabrary
             if (!string.IsNullOrEmpty(format) && format.StartsWith("N"))
             {
                 b.Format += (s, e) => { if (e.Value is IFormattable f) e.Value = f.ToString(format, null); };
-                b.Parse += (s, e) => { if (e.Value is string t) e.Value = t.Replace(",", "").Trim() == "" ? null : t.Replace(",", "").ToType(e.DesiredType); };
+                b.Parse += (s, e) => { if (e.Value is string t) { t = t.Replace(",", "").Trim(); e.Value = t == "" ? null : t.ToType(e.DesiredType); } };
             }
             c.DataBindings.Add(b);
         }

@@ -50,7 +50,7 @@ namespace Transaction.Models.PurcMst
         public List<PurcDet> PurcDet { get; set; } = new List<PurcDet>();
     }
 
-    public class PurcDet : Liabrary.Entity
+    public class PurcDet : Liabrary.Entity, IGstLine
     {
         public int? PurcDetId { get => Get<int?>(); set => Set(value); }
         public int? PurcId { get => Get<int?>(); set => Set(value); }

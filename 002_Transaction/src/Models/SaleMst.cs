@@ -57,7 +57,7 @@ namespace Transaction.Models.SaleMst
         public List<SaleDet> SaleDet { get; set; } = new List<SaleDet>();
     }
 
-    public class SaleDet : Liabrary.Entity
+    public class SaleDet : Liabrary.Entity, IGstLine
     {
         public int? SaleDetId { get => Get<int?>(); set => Set(value); }
         public int? SaleId { get => Get<int?>(); set => Set(value); }
