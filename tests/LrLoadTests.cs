@@ -98,6 +98,11 @@ namespace Tests
                     Assert.Contains("GJ05AB1234", File.ReadAllText(pdf));
                     f.Button("Add");
                     Assert.True(F<DataGridView>(f, "grdPurc").Rows.Cast<DataGridViewRow>().Single().IsNewRow);
+                    // a used number is refused on Save (one load is stored, below)
+                    var no = F<Control>(f, "txtChlNo");
+                    no.Focus(); Application.DoEvents();
+                    no.Text = "1";
+                    Assert.Equal(new[] { "This number alreay Exists" }, Dialogs.Run(() => f.Button("Save"), DialogResult.OK));
                     f.Button("Cancel");
                     f.Close();
                 }

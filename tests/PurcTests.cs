@@ -91,17 +91,24 @@ namespace Tests
         }
 
         [Fact]
-        public void NotesShowTheirTicksAndEditListsTheInvoicesNotes()
+        public void NotesShowTheirTicksSpaceUnticksAndEditListsTheInvoicesNotes()
         {
             Seed();
             using (var f = Open())
             {
                 bool[] shown = null;
-                // both notes come ticked and show their ticks
-                BillNotes(f, s => shown = s.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ColChk"].Value is bool b && b).ToArray());
+                // both notes come ticked and show their ticks; Space on the second note unticks it, so OK bills only the first
+                BillNotes(f, s =>
+                {
+                    var grid = s.Controls.OfType<DataGridView>().Single();
+                    shown = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ColChk"].Value is bool b && b).ToArray();
+                    grid.Focus(); grid.CurrentCell = grid["ColChk", 1];
+                    typeof(DataGridView).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Space) });
+                });
                 Assert.Equal(new[] { true, true }, shown);
                 Dialogs.Run(() => f.Button("Save"));
-                Assert.Equal(2, BaseClass.Scalar($"select count(distinct PurcChlnId) from {Cur}.PurcDet where PurcChlnId > 0").ToInt32());
+                Assert.Equal("101/A", BaseClass.Scalar($"select ChlNo from {Cur}.PurcMst"));
+                Assert.Equal(new[] { 21 }, BaseClass.GetTable($"select PurcChlnId from {Cur}.PurcDet").Rows.Cast<DataRow>().Select(r => r[0].ToInt32()));
 
                 // Edit, leaving From = Challan again: the list opens with the invoice's notes ticked
                 f.Button("Edit");

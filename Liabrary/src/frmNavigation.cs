@@ -85,6 +85,12 @@ namespace Liabrary
                 b.Parse += (s, e) => { if (e.Value is string t) { t = t.Replace(",", "").Trim(); e.Value = t == "" ? null : t.ToType(e.DesiredType); } };
             }
             c.DataBindings.Add(b);
+            // Mono's binding sets Cancel from its own push, clearing one that the screen's Validating handlers set
+            // before it (a used number, a date outside the year): the binding's handler goes first
+            var key = typeof(Control).GetField("ValidatingEvent", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
+            var events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c);
+            if (key != null && events[key] is CancelEventHandler all)
+                events[key] = (CancelEventHandler)Delegate.Combine(all.GetInvocationList().OrderBy(d => d.Target is Binding ? 0 : 1).ToArray());
         }
 
         /// <summary>A binding source over the document's lines (its list property member), kept in step with Current.</summary>
