@@ -51,21 +51,48 @@ namespace Tests
         }
 
         [Fact]
+        public void ItemStockGivesEachItemARowForEveryDateInOrder()
+        {
+            var cur = GlobalVars.gCurDatabase;
+            BaseClass.ExecuteSQL($"delete from {cur}.ItemMst; delete from {cur}.PurcMst; delete from {cur}.PurcDet; delete from {cur}.SaleMst; delete from {cur}.SaleDet; delete from {cur}.ItemGrpMst");
+            // PEN moves on 10/04, 15/05 and 25/06, INK on 05/05 and 28/05: each gets a row on the other's days too
+            BaseClass.ExecuteSQL($"insert into {cur}.ItemMst (ItemId, ItemName) values (11, 'PEN'), (12, 'INK');" +
+                $"insert into {cur}.PurcMst (PurcId, InvNo, InvDt, Entry, Code) values (21, '1', '2026-04-10', 'PURC', 'PURC'), (22, '2', '2026-05-05', 'PURC', 'PURC'), (23, '3', '2026-06-25', 'PURC', 'PURC');" +
+                $"insert into {cur}.PurcDet (PurcId, ItemId, Pcs, Amt) values (21, 11, 10, 100), (22, 12, 8, 80), (23, 11, 5, 50);" +
+                $"insert into {cur}.SaleMst (SaleId, InvNo, InvDt, Entry, Code) values (31, 1, '2026-05-15', 'SALE', 'SALE'), (32, 2, '2026-05-28', 'SALE', 'SALE');" +
+                $"insert into {cur}.SaleDet (SaleId, ItemId, Pcs, Amt) values (31, 11, 2, 30), (32, 12, 3, 45)");
+            using (var f = new Reports.RepItemDateWiseEntryStk())
+            {
+                Load(f);
+                Tick(Field<ZalverioMultiCombo>(f, "cboItemId"), "PEN");
+                Tick(Field<ZalverioMultiCombo>(f, "cboItemId"), "INK");
+                Click(Field<ZalverioButton>(f, "btnShow"));
+                var rows = f.ShownTable.Rows.Cast<DataRow>().ToList();
+                Assert.All(rows.Where(r => r["Date"] != DBNull.Value), r => Assert.IsType<DateTime>(r["Date"]));
+                string Dates(string item) => string.Join(",", rows.Where(r => r["ItemName"].Tostring() == item).Select(r => r["Date"].ToDateTime().ToString("dd/MM") + "=" + r["BalPcs"].ToDouble()));
+                Assert.Equal("10/04=10,05/05=10,15/05=8,28/05=8,25/06=13", Dates("PEN"));
+                Assert.Equal("10/04=0,05/05=8,15/05=8,28/05=5,25/06=5", Dates("INK"));
+            }
+        }
+
+        [Fact]
         public void ServiceRegisterListsServiceBillsWithBalances()
         {
             var cur = GlobalVars.gCurDatabase;
             BaseClass.ExecuteSQL($"delete from {cur}.SaleMst; delete from {cur}.AdjBillMst; delete from {cur}.AccMst;" +
-                $"insert into {cur}.AccMst (AccId, AccName, AccType) values (1, 'SERVICE BOOK', 'SALES BOOK'), (2, 'RAVI', 'CUSTOMER');" +
-                $"insert into {cur}.SaleMst (SaleId, Entry, Code, InvNo, InvDt, BookId, AccId, NetAmt) values (41, 'SRVC', 'SRVC', 1, '2026-05-02', 1, 2, 500), (42, 'SRVC', 'SRVC', 2, '2026-05-03', 1, 2, 300), (43, 'SALE', 'SALE', 3, '2026-05-03', 1, 2, 900);" +
+                $"insert into {cur}.AccMst (AccId, AccName, AccType) values (1, 'SERVICE BOOK', 'SALES BOOK'), (2, 'RAVI', 'CUSTOMER'), (3, 'AMC BOOK', 'SALES BOOK');" +
+                $"insert into {cur}.SaleMst (SaleId, Entry, Code, InvNo, InvDt, BookId, AccId, NetAmt) values (41, 'SRVC', 'SRVC', 1, '2026-05-02', 1, 2, 500), (42, 'SRVC', 'SRVC', 3, '2026-05-03', 1, 2, 300), (43, 'SALE', 'SALE', 4, '2026-05-03', 1, 2, 900), (44, 'SRVC', 'SRVC', 2, '2026-05-03', 3, 2, 70);" +
                 $"insert into {cur}.AdjBillMst (RecordId, Entry, Code, Status, RecAmt) values (41, 'SRVC', 'SRVC', 'C', 500), (42, 'SRVC', 'SRVC', 'P', 100)");
             using (var f = new Reports.RepServiceReg())
             {
                 Load(f);
                 Click(Field<ZalverioButton>(f, "btnShow"));
                 var rows = f.ShownTable.Rows.Cast<DataRow>().ToList();
-                Assert.Equal(new[] { "1", "2" }, rows.Take(2).Select(r => r["InvNo"].Tostring()));
+                // listed by number, the jobs of a book stand together under one sum row
+                Assert.Equal("SERVICE BOOK,SERVICE BOOK,Total SERVICE BOOK,AMC BOOK,Total AMC BOOK,Grand Total", string.Join(",", rows.Select(r => r["BookName"])));
+                Assert.Equal(new[] { "1", "3" }, rows.Take(2).Select(r => r["InvNo"].Tostring()));
                 Assert.Equal(new[] { 0.0, 200 }, rows.Take(2).Select(r => r["BalAmt"].ToDouble()));
-                Assert.Equal(800, rows.Last()["NetAmt"].ToDouble());
+                Assert.Equal(870, rows.Last()["NetAmt"].ToDouble());
                 Assert.Equal(600, rows.Last()["RecAmt"].ToDouble());
 
                 Field<ZalverioCheckBox>(f, "chkMultiYear").Checked = true;

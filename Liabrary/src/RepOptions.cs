@@ -183,13 +183,15 @@ namespace Liabrary
                 sumRows.Add(r);
             }
             bool grouped = GroupBy != null && src.Columns.Contains(GroupBy);
-            for (int i = 0; i < src.Rows.Count; i++)
+            // the rows of a group stand together, in the order the groups first come, so each group gets one sum row
+            var rows = grouped ? src.Rows.Cast<DataRow>().GroupBy(r => r[GroupBy]).SelectMany(g => g).ToList() : src.Rows.Cast<DataRow>().ToList();
+            for (int i = 0; i < rows.Count; i++)
             {
-                shown.ImportRow(src.Rows[i]);
-                group.Add(src.Rows[i]);
-                if (grouped && (i == src.Rows.Count - 1 || !Equals(src.Rows[i][GroupBy], src.Rows[i + 1][GroupBy])))
+                shown.ImportRow(rows[i]);
+                group.Add(rows[i]);
+                if (grouped && (i == rows.Count - 1 || !Equals(rows[i][GroupBy], rows[i + 1][GroupBy])))
                 {
-                    AddSum(group, "Total " + src.Rows[i][GroupBy].Tostring());
+                    AddSum(group, "Total " + rows[i][GroupBy].Tostring());
                     group.Clear();
                 }
             }

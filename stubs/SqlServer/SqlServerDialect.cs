@@ -137,6 +137,7 @@ namespace Liabrary
                 if (t.Kind == 'g')
                 {
                     var inner = Rewrite(t.Items);
+                    if (Is(Id(t.Open), "case")) DateCase(inner);
                     var g = new Tok { Kind = 'g', Open = t.Open, Close = t.Close, Items = inner };
                     var prev = res.Count > 0 ? res[res.Count - 1] : null;
                     if (t.Open == "(" && prev != null && prev.Kind == 'i') { var f = Function(prev.Text, inner); if (f != null) { res.RemoveAt(res.Count - 1); res.AddRange(f); continue; } }
@@ -153,6 +154,15 @@ namespace Liabrary
                 res.Insert(semi, Id("limit")); res.Insert(semi + 1, new Tok { Text = limit, Kind = 'n' });
             }
             return res;
+        }
+
+        // T-SQL gives a case the type of its highest branch, so a quoted date beside a date gives a date;
+        // MariaDB makes the whole case text. There the quoted dates become date literals.
+        static void DateCase(List<Tok> it)
+        {
+            if (!it.Where((x, i) => Is(x, "CAST") && i + 1 < it.Count && it[i + 1].Kind == 'g' && it[i + 1].Items.Count > 0 && (Is(it[i + 1].Items.Last(), "DATE") || Is(it[i + 1].Items.Last(), "DATETIME"))).Any()) return;
+            for (int i = it.Count - 2; i >= 0; i--)
+                if ((Is(it[i], "then") || Is(it[i], "else")) && it[i + 1].Kind == 's' && Regex.IsMatch(it[i + 1].Text, @"^'\d{4}-\d{2}-\d{2}'$")) it.Insert(i + 1, Id("DATE"));
         }
 
         // Names that T-SQL lets stand bare but MariaDB reserves.
