@@ -159,6 +159,11 @@ namespace Tests
                 Assert.Equal("6", f.GetIds(c));
                 c.SetTick(0, true); c.SetTick(2, true);
                 Assert.Equal("5,7", f.GetIds(c));
+                // one tick left, then none: the choice is empty again
+                c.SetTick(2, false);
+                Assert.Equal("5", f.GetIds(c));
+                c.SetTick(0, false);
+                Assert.Equal("", f.GetIds(c));
             }
         }
     }

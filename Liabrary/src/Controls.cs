@@ -136,7 +136,8 @@ namespace Liabrary
         void ShowTicks()
         {
             var names = Table.Rows.Cast<DataRow>().Where(r => r["ColChk"].ToInt32() == 1).Select(r => r[DisplayMember].Tostring()).ToList();
-            if (names.Count > 0) { SelectedIndex = -1; Text = string.Join(", ", names); }
+            // no tick left: no row stays selected, so the choice is empty again (all rows)
+            SelectedIndex = -1; Text = string.Join(", ", names);
         }
 
         void OpenTicks(object sender, EventArgs e)

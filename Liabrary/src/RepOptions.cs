@@ -26,11 +26,12 @@ namespace Liabrary
         public string SumRowGroupColorName = "LightBlue";
         public List<string[]> TitleRows = new List<string[]>();
         public string RepTitleXML;
-        /// <summary>The column whose runs of equal values get a sum row.</summary>
+        /// <summary>The column whose groups of equal values get a sum row.</summary>
         public string GroupBy;
         /// <summary>The rows shown: the bound rows with the sum rows put in.</summary>
         public DataTable ShownTable { get; private set; }
         readonly HashSet<DataRow> sumRows = new HashSet<DataRow>();
+        readonly ToolTip tips = new ToolTip();
 
         /// <summary>The file beside the program that keeps the layouts of every report and style.</summary>
         public static string LayoutFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ReportLayouts.xml");
@@ -48,11 +49,11 @@ namespace Liabrary
             cboStyle = new ComboBox { Location = new Point(1180, 53), Size = new Size(191, 26) };
             splitContainer1.Panel1.Controls.Add(zalverioLabel5);
             splitContainer1.Panel1.Controls.Add(cboStyle);
-            int x = 700;
+            int n = 0;
             foreach (var c in new[] { chkPrintAddress = new CheckBox { Text = "Address" }, chkPrintHeadLeft = new CheckBox { Text = "Head Left" },
                 chkSummary = new CheckBox { Text = "Summary" }, chkEachPage = new CheckBox { Text = "Each Page" }, ChkCompStamp = new CheckBox { Text = "Stamp" } })
             {
-                c.AutoSize = true; c.Location = new Point(x, 36); x += 82;
+                c.AutoSize = true; c.Location = new Point(850 + n % 2 * 130, 5 + n / 2 * 23); n++;
                 splitContainer1.Panel1.Controls.Add(c);
             }
             Controls.Add(splitContainer1);
@@ -69,8 +70,8 @@ namespace Liabrary
                 if (t != null) RepTitleXML = t;
             };
             btnSaveSettings.Click += (s, e) => { SaveLayout(); MessageBox.Show("Settings saved as " + StyleName, "Alert Box"); };
-            btnHelp.Click += (s, e) => MessageBox.Show("Show: runs the report with the filters above.\nPreview: shows the rows with their titles for printing.\n" +
-                "Excel: writes the rows to a workbook.\nSettings: edits the report title.\nSave Settings: keeps the column layout and title under the style.", "Help");
+            btnHelp.Click += (s, e) => MessageBox.Show("Show (arrow): runs the report with the filters above.\nPreview (glass): shows the rows with their titles for printing.\n" +
+                "Excel (X): writes the rows to a workbook.\nSettings (lines): edits the report title.\nSave Settings (disk): keeps the column layout and title under the style.", "Help");
             gridControl1.CellFormatting += (s, e) =>
             {
                 if (e.RowIndex >= 0 && gridControl1.Rows[e.RowIndex].DataBoundItem is DataRowView v && sumRows.Contains(v.Row))
@@ -80,8 +81,32 @@ namespace Liabrary
 
         void Button(ref ZalverioButton b, string text, int i)
         {
-            b = new ZalverioButton { Text = text, Size = new Size(95, 30), Location = new Point(700 + i * 100, 10), Name = "btn" + text.Replace(" ", "") };
+            // icon buttons, as the screens place them 39 apart; the name shows as the tip
+            b = new ZalverioButton { Size = new Size(37, 30), Location = new Point(1136 + i * 39, 15), Name = "btn" + text.Replace(" ", ""), AccessibleName = text, Image = Icon(i) };
+            tips.SetToolTip(b, text);
             splitContainer1.Panel1.Controls.Add(b);
+        }
+
+        /// <summary>Show: run; Preview: glass; Excel: sheet; Settings: title lines; Save Settings: disk; Help: question mark.</summary>
+        static Bitmap Icon(int i)
+        {
+            var bmp = new Bitmap(20, 20);
+            using (var g = Graphics.FromImage(bmp))
+            using (var pen = new Pen(Color.DarkBlue, 2))
+            using (var font = new Font(FontFamily.GenericSansSerif, 11, FontStyle.Bold, GraphicsUnit.Pixel))
+            {
+                g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+                switch (i)
+                {
+                    case 0: g.FillPolygon(Brushes.Green, new[] { new Point(5, 3), new Point(17, 10), new Point(5, 17) }); break;
+                    case 1: g.DrawEllipse(pen, 2, 2, 11, 11); g.DrawLine(pen, 12, 12, 18, 18); break;
+                    case 2: g.FillRectangle(Brushes.SeaGreen, 1, 1, 18, 18); g.DrawString("X", font, Brushes.White, 5, 3); break;
+                    case 3: for (int l = 4; l <= 16; l += 6) g.DrawLine(pen, 2, l, 18, l); break;
+                    case 4: g.FillRectangle(Brushes.DarkBlue, 2, 2, 16, 16); g.FillRectangle(Brushes.White, 5, 3, 10, 6); break;
+                    default: g.DrawString("?", font, Brushes.DarkBlue, 5, 3); break;
+                }
+            }
+            return bmp;
         }
 
         string StyleName => cboStyle.Text.Trim() == "" ? "Default" : cboStyle.Text.Trim();
@@ -91,7 +116,8 @@ namespace Liabrary
         {
             if (!(cbo.DataSource is DataTable dt)) return "";
             var ids = dt.Columns.Contains("ColChk") ? dt.Rows.Cast<DataRow>().Where(r => r["ColChk"].ToInt32() == 1).Select(r => r[cbo.ValueMember].Tostring()).ToList() : new List<string>();
-            if (ids.Count == 0 && cbo.SelectedIndex >= 0) ids.Add(cbo.SelectedValue.Tostring());
+            // an empty box is no choice, whatever row Mono keeps selected behind it
+            if (ids.Count == 0 && cbo.SelectedIndex >= 0 && cbo.Text.Trim() != "") ids.Add(cbo.SelectedValue.Tostring());
             return string.Join(",", ids);
         }
 
