@@ -92,6 +92,9 @@ namespace Tests
                     Assert.Equal(123, F<Control>(f, "txtTDSAmt").Text.ToDouble());
                     var said = Dialogs.Run(() => f.Button("Save"));
                     Assert.Equal(new[] { "Purchase Bill Saved With SerialNo : 1", "Send SMS ?" }, said);
+                    // saved again: the pending hire bill is rebuilt, not doubled
+                    f.Button("Edit");
+                    Assert.Contains("Purchase Bill Saved With SerialNo : 1", Dialogs.Run(() => f.Button("Save")));
                     var pdf = Path.Combine(PrintExcelFile.PrintFolder, BaseClass.PDF_BillNoChr("LRLD", "1", "") + ".pdf.txt");
                     File.Delete(pdf);
                     Dialogs.Run(() => f.Button("Print"), onForm: d => { if (!(d is frmPrintOption p)) return false; p.Choose("PDF"); return true; });
@@ -113,6 +116,7 @@ namespace Tests
                 var p = BaseClass.GetTable($"select * from {Cur}.PurcMst").Rows.Cast<DataRow>().Single();
                 Assert.Equal("1L", p["InvNo"]);
                 Assert.Equal(123, p["TDSAmt"].ToDouble());
+                Assert.Equal("1,3,1", $"{Count($"select count(*) from {Cur}.PurcDet")},{Count($"select count(*) from {Cur}.JournalMst")},{Count($"select count(*) from {Cur}.AdjBillMst")}");
                 Assert.Equal("VEHICLE HIRE CHARGES", BaseClass.Scalar($"select i.ItemName from {Cur}.PurcDet d join {Cur}.ItemMst i on i.ItemId = d.ItemId").Tostring());
                 // hire: book debited, owner credited; TDS: owner debited
                 Assert.Equal(12345, BaseClass.Scalar($"select Amount from {Cur}.JournalMst where DrAcId = 6 and CrAcId = 5").ToDouble());

@@ -21,7 +21,7 @@ namespace Tests
             {
                 sql += $"insert into travels_portal.{head} (id, web_code, db_name, status, duty_approved, duty_approved_date, user_type, name, mobile_number, journey_date, end_journey_date, total_days, " +
                     $"booker_name, booker_mobile, booking_id, vendor_name, vehicle, vehicle_number, common_remarks, package_category_id, package_km, extra_kilometer, is_rcm) values " +
-                    $"({id}, '{code}', '{Cur}', 3, 1, '2026-06-0{id}', 'SELF', 'GUEST {id}', '98765000{id}0', '2026-06-0{id}', '2026-06-0{id}', 1, 'BOOKER {id}', '91234000{id}0', {1000 + id}, 'VENDOR CABS', 'RAMESH', 'GJ01AB{id}000', 'airport run', 2, 80, 10, 'N');" +
+                    $"({id}, '{code}', '{Cur}', 3, 1, '2026-06-0{id}', 'SELF', 'GUEST {id}', '98765000{id}0', '2026-06-0{id}', '2026-06-0{id}', 1, '{(id == 2 ? "" : "BOOKER " + id)}', '91234000{id}0', {1000 + id}, 'VENDOR CABS', 'RAMESH', 'GJ01AB{id}000', 'airport run', 2, 80, 10, 'N');" +
                     $"insert into travels_portal.{grid} (enquiry_id, package_name, charge_name, charge_id, flag, rate, amount) values ({id}, 'LOCAL 80KM', 'BASE FARE', 1, 1, 12, 960), ({id}, 'LOCAL 80KM', 'EXTRA KM', 2, 2, 12, 120);";
                 id++;
             }
@@ -52,6 +52,9 @@ namespace Tests
                 Assert.Equal(sale["FinalAmt"].ToDouble(), BaseClass.Scalar($"select Amount from {Cur}.JournalMst where Entry = 'SALE' and DrAcId = {sale["AccId"]}").ToDouble());
                 Assert.Equal(1, Count($"select count(*) from {Cur}.AdjBillMst where AdjType = 'RCPT' and RecordId = {sale["SaleId"]}"));
                 Assert.Equal(1, Count($"select count(*) from {Cur}.SaleChlnMst where WebUniqId = 2"));
+                // the challan's duty has no booker: no account without a name is made
+                Assert.Equal(0, Count($"select ifnull(DAccId, 0) from {Cur}.SaleChlnMst where WebUniqId = 2"));
+                Assert.Equal(0, Count($"select count(*) from {GlobalVars.gComDatabase}.AccMst where AccName = ''"));
                 Assert.Equal(1, Count($"select count(*) from {Cur}.PurcMst where WebUniqId = 3"));
                 Assert.Equal(1, Count($"select count(*) from {Cur}.AdjBillMst where AdjType = 'PMNT'"));
                 Assert.Equal(1, Count($"select count(*) from {Cur}.PurcChlnMst where WebUniqId = 4"));

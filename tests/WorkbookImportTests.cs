@@ -51,6 +51,9 @@ namespace Tests
             // the book is debited, the supplier credited; the bill waits for payment
             Assert.Equal(3675, BaseClass.Scalar($"select Amount from {Cur}.JournalMst where DrAcId = {m["BookId"]} and CrAcId = {m["AccId"]}").ToDouble());
             Assert.Equal(3675, BaseClass.Scalar($"select Amt from {Cur}.AdjBillMst where RecordId = {m["PurcId"]} and AdjType = 'PMNT'").ToDouble());
+            // the round-off (3675 for 3675.40) stands between the book and ROUND OFF A/C: the supplier carries 3675
+            Assert.Equal(1, Count($"select count(*) from {Cur}.JournalMst where {m["AccId"]} in (DrAcId, CrAcId)"));
+            Assert.Equal(0.4, BaseClass.Scalar($"select Amount from {Cur}.JournalMst j join {Cur}.AccMst a on a.AccId = j.CrAcId where DrAcId = {m["BookId"]} and a.AccName = 'ROUND OFF A/C'").ToDouble(), 2);
         }
 
         [Fact]

@@ -152,7 +152,9 @@ namespace Transaction
                 {
                     int RndAccId = BaseClass.AddNewAccount("ROUND OFF A/C", "EXPENSE", "P & L EXPENSE", "");
                     double Amt_RndOff = Math.Round(TFinalAmt - TNetAmt, 2);
-                    BaseClass.AddToJournal(Id, 0, kind.Entry, kind.Entry, No, "", Dt, Amt_RndOff > 0 ? CrAcId : RndAccId, Amt_RndOff > 0 ? RndAccId : CrAcId, Math.Abs(Amt_RndOff), "", "", kind.FormName);
+                    // between the book and the round-off account; the party carries the final amount
+                    bool BookDr = Amt_RndOff > 0 == kind.Journal > 0;
+                    BaseClass.AddToJournal(Id, 0, kind.Entry, kind.Entry, No, "", Dt, BookDr ? BookId : RndAccId, BookDr ? RndAccId : BookId, Math.Abs(Amt_RndOff), "", "", kind.FormName);
                 }
                 BaseClass.AddToJournal(Id, 0, kind.Entry, kind.Entry, No, "", Dt, DrAcId, CrAcId, TFinalAmt, "", "", kind.FormName, VchCheque);
                 if (lVatAcEffect)

@@ -94,11 +94,17 @@ namespace Transaction
             var prms = new[] { BaseClass.P("@no", LRLoadmst.ChlNo.ToInt32()), BaseClass.P("@inv", LRLoadmst.ChlNo.ToInt32() + "L") };
             foreach (DataRow r in BaseClass.GetTable("select PurcId" + bill, prms).Rows)
             {
-                foreach (var t in new[] { "PurcDet where PurcId", "JournalMst where Entry = 'PURC' and Code = 'PURC' and Id", "AdjBillMst where Entry = 'PURC' and Code = 'PURC' and RecordId" })
-                    BaseClass.ExecuteSQL("delete from " + GlobalVars.gCurDatabase + "." + t + " = @id", BaseClass.P("@id", r["PurcId"].ToInt32()));
+                DeleteBillPostings(r["PurcId"].ToInt32());
                 BaseClass.ExecuteSQL("delete from " + GlobalVars.gCurDatabase + ".PurcMst where PurcId = @id", BaseClass.P("@id", r["PurcId"].ToInt32()));
             }
             FillViewTable();
+        }
+
+        /// <summary>The journal lines and the open bill of a hire bill (its line goes with the bill, by the schema's cascade).</summary>
+        private void DeleteBillPostings(int purcId)
+        {
+            foreach (var t in new[] { "JournalMst where Entry = 'PURC' and Code = 'PURC' and Id", "AdjBillMst where Entry = 'PURC' and Code = 'PURC' and RecordId" })
+                BaseClass.ExecuteSQL("delete from " + GlobalVars.gCurDatabase + "." + t + " = @id", BaseClass.P("@id", purcId));
         }
 
         private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)

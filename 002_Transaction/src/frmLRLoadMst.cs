@@ -83,6 +83,7 @@ namespace Transaction
 
                             if (d1.Rows.Count > 0)
                             {
+                                foreach (DataRow r in d1.Rows) DeleteBillPostings(r["PurcId"].ToInt32());
                                 string strQry = "";
 
                                 strQry = " Delete from " + GlobalVars.gCurDatabase + ".dbo.PurcMst where isnull(PurcMst.SerialNo,0) = " + ((Models.LRLoadMst.LRLoadMst)bindingSource.Current).ChlNo.ToInt32().ToString() + " And isnull(PurcMst.InvNo,'') = " + BaseClass.v2c(strInvno);

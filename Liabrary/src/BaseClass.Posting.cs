@@ -10,9 +10,10 @@ namespace Liabrary
             ExecuteSQL("replace into " + GlobalVars.gCurDatabase + "." + tableName + " select * from " + GlobalVars.gComDatabase + "." + tableName + " where `" + idName + "` = @id", P("@id", id));
         }
 
-        /// <summary>The id of the account of that name, made under the group (and the group under the head) when missing.</summary>
+        /// <summary>The id of the account of that name, made under the group (and the group under the head) when missing; 0 for no name.</summary>
         public static int AddNewAccount(string accName, string group, string head, string extra = "")
         {
+            if (string.IsNullOrWhiteSpace(accName)) return 0;
             var com = GlobalVars.gComDatabase;
             var id = Scalar("select AccId from " + com + ".AccMst where AccName = @n", P("@n", accName)).ToInt32();
             if (id > 0) { UpdateInCurrent("AccMst", "AccId", id); return id; }
