@@ -10,7 +10,7 @@ namespace Transaction
 {
     public partial class frmImportTransaction : BaseForm
     {
-        private void FillTablePHPSwift(DataTable Table, string cSQL)
+        private void FillTablePHPSwift(DataTable Table, string cSQL, params MySqlParameter[] prms)
         {
             Table.Clear();
 
@@ -19,6 +19,7 @@ namespace Transaction
                 using (MySqlDataAdapter da = new MySqlDataAdapter(cSQL, cnn))
                 {
                     da.SelectCommand.CommandTimeout = 0;
+                    da.SelectCommand.Parameters.AddRange(prms);
                     da.Fill(Table);
                 }
             }
@@ -39,8 +40,8 @@ namespace Transaction
             using (DataTable DT = new DataTable())
             {
                 FillTablePHPSwift(DT, "Select saleordermst.* from saleordermst left join compmst on compmst.compid = saleordermst.compid " +
-                    " where saleordermst.EntryEmail = " + compemail.v2c("C") + " And compmst.CompYearDBName = " + GlobalVars.gCurDatabase.v2c("C") +
-                    " order by saleordermst.UniqNumber, saleordermst.SaleOrdId");
+                    " where saleordermst.EntryEmail = @email And compmst.CompYearDBName = @db order by saleordermst.UniqNumber, saleordermst.SaleOrdId",
+                    BaseClass.P("@email", compemail), BaseClass.P("@db", GlobalVars.gCurDatabase));
                 int i = 0;
                 while (i < DT.Rows.Count)
                 {

@@ -122,8 +122,8 @@ namespace Transaction
                 " left join " + GlobalVars.gCurDatabase + ".dbo.HasteMst FHasteMst on FHasteMst.HasteId = LRLoadMst.HasteId " +
                 " left join " + GlobalVars.gCurDatabase + ".dbo.HasteMst THasteMst on THasteMst.HasteId = LRLoadMst.THasteId " +
                 " left join " + GlobalVars.gCurDatabase + ".dbo.VehicleMst on VehicleMst.VehicleId = LRLoadMst.VehicleId " +
-                " Where isnull(LRLoadMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(LRLoadMst.Code,'') = " + BaseClass.v2c(Code, "C") + " Order By isnull(LRLoadMst.ChlNo,0)";
-            var v = new frmSelectionList(cStr, this.Name, Code, "btnView");
+                " Where isnull(LRLoadMst.Entry,'') = @e And isnull(LRLoadMst.Code,'') = @c Order By isnull(LRLoadMst.ChlNo,0)";
+            var v = new frmSelectionList("", this.Name, Code, "btnView", data: BaseClass.GetTable(cStr, BaseClass.P("@e", Entry), BaseClass.P("@c", Code)));
             v.ShowDialog();
             if (v.Result != null && v.Result.Count > 0)
             {
@@ -143,7 +143,7 @@ namespace Transaction
             if ((bindingNavigator.Items["btnSave"] as ToolStripButton).Checked || (bindingNavigator.Items["btnCancel"] as ToolStripButton).Checked) { return; }
             if (nAddEditMode == 1 && txtChlNo.Text.ToInt32() == 0)
             {
-                LRLoadmst.ChlNo = BaseClass.GetMaxNumber("LRLoadMst", "ChlNo", " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C"));
+                LRLoadmst.ChlNo = BaseClass.GetMaxNumber("LRLoadMst", "ChlNo", " Where isnull(Entry,'') = @e And isnull(Code,'') = @c", BaseClass.P("@e", Entry), BaseClass.P("@c", Code));
             }
         }
 
@@ -151,8 +151,8 @@ namespace Transaction
         {
             if ((bindingNavigator.Items["btnSave"] as ToolStripButton).Checked || (bindingNavigator.Items["btnCancel"] as ToolStripButton).Checked) { return; }
             if (nAddEditMode == 0 || txtChlNo.Text.ToInt32() == 0) { return; }
-            if (BaseClass.GetTable("Select LRLoadId from " + GlobalVars.gCurDatabase + ".dbo.LRLoadMst Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") +
-                " And isnull(ChlNo,0) = " + txtChlNo.Text.ToInt32() + " And isnull(LRLoadId,0) <> " + LRLoadmst.LRLoadId.ToInt32()).Rows.Count > 0)
+            if (BaseClass.GetTable("Select LRLoadId from " + GlobalVars.gCurDatabase + ".dbo.LRLoadMst Where isnull(Entry,'') = @e And isnull(Code,'') = @c And isnull(ChlNo,0) = @no And isnull(LRLoadId,0) <> @id",
+                BaseClass.P("@e", Entry), BaseClass.P("@c", Code), BaseClass.P("@no", txtChlNo.Text.ToInt32()), BaseClass.P("@id", LRLoadmst.LRLoadId.ToInt32())).Rows.Count > 0)
             {
                 MessageBox.Show(this, "This number alreay Exists", "Alert Message!");
                 e.Cancel = true;
@@ -274,7 +274,7 @@ namespace Transaction
         private DataTable GetPrintTable(int nFInvNo, int nTInvNo)
         {
             DataTable TblPrint = new DataTable();
-            string cStr = "Select isnull(LRLoadMst.LRLoadId,0) LRLoadId, " + BaseClass.v2c(GlobalVars.gcCompName, "C") + " as CompanyName, " + BaseClass.v2c(GlobalVars.gcCompAdd1, "C") + " as CompAdd1, " +
+            string cStr = "Select isnull(LRLoadMst.LRLoadId,0) LRLoadId, @cname as CompanyName, @cadd1 as CompAdd1, " +
                 " isnull(LRLoadMst.ChlNo,0) ChlNo, convert(varchar(10),LRLoadMst.ChlDt,3) ChlDt, isnull(FHasteMst.HasteName,'') FromBranch, isnull(THasteMst.HasteName,'') ToBranch, " +
                 " isnull(VehicleMst.VehicleNumber,'') VehicleNo, isnull(VehicleMst.Owner,'') Owner, isnull(DriverMst.DriverName,'') DriverName, isnull(DriverMst.LicNo,'') LicNo, " +
                 " isnull(AccMst.AccName,'') AccName, isnull(AccMst.MobNo,'') AccMobNo, isnull(LRLoadMst.HireAmt,0) HireAmt, isnull(LRLoadMst.TDSAmt,0) TDSAmt, isnull(LRLoadMst.PaybleAmt,0) PaybleAmt, " +
@@ -289,10 +289,8 @@ namespace Transaction
                 " left join " + GlobalVars.gCurDatabase + ".dbo.VehicleMst on VehicleMst.VehicleId = LRLoadMst.VehicleId " +
                 " left join " + GlobalVars.gCurDatabase + ".dbo.DriverMst on DriverMst.DriverId = LRLoadMst.DriverId " +
                 " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = LRLoadMst.AccId " +
-                " where isnull(LRLoadMst.ChlNo,0) between " + nFInvNo.ToString() + " And " + nTInvNo.ToString() +
-                " And isnull(LRLoadMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(LRLoadMst.Code,'') = " + BaseClass.v2c(Code, "C") +
-                " order by isnull(LRLoadMst.ChlNo,0), isnull(LRLoadDet.SrNo,0)";
-            BaseClass.FillTable(TblPrint, cStr);
+                " where isnull(LRLoadMst.ChlNo,0) between @f And @t And isnull(LRLoadMst.Entry,'') = @e And isnull(LRLoadMst.Code,'') = @c order by isnull(LRLoadMst.ChlNo,0), isnull(LRLoadDet.SrNo,0)";
+            BaseClass.FillTable(TblPrint, cStr, BaseClass.P("@cname", GlobalVars.gcCompName), BaseClass.P("@cadd1", GlobalVars.gcCompAdd1), BaseClass.P("@f", nFInvNo), BaseClass.P("@t", nTInvNo), BaseClass.P("@e", Entry), BaseClass.P("@c", Code));
             return TblPrint;
         }
 

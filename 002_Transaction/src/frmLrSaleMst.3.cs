@@ -133,8 +133,8 @@ namespace Transaction
             string cStr = "Select isnull(SaleMst.SaleId,0) SaleId, isnull(SaleMst.InvChr,'') InvChr, isnull(SaleMst.InvNo,0) InvNo, convert(varchar(10),SaleMst.InvDt,3) InvDt, " +
                 " isnull(AccMst.AccName,'') AccName, isnull(SaleMst.NetAmt,0) NetAmt From " + GlobalVars.gCurDatabase + ".dbo.SaleMst " +
                 " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = SaleMst.AccId " +
-                " Where isnull(SaleMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(SaleMst.Code,'') = " + BaseClass.v2c(Code, "C") + " Order By isnull(SaleMst.InvNo,0)";
-            var v = new frmSelectionList(cStr, this.Name, Code, "btnView");
+                " Where isnull(SaleMst.Entry,'') = @e And isnull(SaleMst.Code,'') = @c Order By isnull(SaleMst.InvNo,0)";
+            var v = new frmSelectionList("", this.Name, Code, "btnView", data: BaseClass.GetTable(cStr, BaseClass.P("@e", Entry), BaseClass.P("@c", Code)));
             v.ShowDialog();
             if (v.Result != null && v.Result.Count > 0)
             {
@@ -213,13 +213,13 @@ namespace Transaction
         {
             if ((bindingNavigator.Items["btnSave"] as ToolStripButton).Checked || (bindingNavigator.Items["btnCancel"] as ToolStripButton).Checked) { return; }
             if (nAddEditMode == 0 || txtInvNo.Text.ToInt32() == 0) { return; }
-            string lsWhere = " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") +
-                " And isnull(InvNo,0) = " + txtInvNo.Text.ToInt32() + " And isnull(SaleId,0) <> " + Salemst.SaleId.ToInt32();
+            string lsWhere = " Where isnull(Entry,'') = @e And isnull(Code,'') = @c And isnull(InvNo,0) = @no And isnull(SaleId,0) <> @id";
             if (BookWise_InvNo == "Y")
             {
-                lsWhere += " And isnull(BookId,0) = " + cboBookId.SelectedValue.ToInt32();
+                lsWhere += " And isnull(BookId,0) = @book";
             }
-            if (BaseClass.GetTable("Select SaleId from " + GlobalVars.gCurDatabase + ".dbo.SaleMst" + lsWhere).Rows.Count > 0)
+            if (BaseClass.GetTable("Select SaleId from " + GlobalVars.gCurDatabase + ".dbo.SaleMst" + lsWhere, BaseClass.P("@e", Entry), BaseClass.P("@c", Code),
+                BaseClass.P("@no", txtInvNo.Text.ToInt32()), BaseClass.P("@id", Salemst.SaleId.ToInt32()), BaseClass.P("@book", cboBookId.SelectedValue.ToInt32())).Rows.Count > 0)
             {
                 MessageBox.Show(this, "This number alreay Exists", "Alert Message!");
                 e.Cancel = true;
@@ -302,8 +302,7 @@ namespace Transaction
         private DataTable GetPrintTable(int nFInvNo, int nTInvNo, string cInvChr)
         {
             DataTable TblPrint = new DataTable();
-            string cStr = "Select isnull(SaleMst.SaleId,0) SaleId, " + BaseClass.v2c(GlobalVars.gcCompName, "C") + " as CompanyName, " + BaseClass.v2c(GlobalVars.gcCompAdd1, "C") + " as CompAdd1, " +
-                BaseClass.v2c(GlobalVars.gcCompState, "C") + " as CompState, " + BaseClass.v2c(GlobalVars.gcCompGstNo, "C") + " as CompGstNo, " +
+            string cStr = "Select isnull(SaleMst.SaleId,0) SaleId, @cname as CompanyName, @cadd1 as CompAdd1, @cstate as CompState, @cgst as CompGstNo, " +
                 " isnull(SaleMst.InvNo,0) InvNo, isnull(SaleMst.InvChr,'') InvChr, convert(varchar(10),SaleMst.InvDt,3) InvDt, isnull(BookMst.AccName,'') BookName, isnull(HasteMst.HasteName,'') BranchName, " +
                 " isnull(AccMst.AccName,'') AccName, isnull(AccMst.BlockNo,'') Add1, isnull(AccMst.Street,'') Add2, isnull(CityMst.CityName,'') CityName, isnull(StateMst.StateName,'') StateName, " +
                 " isnull(AccMst.GstNo,'') GstNo, isnull(AccMst.MobNo,'') AccMobNo, isnull(AccMst.Email,'') AccEmail, isnull(SaleMst.Remarks,'') Remarks, " +
@@ -323,10 +322,8 @@ namespace Transaction
                 " left join " + GlobalVars.gCurDatabase + ".dbo.HasteMst DHasteMst on DHasteMst.HasteId = SaleDet.DHasteId " +
                 " left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst ItemMst on ItemMst.ItemId = SaleDet.ItemId " +
                 " left join " + GlobalVars.gCurDatabase + ".dbo.VehicleMst VehicleMst on VehicleMst.VehicleId = SaleDet.VehicleId " +
-                " where isnull(SaleMst.InvNo,0) between " + nFInvNo.ToString() + " And " + nTInvNo.ToString() +
-                " And isnull(SaleMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(SaleMst.Code,'') = " + BaseClass.v2c(Code, "C") +
-                " order by isnull(SaleMst.InvNo,0), isnull(SaleDet.SrNo,0)";
-            BaseClass.FillTable(TblPrint, cStr);
+                " where isnull(SaleMst.InvNo,0) between @f And @t And isnull(SaleMst.Entry,'') = @e And isnull(SaleMst.Code,'') = @c order by isnull(SaleMst.InvNo,0), isnull(SaleDet.SrNo,0)";
+            BaseClass.FillTable(TblPrint, cStr, BaseClass.P("@cname", GlobalVars.gcCompName), BaseClass.P("@cadd1", GlobalVars.gcCompAdd1), BaseClass.P("@cstate", GlobalVars.gcCompState), BaseClass.P("@cgst", GlobalVars.gcCompGstNo), BaseClass.P("@f", nFInvNo), BaseClass.P("@t", nTInvNo), BaseClass.P("@e", Entry), BaseClass.P("@c", Code));
             return TblPrint;
         }
 

@@ -129,7 +129,7 @@ namespace Transaction
             Purcmst.FromOrdChl = "Direct";
             Purcmst.SerialDt = Purcmst.InvDt = DateTime.Today;
             Purcmst.BranchId = GlobalVars.gnBranchId;
-            Purcmst.SerialNo = BaseClass.GetMaxNumber("PurcMst", "SerialNo", " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C"));
+            Purcmst.SerialNo = BaseClass.GetMaxNumber("PurcMst", "SerialNo", " Where isnull(Entry,'') = @e And isnull(Code,'') = @c", BaseClass.P("@e", Entry), BaseClass.P("@c", Code));
             txtChlNo.Enabled = txtChlNo.TabStop = true;
             grdPurc.AllowUserToAddRows = true;
             cboBookId.Focus();
@@ -193,8 +193,8 @@ namespace Transaction
             string cStr = "Select isnull(PurcMst.PurcId,0) PurcId, isnull(PurcMst.SerialChr,'') SerialChr, isnull(PurcMst.SerialNo,0) SerialNo, convert(varchar(10),PurcMst.SerialDt,3) SerialDt, " +
                 " isnull(PurcMst.InvNo,'') InvNo, isnull(AccMst.AccName,'') AccName, isnull(PurcMst.NetAmt,0) NetAmt From " + GlobalVars.gCurDatabase + ".dbo.PurcMst " +
                 " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = PurcMst.AccId " +
-                " Where isnull(PurcMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(PurcMst.Code,'') = " + BaseClass.v2c(Code, "C") + " Order By isnull(PurcMst.SerialNo,0)";
-            var v = new frmSelectionList(cStr, this.Name, Code, "btnView");
+                " Where isnull(PurcMst.Entry,'') = @e And isnull(PurcMst.Code,'') = @c Order By isnull(PurcMst.SerialNo,0)";
+            var v = new frmSelectionList("", this.Name, Code, "btnView", data: BaseClass.GetTable(cStr, BaseClass.P("@e", Entry), BaseClass.P("@c", Code)));
             v.ShowDialog();
             if (v.Result != null && v.Result.Count > 0)
             {
@@ -234,8 +234,7 @@ namespace Transaction
         private DataTable GetPrintTable(int nFInvNo, int nTInvNo, string cInvChr, string cTaxType)
         {
             DataTable TblPrint = new DataTable();
-            string cStr = "Select isnull(PurcMst.PurcId,0) PurcId, " + BaseClass.v2c(GlobalVars.gcCompName, "C") + " as CompanyName, " + BaseClass.v2c(GlobalVars.gcCompAdd1, "C") + " as CompAdd1, " +
-                BaseClass.v2c(GlobalVars.gcCompGstNo, "C") + " as CompGstNo, isnull(PurcMst.SerialNo,0) SerialNo, isnull(PurcMst.SerialChr,'') SerialChr, convert(varchar(10),PurcMst.SerialDt,3) SerialDt, " +
+            string cStr = "Select isnull(PurcMst.PurcId,0) PurcId, @cname as CompanyName, @cadd1 as CompAdd1, @cgst as CompGstNo, isnull(PurcMst.SerialNo,0) SerialNo, isnull(PurcMst.SerialChr,'') SerialChr, convert(varchar(10),PurcMst.SerialDt,3) SerialDt, " +
                 " isnull(PurcMst.InvNo,'') InvNo, convert(varchar(10),PurcMst.InvDt,3) InvDt, isnull(PurcMst.ChlNo,'') ChlNo, isnull(BookMst.AccName,'') BookName, isnull(AccMst.AccName,'') AccName, " +
                 " isnull(AccMst.GstNo,'') GstNo, isnull(AccMst.MobNo,'') AccMobNo, isnull(AccMst.Email,'') AccEmail, isnull(StateMst.StateName,'') StateName, isnull(PurcMst.IsRcm,'') IsRcm, " +
                 " isnull(PurcDet.SrNo,0) SrNo, isnull(ItemMst.ItemName,'') ItemName, isnull(VehicleMst.VehicleNumber,'') VehicleNo, isnull(PurcDet.Remarks,'') OrderNo, isnull(PurcDet.PCase,0) PCase, " +
@@ -248,10 +247,8 @@ namespace Transaction
                 " left join " + GlobalVars.gCurDatabase + ".dbo.StateMst StateMst on StateMst.StateId = AccMst.StateId " +
                 " left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst ItemMst on ItemMst.ItemId = PurcDet.ItemId " +
                 " left join " + GlobalVars.gCurDatabase + ".dbo.VehicleMst VehicleMst on VehicleMst.VehicleId = PurcDet.VehicleId " +
-                " where isnull(PurcMst.SerialNo,0) between " + nFInvNo.ToString() + " And " + nTInvNo.ToString() +
-                " And isnull(PurcMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(PurcMst.Code,'') = " + BaseClass.v2c(Code, "C") +
-                " order by isnull(PurcMst.SerialNo,0), isnull(PurcDet.SrNo,0)";
-            BaseClass.FillTable(TblPrint, cStr);
+                " where isnull(PurcMst.SerialNo,0) between @f And @t And isnull(PurcMst.Entry,'') = @e And isnull(PurcMst.Code,'') = @c order by isnull(PurcMst.SerialNo,0), isnull(PurcDet.SrNo,0)";
+            BaseClass.FillTable(TblPrint, cStr, BaseClass.P("@cname", GlobalVars.gcCompName), BaseClass.P("@cadd1", GlobalVars.gcCompAdd1), BaseClass.P("@cgst", GlobalVars.gcCompGstNo), BaseClass.P("@f", nFInvNo), BaseClass.P("@t", nTInvNo), BaseClass.P("@e", Entry), BaseClass.P("@c", Code));
             return TblPrint;
         }
     }

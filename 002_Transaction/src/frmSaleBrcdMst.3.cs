@@ -97,7 +97,7 @@ namespace Transaction
             Salemst.Status = "C";
             Salemst.InvDt = DateTime.Today;
             Salemst.BranchId = GlobalVars.gnBranchId;
-            Salemst.InvNo = BaseClass.GetMaxNumber("SaleMst", "InvNo", " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C"));
+            Salemst.InvNo = BaseClass.GetMaxNumber("SaleMst", "InvNo", " Where isnull(Entry,'') = @e And isnull(Code,'') = @c", BaseClass.P("@e", Entry), BaseClass.P("@c", Code));
             grdPurc.CurrentCell = grdPurc[ColSrNo.Name, 0];
             TextPurcSubDetId.Focus();
         }

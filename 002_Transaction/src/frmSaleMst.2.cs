@@ -122,7 +122,7 @@ namespace Transaction
             Salemst.FromOrdChl = "Direct";
             Salemst.InvDt = DateTime.Today;
             Salemst.BranchId = GlobalVars.gnBranchId;
-            Salemst.InvNo = BaseClass.GetMaxNumber("SaleMst", "InvNo", " Where isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C"));
+            Salemst.InvNo = BaseClass.GetMaxNumber("SaleMst", "InvNo", " Where isnull(Entry,'') = @e And isnull(Code,'') = @c", BaseClass.P("@e", Entry), BaseClass.P("@c", Code));
             txtChlNo.Enabled = txtChlNo.TabStop = true;
             grdPurc.AllowUserToAddRows = true;
             cboBookId.Focus();
@@ -186,8 +186,8 @@ namespace Transaction
             string cStr = "Select isnull(SaleMst.SaleId,0) SaleId, isnull(SaleMst.InvChr,'') InvChr, isnull(SaleMst.InvNo,0) InvNo, convert(varchar(10),SaleMst.InvDt,3) InvDt, " +
                 " isnull(AccMst.AccName,'') AccName, isnull(SaleMst.ChlNo,'') ChlNo, isnull(SaleMst.NetAmt,0) NetAmt From " + GlobalVars.gCurDatabase + ".dbo.SaleMst " +
                 " left join " + GlobalVars.gCurDatabase + ".dbo.AccMst on AccMst.AccId = SaleMst.AccId " +
-                " Where isnull(SaleMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(SaleMst.Code,'') = " + BaseClass.v2c(Code, "C") + " Order By isnull(SaleMst.InvNo,0)";
-            var v = new frmSelectionList(cStr, this.Name, Code, "btnView");
+                " Where isnull(SaleMst.Entry,'') = @e And isnull(SaleMst.Code,'') = @c Order By isnull(SaleMst.InvNo,0)";
+            var v = new frmSelectionList("", this.Name, Code, "btnView", data: BaseClass.GetTable(cStr, BaseClass.P("@e", Entry), BaseClass.P("@c", Code)));
             v.ShowDialog();
             if (v.Result != null && v.Result.Count > 0)
             {
@@ -222,8 +222,7 @@ namespace Transaction
         private DataTable GetPrintTable(int nFInvNo, int nTInvNo, string cInvChr, string cTaxType)
         {
             DataTable TblPrint = new DataTable();
-            string cStr = "Select isnull(SaleMst.SaleId,0) SaleId, " + BaseClass.v2c(GlobalVars.gcCompName, "C") + " as CompanyName, " + BaseClass.v2c(GlobalVars.gcCompAdd1, "C") + " as CompAdd1, " +
-                BaseClass.v2c(GlobalVars.gcCompGstNo, "C") + " as CompGstNo, isnull(SaleMst.InvNo,0) InvNo, isnull(SaleMst.InvChr,'') InvChr, convert(varchar(10),SaleMst.InvDt,3) InvDt, " +
+            string cStr = "Select isnull(SaleMst.SaleId,0) SaleId, @cname as CompanyName, @cadd1 as CompAdd1, @cgst as CompGstNo, isnull(SaleMst.InvNo,0) InvNo, isnull(SaleMst.InvChr,'') InvChr, convert(varchar(10),SaleMst.InvDt,3) InvDt, " +
                 " isnull(SaleMst.ChlNo,'') ChlNo, isnull(BookMst.AccName,'') BookName, isnull(AccMst.AccName,'') AccName, isnull(AccMst.GstNo,'') GstNo, isnull(AccMst.MobNo,'') AccMobNo, " +
                 " isnull(AccMst.Email,'') AccEmail, isnull(StateMst.StateName,'') StateName, isnull(SaleMst.IsRcm,'') IsRcm, isnull(SaleDet.SrNo,0) SrNo, convert(varchar(10),SaleDet.TDate,3) TDate, " +
                 " isnull(ItemMst.ItemName,'') ItemName, isnull(VehicleMst.VehicleNumber,'') VehicleNo, isnull(SaleDet.Remarks,'') OrderNo, isnull(SaleDet.PCase,0) PCase, isnull(SaleDet.RateApp,'') RateApp, " +
@@ -236,10 +235,8 @@ namespace Transaction
                 " left join " + GlobalVars.gCurDatabase + ".dbo.StateMst StateMst on StateMst.StateId = AccMst.StateId " +
                 " left join " + GlobalVars.gCurDatabase + ".dbo.ItemMst ItemMst on ItemMst.ItemId = SaleDet.ItemId " +
                 " left join " + GlobalVars.gCurDatabase + ".dbo.VehicleMst VehicleMst on VehicleMst.VehicleId = SaleDet.VehicleId " +
-                " where isnull(SaleMst.InvNo,0) between " + nFInvNo.ToString() + " And " + nTInvNo.ToString() +
-                " And isnull(SaleMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(SaleMst.Code,'') = " + BaseClass.v2c(Code, "C") +
-                " order by isnull(SaleMst.InvNo,0), isnull(SaleDet.SrNo,0)";
-            BaseClass.FillTable(TblPrint, cStr);
+                " where isnull(SaleMst.InvNo,0) between @f And @t And isnull(SaleMst.Entry,'') = @e And isnull(SaleMst.Code,'') = @c order by isnull(SaleMst.InvNo,0), isnull(SaleDet.SrNo,0)";
+            BaseClass.FillTable(TblPrint, cStr, BaseClass.P("@cname", GlobalVars.gcCompName), BaseClass.P("@cadd1", GlobalVars.gcCompAdd1), BaseClass.P("@cgst", GlobalVars.gcCompGstNo), BaseClass.P("@f", nFInvNo), BaseClass.P("@t", nTInvNo), BaseClass.P("@e", Entry), BaseClass.P("@c", Code));
             return TblPrint;
         }
 

@@ -1,3 +1,4 @@
+// Stand-in for the SMS gateway: a message is appended, with its number, to Outbox/sms.txt beside the program.
 using System;
 using System.IO;
 using System.Threading.Tasks;
