@@ -42,6 +42,12 @@ namespace Tests
             Assert.Equal("1", F<Control>(f, "txtOrdNo").Text);
             Enter(f, "txtOrdDt");
             Assert.Equal(DateTime.Today.ToShortDateString(), F<Control>(f, "txtOrdDt").Text);
+            // the book picked with the keyboard: Down shows it, then Return, which Mono takes as typing into the box
+            var book = F<ComboBox>(f, "cboBookId");
+            book.Focus(); Application.DoEvents();
+            book.SelectedIndex = book.FindStringExact("LR SALES");
+            var box = typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(book);
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyPressEventArgs('\r') });
             var acc = F<ComboBox>(f, "cboAccId");
             acc.Focus(); Application.DoEvents(); acc.SelectedValue = 2;
             Enter(f, "txtRemarks");
@@ -64,6 +70,7 @@ namespace Tests
             Assert.Equal(1, m["OrdNo"].ToInt32());
             Assert.Equal("urgent", m["Remarks"]);
             Assert.Equal(9, m["AgentId"].ToInt32());
+            Assert.Equal(1, m["BookId"].ToInt32());
             Assert.Equal("1:1:10:25:250,2:1:4:25:100", BaseClass.Scalar($"select group_concat(concat_ws(':', SrNo, ItemId, Pcs, Rate, Amount) order by SrNo) from {Cur}.SaleInqDet").Tostring());
 
             // View lists the inquiries and opens the one picked, read-only

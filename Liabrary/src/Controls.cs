@@ -123,6 +123,14 @@ namespace Liabrary
             if (DataSource == null && SQLQuery.Count > 0 && GlobalVars.gCurDatabase != null) { DataSource = ListQuery.Fill(SQLQuery, Database); SelectedIndex = -1; }
         }
 
+        /// <summary>Mono clears the selection, but not the name shown, on any key typed into the box (Return after
+        /// a pick with Down too): the row named is selected again before the value is read.</summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            if (SelectedIndex < 0 && Text.Trim() != "" && FindStringExact(Text) >= 0) SelectedIndex = FindStringExact(Text);
+            base.OnValidating(e);
+        }
+
         DataTable Table => DataSource as DataTable;
         bool Ticks => Table != null && Table.Columns.Contains("ColChk");
 
