@@ -95,6 +95,8 @@ namespace Tests
                     // saved again: the pending hire bill is rebuilt, not doubled
                     f.Button("Edit");
                     Assert.Contains("Purchase Bill Saved With SerialNo : 1", Dialogs.Run(() => f.Button("Save")));
+                    // the stored lines show their challans again
+                    Assert.Equal("LR502", F<DataGridView>(f, "grdPurc").Rows[1].Cells["ColLrNo"].Value);
                     var pdf = Path.Combine(PrintExcelFile.PrintFolder, BaseClass.PDF_BillNoChr("LRLD", "1", "") + ".pdf.txt");
                     File.Delete(pdf);
                     Dialogs.Run(() => f.Button("Print"), onForm: d => { if (!(d is frmPrintOption p)) return false; p.Choose("PDF"); return true; });

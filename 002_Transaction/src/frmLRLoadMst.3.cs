@@ -129,7 +129,6 @@ namespace Transaction
             {
                 nSearchId = v.Result[0]["LRLoadId"].ToInt32();
                 FillViewTable();
-                foreach (DataGridViewRow r in grdPurc.Rows) if (!r.IsNewRow) FillFromChallan(r, grdPurc.LineAt(r.Index) is LRLoadDet d ? d.SaleChlnId.ToInt32() : 0);
             }
         }
 
@@ -247,7 +246,10 @@ namespace Transaction
         {
             for (int i = e.RowIndex; i < e.RowIndex + e.RowCount && i < bindingSourceDet.Count; i++)
             {
-                if (bindingSourceDet[i] is LRLoadDet det && det.SrNo.ToInt32() == 0) { det.SrNo = i + 1; }
+                if (!(bindingSourceDet[i] is LRLoadDet det)) { continue; }
+                if (det.SrNo.ToInt32() == 0) { det.SrNo = i + 1; }
+                // a stored line keeps only its challan: the row shows the challan's details again
+                FillFromChallan(grdPurc.Rows[i], det.SaleChlnId.ToInt32());
             }
         }
 
