@@ -298,56 +298,7 @@ namespace Transaction
 
         private void CallPrint(object sender)
         {
-            List<string> PrintList = BaseClass.GetPrintFileName(sender, this.Name, MenuName, 0, 0);
-            foreach (string cRptName in PrintList)
-            {
-                DataRow R = BaseClass.GetFormExcelRow(this.Name, MenuName, cRptName);
-                string cPrinterName = "";
-                int Copy = 1;
-                if (R != null && R["DefCopy"].ToInt32() > 0)
-                {
-                    Copy = R["DefCopy"].ToInt32();
-                    cPrinterName = R["DefPrinter"].Tostring().Trim();
-                }
-                if (cRptName == "")
-                {
-                    return;
-                }
-                var v = new frmPrintOption(sender, txtChlNo.Text.ToInt32(), txtChlNo.Text.ToInt32(), "", "", Copy);
-                v.ShowDialog();
-                if ((v.Tag).Tostring().Trim() == "" || (v.Tag).Tostring().Trim() == "Cancel")
-                {
-                    return;
-                }
-                DataTable TblPrint = GetPrintTable(v.nFInvNo, v.nTInvNo);
-                if ((v.Tag).Tostring().Trim() == "Mail")
-                {
-                    frmeMailStatus frm = new frmeMailStatus(TblPrint, cRptName, "LRLoadId");
-                    frm.ShowDialog();
-                    continue;
-                }
-                string cPdfFileName = BaseClass.PDF_BillNoChr(LRLoadmst.Entry.Tostring(), txtChlNo.Text.Tostring().Trim(), "");
-                bool bSendPDFWA = (v.Tag).Tostring().Trim().ToUpper() == "PDFWA";
-                string bCustWANo = "";
-                if (bSendPDFWA)
-                {
-                    DataRowView CBRow = (DataRowView)((ComboBox)cboAccId).SelectedItem;
-                    if (CBRow != null)
-                    {
-                        bCustWANo = CBRow["MobNo"].ToString().Trim();
-                    }
-                    else
-                    {
-                        MessageBox.Show("Mobile Number not found. ");
-                        return;
-                    }
-                    if (bCustWANo.Length == 10)
-                    {
-                        bCustWANo = "91" + bCustWANo;
-                    }
-                }
-                PrintExcelFile.OpenExcelPrint(TblPrint, cRptName, "LRLoadId", (v.Tag).Tostring().Trim() == "Preview", v.nCopy, false, "", cPrinterName, true, (v.Tag).Tostring().Trim() == "PDF", bSendPDFWA, false, false, bCustWANo, cPdfFileName);
-            }
+            PrintRange(sender, txtChlNo.Text.Tostring(), "", LRLoadmst.Entry.Tostring(), "LRLoadId", cboAccId, v => GetPrintTable(v.nFInvNo, v.nTInvNo));
         }
     }
 }

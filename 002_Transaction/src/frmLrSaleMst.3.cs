@@ -329,57 +329,7 @@ namespace Transaction
 
         private void CallPrint(object sender)
         {
-            List<string> PrintList = BaseClass.GetPrintFileName(sender, this.Name, MenuName, 0, 0);
-            foreach (string cRptName in PrintList)
-            {
-                DataRow R = BaseClass.GetFormExcelRow(this.Name, MenuName, cRptName);
-                string cPrinterName = "";
-                int Copy = 1;
-                if (R != null && R["DefCopy"].ToInt32() > 0)
-                {
-                    Copy = R["DefCopy"].ToInt32();
-                    cPrinterName = R["DefPrinter"].Tostring().Trim();
-                }
-                if (cRptName == "")
-                {
-                    return;
-                }
-                var v = new frmPrintOption(sender, txtInvNo.Text.ToInt32(), txtInvNo.Text.ToInt32(), txtInvChr.Text.Trim(), "", Copy);
-                v.ShowDialog();
-                if ((v.Tag).Tostring().Trim() == "" || (v.Tag).Tostring().Trim() == "Cancel")
-                {
-                    return;
-                }
-                DataTable TblPrint = GetPrintTable(v.nFInvNo, v.nTInvNo, v.cInvChr);
-                if ((v.Tag).Tostring().Trim() == "Mail")
-                {
-                    frmeMailStatus frm = new frmeMailStatus(TblPrint, cRptName, "SaleId");
-                    frm.ShowDialog();
-                    continue;
-                }
-                string cPdfFileName = BaseClass.PDF_BillNoChr(Salemst.Entry.Tostring(), txtInvNo.Text.Tostring().Trim(), txtInvChr.Text.Tostring().Trim());
-                bool lPdfPrint = (v.Tag).Tostring().Trim() == "PDF";
-                bool bSendPDFWA = (v.Tag).Tostring().Trim().ToUpper() == "PDFWA";
-                string bCustWANo = "";
-                if (bSendPDFWA)
-                {
-                    DataRowView CBRow = (DataRowView)((ComboBox)cboAccId).SelectedItem;
-                    if (CBRow != null)
-                    {
-                        bCustWANo = CBRow["MobNo"].ToString().Trim();
-                    }
-                    else
-                    {
-                        MessageBox.Show("Mobile Number not found. ");
-                        return;
-                    }
-                    if (bCustWANo.Length == 10)
-                    {
-                        bCustWANo = "91" + bCustWANo;
-                    }
-                }
-                PrintExcelFile.OpenExcelPrint(TblPrint, cRptName, "SaleId", (v.Tag).Tostring().Trim() == "Preview", v.nCopy, false, "", cPrinterName, true, lPdfPrint, bSendPDFWA, false, false, bCustWANo, cPdfFileName);
-            }
+            PrintRange(sender, txtInvNo.Text.Tostring(), txtInvChr.Text.Trim(), Salemst.Entry.Tostring(), "SaleId", cboAccId, v => GetPrintTable(v.nFInvNo, v.nTInvNo, v.cInvChr));
         }
     }
 }

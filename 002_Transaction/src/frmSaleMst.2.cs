@@ -242,61 +242,7 @@ namespace Transaction
 
         private void CallPrint(object sender)
         {
-            List<string> lstAcceId = BaseClass.GetPrintFileName(sender, this.Name, this.MenuName);
-            foreach (string cVouFile in lstAcceId)
-            {
-                DataRow rFormExcelrow = BaseClass.GetFormExcelRow(Name, MenuName, cVouFile);
-                string cDefPrinterName = "";
-                int nDefCopy = 1;
-                if (rFormExcelrow != null && rFormExcelrow["DefCopy"].ToInt32() > 0)
-                {
-                    nDefCopy = rFormExcelrow["DefCopy"].ToInt32();
-                    cDefPrinterName = rFormExcelrow["DefPrinter"].Tostring().Trim();
-                }
-                if (cVouFile == "")
-                {
-                    return;
-                }
-                frmPrintOption fPrOption = new frmPrintOption(sender, txtInvNo.Text.ToInt32(), txtInvNo.Text.ToInt32(), txtInvChr.Text.Trim(), "", nDefCopy);
-                fPrOption.ShowDialog();
-                if (fPrOption.Tag.Tostring().Trim() == "" || fPrOption.Tag.Tostring().Trim() == "Cancel")
-                {
-                    return;
-                }
-                DataTable dtpdf = GetPrintTable(fPrOption.nFInvNo, fPrOption.nTInvNo, fPrOption.cInvChr, fPrOption.cTaxType);
-                if (fPrOption.Tag.Tostring().Trim() == "Mail")
-                {
-                    new frmeMailStatus(dtpdf, cVouFile, "SaleId").ShowDialog();
-                }
-                else if (dtpdf.Rows.Count > 0)
-                {
-                    string cPdfName = BaseClass.PDF_BillNoChr(Salemst.Entry.Tostring(), txtInvNo.Text.Tostring().Trim(), txtInvChr.Text.Tostring().Trim());
-                    string sMobileNo = "";
-                    bool bPdfWa = fPrOption.Tag.Tostring().Trim().ToUpper() == "PDFWA";
-                    if (bPdfWa)
-                    {
-                        DataRowView row = (DataRowView)cboAccId.SelectedItem;
-                        if (row != null)
-                        {
-                            sMobileNo = row["MobNo"].ToString().Trim();
-                        }
-                        else
-                        {
-                            MessageBox.Show("Mobile Number not found. ");
-                            return;
-                        }
-                        if (sMobileNo.Length == 10)
-                        {
-                            sMobileNo = "91" + sMobileNo;
-                        }
-                    }
-                    PrintExcelFile.OpenExcelPrint(dtpdf, cVouFile, "SaleId", fPrOption.Tag.Tostring().Trim() == "Preview", fPrOption.nCopy, false, "", cDefPrinterName, true, fPrOption.Tag.Tostring().Trim() == "PDF", bPdfWa, false, false, sMobileNo, cPdfName);
-                }
-                else
-                {
-                    MessageBox.Show("Record Not Found", "Alert Message!");
-                }
-            }
+            PrintRange(sender, txtInvNo.Text.Tostring(), txtInvChr.Text.Trim(), Salemst.Entry.Tostring(), "SaleId", cboAccId, v => GetPrintTable(v.nFInvNo, v.nTInvNo, v.cInvChr, v.cTaxType), emptyRefused: true);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -253,6 +254,54 @@ namespace Liabrary
                 case "Exit":
                     Close();
                     break;
+            }
+        }
+
+        /// <summary>The Print button's step: for each layout the print choices ask a range of numbers (from no), then the
+        /// rows of table(choices) are mailed, or printed, previewed or made a PDF, sent to the party's WhatsApp number for
+        /// "PDF to WhatsApp". emptyRefused: a range without rows says "Record Not Found" instead.</summary>
+        protected void PrintRange(object sender, string no, string chr, string entry, string idField, ComboBox party, Func<frmPrintOption, DataTable> table, bool emptyRefused = false)
+        {
+            foreach (string cRptName in BaseClass.GetPrintFileName(sender, Name, MenuName, 0, 0))
+            {
+                DataRow R = BaseClass.GetFormExcelRow(Name, MenuName, cRptName);
+                string cPrinterName = "";
+                int Copy = 1;
+                if (R != null && R["DefCopy"].ToInt32() > 0)
+                {
+                    Copy = R["DefCopy"].ToInt32();
+                    cPrinterName = R["DefPrinter"].Tostring().Trim();
+                }
+                if (cRptName == "") { return; }
+                var v = new frmPrintOption(sender, no.ToInt32(), no.ToInt32(), chr, "", Copy);
+                v.ShowDialog();
+                string choice = v.Tag.Tostring().Trim();
+                if (choice == "" || choice == "Cancel") { return; }
+                DataTable TblPrint = table(v);
+                if (choice == "Mail")
+                {
+                    new frmeMailStatus(TblPrint, cRptName, idField).ShowDialog();
+                    continue;
+                }
+                if (emptyRefused && TblPrint.Rows.Count == 0)
+                {
+                    MessageBox.Show("Record Not Found", "Alert Message!");
+                    continue;
+                }
+                bool bSendPDFWA = choice.ToUpper() == "PDFWA";
+                string bCustWANo = "";
+                if (bSendPDFWA)
+                {
+                    if (!(party.SelectedItem is DataRowView CBRow))
+                    {
+                        MessageBox.Show("Mobile Number not found. ");
+                        return;
+                    }
+                    bCustWANo = CBRow["MobNo"].ToString().Trim();
+                    if (bCustWANo.Length == 10) { bCustWANo = "91" + bCustWANo; }
+                }
+                PrintExcelFile.OpenExcelPrint(TblPrint, cRptName, idField, choice == "Preview", v.nCopy, false, "", cPrinterName, true, choice == "PDF", bSendPDFWA, false, false, bCustWANo,
+                    BaseClass.PDF_BillNoChr(entry, no.Trim(), chr));
             }
         }
 
