@@ -62,17 +62,16 @@ namespace Start
             foreach (var project in projects)
                 foreach (var tbl in project.GetTables())
                     foreach (var db in tbl[0, 2] == "M" ? new[] { GlobalVars.gComDatabase, GlobalVars.gCurDatabase } : new[] { GlobalVars.gCurDatabase })
+                    {
                         if (BaseClass.Scalar("select count(*) from information_schema.tables where table_schema = @db and table_name = @t", BaseClass.P("@db", db), BaseClass.P("@t", tbl[0, 0])).ToInt32() == 0)
                             BaseClass.ExecuteSQL("CREATE TABLE " + db + ".dbo." + tbl[0, 0] + " " + tbl[0, 1]);
-            // a "Cascade" row: deleting the header deletes the rows that refer to it, as on SQL Server (a trigger, as a
-            // constraint would refuse the 0s that inserts write into key columns)
-            foreach (var project in projects)
-                foreach (var tbl in project.GetTables())
-                    for (int i = 1; i < tbl.GetLength(0); i++)
-                        if (tbl[i, 2] == "Cascade")
-                            foreach (var db in tbl[0, 2] == "M" ? new[] { GlobalVars.gComDatabase, GlobalVars.gCurDatabase } : new[] { GlobalVars.gCurDatabase })
+                        // a "Cascade" row: deleting the header (made before) deletes the rows that refer to it, as on SQL Server
+                        // (a trigger, as a constraint would refuse the 0s that inserts write into key columns)
+                        for (int i = 1; i < tbl.GetLength(0); i++)
+                            if (tbl[i, 2] == "Cascade")
                                 BaseClass.ExecuteSQL("CREATE TRIGGER IF NOT EXISTS " + db + "." + tbl[0, 0] + "_" + tbl[i, 3] + "_Cascade AFTER DELETE ON " + db + "." + tbl[i, 0] +
                                     " FOR EACH ROW DELETE FROM " + db + "." + tbl[0, 0] + " WHERE " + tbl[i, 3] + " = OLD." + tbl[i, 1]);
+                    }
             foreach (var project in projects) project.CreateViews();
 
             string comp = GlobalVars.gComDatabase + ".CompMst";
