@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -128,6 +129,36 @@ namespace Tests
                 Assert.Contains("LR load 1 dispatched", File.ReadAllText(sms));
             }
             finally { Set("lLrLoadingPurch", "N", "lNetAmtRndOff", "N", "lSMSAlert", "N", "SmsMsgAddNew", ""); }
+        }
+
+        [Fact]
+        public void HeaderListsDrawTheirRowsAndAmountsShowTheirFormat()
+        {
+            Seed();
+            using (var f = Open())
+            {
+                NewLoad(f);
+                // the Supplier list's row, drawn as the open list draws it, shows its name: dark text on the white row
+                var acc = F<ZalverioMultiCombo>(f, "cboAccId");
+                int row = acc.FindStringExact("SHAH CARRIERS");
+                using (var bmp = new Bitmap(acc.Width, acc.Font.Height + 2))
+                using (var g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.White);
+                    typeof(ComboBox).GetMethod("OnDrawItem", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(acc, new object[] {
+                        new DrawItemEventArgs(g, acc.Font, new Rectangle(Point.Empty, bmp.Size), row, DrawItemState.None, Color.Black, Color.White) });
+                    Assert.Contains(Enumerable.Range(0, bmp.Width * bmp.Height), i => bmp.GetPixel(i % bmp.Width, i / bmp.Width).GetBrightness() < 0.5);
+                }
+                // that row picked from the list is stored on Save
+                acc.Focus(); Application.DoEvents();
+                acc.SelectedIndex = -1; acc.SelectedIndex = row;
+                F<Control>(f, "txtRemarks").Focus(); Application.DoEvents();
+                Assert.Equal(new[] { "12,345.00", "1.00", "123.00", "12,222.00" }, new[] { "txtHireAmt", "txtTDSPer", "txtTDSAmt", "txtPaybleAmt" }.Select(b => F<Control>(f, b).Text));
+                Dialogs.Run(() => f.Button("Save"));
+                f.Close();
+            }
+            var m = BaseClass.GetTable($"select * from {Cur}.LRLoadMst").Rows.Cast<DataRow>().Single();
+            Assert.Equal("5,12345,12222", $"{m["AccId"]},{m["HireAmt"].ToDouble()},{m["PaybleAmt"].ToDouble()}");
         }
 
         [Fact]

@@ -47,8 +47,8 @@ namespace Transaction
             Bind(cboHasteId, "SelectedValue", "HasteId"); Bind(cboTHasteId, "SelectedValue", "THasteId"); Bind(cboVehicleId, "SelectedValue", "VehicleId");
             Bind(cboDriverId, "SelectedValue", "DriverId"); Bind(cboAccId, "SelectedValue", "AccId"); Bind(cboBookId, "SelectedValue", "BookId");
             Bind(cboFromOrdChl, "Text", "FromChl"); Bind(txtChlNo, "Text", "ChlNo"); Bind(txtChlDt, "Text", "ChlDt", "dd/MM/yyyy");
-            Bind(txtHireAmt, "Text", "HireAmt", "0.00"); Bind(txtTDSPer, "Text", "TDSPer", "0.00"); Bind(txtTDSAmt, "Text", "TDSAmt", "0.00");
-            Bind(txtNetAmt, "Text", "NetAmt", "0.00"); Bind(txtPaybleAmt, "Text", "PaybleAmt", "0.00"); Bind(txtRemarks, "Text", "Remarks");
+            Bind(txtHireAmt, "Text", "HireAmt", "N2"); Bind(txtTDSPer, "Text", "TDSPer", "N2"); Bind(txtTDSAmt, "Text", "TDSAmt", "N2");
+            Bind(txtNetAmt, "Text", "NetAmt", "N2"); Bind(txtPaybleAmt, "Text", "PaybleAmt", "N2"); Bind(txtRemarks, "Text", "Remarks");
         }
 
         private void frmPurcOrdMst_OnLoadNav(object sender, EventArgs e)

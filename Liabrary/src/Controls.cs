@@ -131,6 +131,35 @@ namespace Liabrary
             base.OnValidating(e);
         }
 
+        /// <summary>An owner-drawn box draws its rows itself: the name, and the list's next columns beside it up to ColsToDisp.</summary>
+        protected override void OnMeasureItem(MeasureItemEventArgs e)
+        {
+            e.ItemHeight = Font.Height + 2;
+            base.OnMeasureItem(e);
+        }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < Items.Count)
+            {
+                var texts = new List<string> { GetItemText(Items[e.Index]) };
+                if (Items[e.Index] is DataRowView row && row.Row.Table.Columns.Contains(DisplayMember))
+                    for (int c = row.Row.Table.Columns[DisplayMember].Ordinal + 1; texts.Count < ColsToDisp && c < row.Row.Table.Columns.Count; c++) texts.Add(row[c].Tostring());
+                // the name takes half the row when other columns stand beside it
+                int nameWidth = texts.Count == 1 ? e.Bounds.Width : e.Bounds.Width / 2, x = e.Bounds.X;
+                for (int i = 0; i < texts.Count; i++)
+                {
+                    int w = i == 0 ? nameWidth : (e.Bounds.Width - nameWidth) / (texts.Count - 1);
+                    TextRenderer.DrawText(e.Graphics, texts[i], e.Font, new Rectangle(x, e.Bounds.Y, w, e.Bounds.Height), e.ForeColor,
+                        TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+                    x += w;
+                }
+            }
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
+
         DataTable Table => DataSource as DataTable;
         bool Ticks => Table != null && Table.Columns.Contains("ColChk");
 
