@@ -56,6 +56,10 @@ namespace Tests
                 Assert.Equal("SN-1001", box.Text);
                 box.Text = "";
 
+                // a line typed by hand has no unit; a scan then adds its own line and leaves that one as it is
+                var grid = F<DataGridView>(f, "grdPurc");
+                Dialogs.TypeCell(grid, "ColItemId", 0, "FREIGHT");
+                Dialogs.TypeCell(grid, "ColPcs", 0, "1");
                 Assert.Empty(Scan(f, "SN-1001"));
                 Assert.Empty(Scan(f, "SN-1003"));
                 Assert.Equal(new[] { "Record Not found" }, Scan(f, "SN-1001"));
@@ -63,7 +67,8 @@ namespace Tests
                 f.Close();
             }
             var sale = BaseClass.GetTable($"select * from {Cur}.SaleMst").Rows.Cast<DataRow>().Single();
-            var lines = BaseClass.GetTable($"select * from {Cur}.SaleDet order by SaleDetId").Rows.Cast<DataRow>().ToList();
+            var lines = BaseClass.GetTable($"select * from {Cur}.SaleDet where ItemId = 9 order by SaleDetId").Rows.Cast<DataRow>().ToList();
+            Assert.Equal(1, BaseClass.Scalar($"select count(*) from {Cur}.SaleDet where ItemId = 1").ToInt32());
             Assert.Equal(new[] { 41, 43 }, lines.Select(r => r["PurcSubDetId"].ToInt32()));
             Assert.All(lines, r => Assert.Equal(15000, r["Rate"].ToDouble()));
             Assert.Equal(new[] { "SN-1001", "SN-1003" }, lines.Select(r => r["Remarks"].Tostring()));
@@ -75,17 +80,21 @@ namespace Tests
         public void ScanByUnitIdOrItemCode()
         {
             Seed();
+            // unit 44 goes with unit 41: selling 41 sells both
+            BaseClass.ExecuteSQL($"insert into {Cur}.PurcSubDet (PurcSubDetId, PurcDetId, ProdNo, PrevPurcSubDetId) values (44, 5, 'SN-1004', 41)");
             using (var f = Open(false))
             {
-                Assert.Empty(Scan(f, "42"));
+                Assert.Empty(Scan(f, "41"));
+                Assert.Equal(new[] { "Record Not found" }, Scan(f, "44"));
+                Assert.Empty(Scan(f, "MX1"));
                 Assert.Empty(Scan(f, "MX1"));
                 f.Button("Cancel");
                 f.Close();
             }
             GlobalVars.Settings["lBarcodeProdSr"] = "N";
-            // the item code takes an unsold unit of the item, the unit id that unit: two lines, two units sold
-            Assert.Equal(2, BaseClass.Scalar($"select count(distinct PurcSubDetId) from {Cur}.SaleDet").ToInt32());
-            Assert.Equal(2, BaseClass.Scalar($"select count(*) from {Cur}.PurcSubDet where SaleDetId > 0").ToInt32());
+            // the item code takes an unsold unit of the item each time, the unit id that unit: three lines, four units sold
+            Assert.Equal(3, BaseClass.Scalar($"select count(distinct PurcSubDetId) from {Cur}.SaleDet").ToInt32());
+            Assert.Equal(4, BaseClass.Scalar($"select count(*) from {Cur}.PurcSubDet where SaleDetId > 0").ToInt32());
         }
     }
 }

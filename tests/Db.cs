@@ -17,7 +17,7 @@ namespace Tests
         {
             var s = new NameValueCollection
             {
-                { "Server", "127.0.0.1" }, { "Port", "3306" }, { "User", "root" }, { "Password", "" }, { "WebServer", "127.0.0.1" },
+                { "Server", "127.0.0.1" }, { "Port", "3306" }, { "User", "root" }, { "Password", "" }, { "WebServer", "127.0.0.1" }, { "WebTenantPassword", "<tenant-password>" },
                 { "ComDatabase", com }, { "CurDatabase", cur }, { "UserID", "1" }, { "BranchId", "0" },
                 { "CompName", "TEST TRADERS" }, { "CompState", "GUJARAT" }, { "FyStart", "01/04/2026" }
             };

@@ -20,7 +20,7 @@ namespace Tests
         {
             var tenant = "app_user_" + GlobalVars.gComDatabase;
             new MySql.Data.MySqlClient.MySqlCommand($"DROP DATABASE IF EXISTS {tenant}; CREATE DATABASE {tenant}; CREATE TABLE {tenant}.compmst LIKE app_user_entcom.compmst; CREATE TABLE {tenant}.saleordermst LIKE app_user_entcom.saleordermst;" +
-                $"CREATE USER IF NOT EXISTS '{tenant}'@'%' IDENTIFIED BY '<tenant-password>'; GRANT SELECT ON {tenant}.* TO '{tenant}'@'%';" +
+                $"CREATE USER IF NOT EXISTS '{tenant}'@'%' IDENTIFIED BY '<tenant-password>'; ALTER USER '{tenant}'@'%' REQUIRE SSL; GRANT SELECT ON {tenant}.* TO '{tenant}'@'%';" +
                 $"delete from app_user.estrongapplogin where compmaindb = '{GlobalVars.gComDatabase}'; insert into app_user.estrongapplogin (entryemail, compmaindb) values ('shop@test.in', '{GlobalVars.gComDatabase}');" +
                 $"update {GlobalVars.gComDatabase}.CompMst set ExRCMCNo = 'shop@test.in';" +
                 $"insert into {tenant}.compmst values (7, '{Cur}');" +
@@ -34,18 +34,25 @@ namespace Tests
             return f;
         }
 
+        /// <summary>One more web line of order uniq (a pen at 10), sent after the others.</summary>
+        static void AddWebLine(string uniq, string party) =>
+            new MySql.Data.MySqlClient.MySqlCommand($"insert into app_user_{GlobalVars.gComDatabase}.saleordermst (EntryEmail, CompId, UniqNumber, OrdDate, BooKName, AccName, AreaName, ItemGrpname, ItemName, Pcs, Pac, Qty, Rate, Amt, Gamt, GstGamt) values " +
+                $"('shop@test.in', 7, '{uniq}', '2026-05-10', 'WEB SALES', '{party}', 'NORTH', 'SOAPS', 'PEN', 1, 1, 1, 10, 10, 10, 10)", BaseClass.Connection).ExecuteNonQuery();
+
         [Fact]
         public void SaleOrdersFromWebAreImportedOncePerOrderNumberedPerBook()
         {
             using (var f = OpenWithWebOrders())
             {
+                // an order number sent with a trailing space
+                AddWebLine("W3 ", "SUNIL STORES");
                 Assert.Equal(new[] { "Import Sale Order Successfully" }, Dialogs.Run(() => ReportTests.Click(Find(f, "btnSaleOrderFromWeb"))));
-                Assert.Equal("1,2", BaseClass.Scalar($"select group_concat(OrdNo order by OrdNo) from {Cur}.SaleOrdMst").Tostring());
-                Assert.Equal(3, Count($"select count(*) from {Cur}.SaleOrdDet d join {Cur}.SaleOrdMst m on m.SaleOrdId = d.SaleOrdId"));
+                Assert.Equal("1,2,3", BaseClass.Scalar($"select group_concat(OrdNo order by OrdNo) from {Cur}.SaleOrdMst").Tostring());
+                Assert.Equal(4, Count($"select count(*) from {Cur}.SaleOrdDet d join {Cur}.SaleOrdMst m on m.SaleOrdId = d.SaleOrdId"));
                 Assert.Equal(1, Count($"select count(*) from {GlobalVars.gComDatabase}.AccMst where AccName = 'RAVI TRADERS'"));
                 Assert.Equal(1, Count($"select count(*) from {Cur}.SaleOrdMst m join {Cur}.AccMst a on a.AccId = m.AccId where a.AccName = 'RAVI TRADERS' and m.WebUniqNumber = 'W1'"));
                 Dialogs.Run(() => ReportTests.Click(Find(f, "btnSaleOrderFromWeb")));
-                Assert.Equal(2, Count($"select count(*) from {Cur}.SaleOrdMst"));
+                Assert.Equal(3, Count($"select count(*) from {Cur}.SaleOrdMst"));
                 Assert.Equal(1, Count($"select count(*) from {GlobalVars.gComDatabase}.AccMst where AccName = 'RAVI TRADERS'"));
             }
         }
@@ -55,15 +62,19 @@ namespace Tests
         {
             using (var f = OpenWithWebOrders())
             {
+                // a line of W1 sent after W2's: it still joins W1's invoice
+                AddWebLine("W1", "RAVI TRADERS");
                 Assert.Equal(new[] { "Import Sale Invoice Successfully" }, Dialogs.Run(() => ReportTests.Click(Find(f, "btnSaleInvoiceFromWeb"))));
                 var w1 = BaseClass.GetTable($"select * from {Cur}.SaleMst where WebUniqNumber = 'W1'").Rows[0];
-                Assert.Equal(189.4, w1["NetAmt"].ToDouble(), 3);
-                Assert.Equal(189, w1["FinalAmt"].ToDouble());
-                Assert.Equal(2, Count($"select count(*) from {Cur}.SaleDet where SaleId = {w1["SaleId"]}"));
+                Assert.Equal(199.4, w1["NetAmt"].ToDouble(), 3);
+                Assert.Equal(199, w1["FinalAmt"].ToDouble());
+                // the round off posted below is stored on the invoice too
+                Assert.Equal(-0.4, w1["RndOffAmt"].ToDouble(), 3);
+                Assert.Equal(3, Count($"select count(*) from {Cur}.SaleDet where SaleId = {w1["SaleId"]}"));
                 // party debited with the final amount, round off credited to the book side
-                Assert.Equal(189, BaseClass.Scalar($"select Amount from {Cur}.JournalMst where Id = {w1["SaleId"]} and DrAcId = {w1["AccId"]}").ToDouble());
+                Assert.Equal(199, BaseClass.Scalar($"select Amount from {Cur}.JournalMst where Id = {w1["SaleId"]} and DrAcId = {w1["AccId"]}").ToDouble());
                 Assert.Equal(0.4, BaseClass.Scalar($"select j.Amount from {Cur}.JournalMst j join {Cur}.AccMst a on a.AccId = j.DrAcId where j.Id = {w1["SaleId"]} and a.AccName = 'ROUND OFF A/C'").ToDouble(), 3);
-                Assert.Equal(189, BaseClass.Scalar($"select Amt from {Cur}.AdjBillMst where RecordId = {w1["SaleId"]} and AdjType = 'RCPT' and Status = 'P'").ToDouble());
+                Assert.Equal(199, BaseClass.Scalar($"select Amt from {Cur}.AdjBillMst where RecordId = {w1["SaleId"]} and AdjType = 'RCPT' and Status = 'P'").ToDouble());
                 Dialogs.Run(() => ReportTests.Click(Find(f, "btnSaleInvoiceFromWeb")));
                 Assert.Equal(2, Count($"select count(*) from {Cur}.SaleMst"));
             }

@@ -81,13 +81,24 @@ namespace Tests
 
             var pdf = Path.Combine(PrintExcelFile.PrintFolder, BaseClass.PDF_BillNoChr("SINQ", "1", "") + ".pdf.txt");
             File.Delete(pdf);
-            Dialogs.Run(() => f.Button("Print"), onForm: d => { if (!(d is frmPrintOption p)) return false; p.Choose("PDF"); return true; });
+            // inquiry 1 under another prefix is not printed with this one; a company name with an apostrophe prints
+            BaseClass.ExecuteSQL($"insert into {Cur}.SaleInqMst (Entry, Code, OrdChr, OrdNo, AccId) values ('SINQ', 'SINQ', 'X', 1, 4)");
+            var name = GlobalVars.gcCompName;
+            GlobalVars.gcCompName = "SHAH'S TRADING";
+            try { Dialogs.Run(() => f.Button("Print"), onForm: d => { if (!(d is frmPrintOption p)) return false; p.Choose("PDF"); return true; }); }
+            finally { GlobalVars.gcCompName = name; }
             Assert.Contains("RAVI TRANSPORT", File.ReadAllText(pdf));
+            Assert.Contains("SHAH'S TRADING", File.ReadAllText(pdf));
+            Assert.DoesNotContain("PUNE ROADWAYS", File.ReadAllText(pdf));
 
             // a used number and a date outside the year are refused
             f.Button("Add");
             Enter(f, "txtOrdNo", "1");
             Assert.Equal(new[] { "This number alreay Exists" }, Dialogs.Run(() => { F<Control>(f, "txtRemarks").Focus(); Application.DoEvents(); }, DialogResult.OK));
+            // the same number under a prefix of its own is free
+            F<Control>(f, "txtOrdChr").Text = "Y";
+            Enter(f, "txtOrdNo", "1");
+            Assert.Empty(Dialogs.Run(() => { F<Control>(f, "txtRemarks").Focus(); Application.DoEvents(); }, DialogResult.OK));
             Enter(f, "txtOrdNo", "2");
             Enter(f, "txtOrdDt", "01/01/2020");
             Assert.Equal(new[] { "Date must be within financial year" }, Dialogs.Run(() => { F<Control>(f, "txtRemarks").Focus(); Application.DoEvents(); }, DialogResult.OK));

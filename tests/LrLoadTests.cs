@@ -88,6 +88,8 @@ namespace Tests
                 using (var f = Open())
                 {
                     NewLoad(f);
+                    // a bill of another entry already holds serial 1: the hire bill's line and postings are not put on it
+                    BaseClass.ExecuteSQL($"insert into {Cur}.PurcMst (PurcId, Entry, Code, SerialNo, InvNo) values (90, 'PRTN', 'PRTN', 1, '1')");
                     Assert.Equal("1", F<Control>(f, "txtChlNo").Text);
                     Assert.Equal("SHAH CARRIERS", F<Control>(f, "TextOwner").Text);
                     Assert.Equal(123, F<Control>(f, "txtTDSAmt").Text.ToDouble());
@@ -102,6 +104,13 @@ namespace Tests
                     File.Delete(pdf);
                     Dialogs.Run(() => f.Button("Print"), onForm: d => { if (!(d is frmPrintOption p)) return false; p.Choose("PDF"); return true; });
                     Assert.Contains("GJ05AB1234", File.ReadAllText(pdf));
+                    // hire received against the bill: an edit is refused and the challan keeps its hire
+                    BaseClass.ExecuteSQL($"update {Cur}.PurcMst set Status = 'C' where Entry = 'PURC'");
+                    f.Button("Edit");
+                    Type(f, "txtHireAmt", "99999");
+                    Assert.Equal(new[] { "Hire Amount Received against this bill\n Modification not possible" }, Dialogs.Run(() => f.Button("Save"), DialogResult.OK));
+                    f.Button("Cancel");
+                    Assert.Equal(12345, BaseClass.Scalar($"select HireAmt from {Cur}.LRLoadMst").ToDouble());
                     f.Button("Add");
                     Assert.True(F<DataGridView>(f, "grdPurc").Rows.Cast<DataGridViewRow>().Single().IsNewRow);
                     // a used number is refused on Save (one load is stored, below)
@@ -116,10 +125,10 @@ namespace Tests
                 Assert.Equal(12345, m["NetAmt"].ToDouble());
                 Assert.Equal(12222, m["PaybleAmt"].ToDouble());
                 Assert.Equal("11,12", BaseClass.Scalar($"select group_concat(SaleChlnId order by SrNo) from {Cur}.LRLoadDet").Tostring());
-                var p = BaseClass.GetTable($"select * from {Cur}.PurcMst").Rows.Cast<DataRow>().Single();
+                var p = BaseClass.GetTable($"select * from {Cur}.PurcMst where Entry = 'PURC'").Rows.Cast<DataRow>().Single();
                 Assert.Equal("1L", p["InvNo"]);
                 Assert.Equal(123, p["TDSAmt"].ToDouble());
-                Assert.Equal("1,3,1", $"{Count($"select count(*) from {Cur}.PurcDet")},{Count($"select count(*) from {Cur}.JournalMst")},{Count($"select count(*) from {Cur}.AdjBillMst")}");
+                Assert.Equal("1,3,1", $"{Count($"select count(*) from {Cur}.PurcDet where PurcId = {p["PurcId"]}")},{Count($"select count(*) from {Cur}.JournalMst where Id = {p["PurcId"]}")},{Count($"select count(*) from {Cur}.AdjBillMst where RecordId = {p["PurcId"]}")}");
                 Assert.Equal("VEHICLE HIRE CHARGES", BaseClass.Scalar($"select i.ItemName from {Cur}.PurcDet d join {Cur}.ItemMst i on i.ItemId = d.ItemId").Tostring());
                 // hire: book debited, owner credited; TDS: owner debited
                 Assert.Equal(12345, BaseClass.Scalar($"select Amount from {Cur}.JournalMst where DrAcId = 6 and CrAcId = 5").ToDouble());

@@ -17,7 +17,8 @@ namespace Tests
         static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
         static int Count(string sql) => BaseClass.Scalar(sql).ToInt32();
 
-        /// <summary>A supplier in another state, a purchase book and two delivery notes of the supplier (one reverse charge), item 1 at 12% GST.</summary>
+        /// <summary>A supplier in another state, a purchase book and two delivery notes of the supplier (one reverse charge, one with lines at
+        /// two per-unit rates), item 1 at 12% GST.</summary>
         static void Seed()
         {
             LrSaleTests.Seed();
@@ -25,7 +26,7 @@ namespace Tests
                 BaseClass.ExecuteSQL($"insert into {db}.AccMst (AccId, AccName, AccType, StateId, MobNo, BookChr) values (7, 'KHAN TRAVELS', 'PURCHASE', 2, '9812300000', ''), (8, 'TRIP PURCHASE', 'PURCHASE BOOK', 0, '', 'P')");
             BaseClass.ExecuteSQL($"delete from {Cur}.PurcMst; delete from {Cur}.PurcDet; delete from {Cur}.PurcChlnMst; delete from {Cur}.PurcChlnDet; delete from {Cur}.PurcRtnAdjDet;" +
                 $"insert into {Cur}.PurcChlnMst (PurcChlnId, Entry, Code, ChlNo, ChlChr, ChlDt, AccId, OrdNo, WebIsRcm, BookId) values (21, 'PCHL', 'PCHL', 101, 'A', '2026-06-01', 7, 'B-77', 'N', 8), (22, 'PCHL', 'PCHL', 102, 'A', '2026-06-02', 7, 'B-78', 'Y', 8);" +
-                $"insert into {Cur}.PurcChlnDet (PurcChlnId, ItemId, Amt, GAmt) values (21, 1, 2000, 2000), (22, 1, 500, 500)");
+                $"insert into {Cur}.PurcChlnDet (PurcChlnId, ItemId, Amt, GAmt, RatePerUnit) values (21, 1, 1200, 1200, 1), (21, 1, 800, 800, 2), (22, 1, 500, 500, 1)");
         }
 
         static Transaction.frmPurcMst Open()
@@ -43,6 +44,14 @@ namespace Tests
             F<Control>(f, "txtRemarks").Focus(); Application.DoEvents();
         }
 
+        /// <summary>Space on a note's row of the list, as a user ticks or unticks it.</summary>
+        static void Space(DataGridView grid, int row)
+        {
+            grid.Focus(); grid.CurrentCell = grid["ColChk", row];
+            typeof(DataGridView).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Space) });
+        }
+
+        /// <summary>Leaves From = Challan on a new invoice; the list's notes are ticked with Space, unless look does its own.</summary>
         static void BillNotes(Transaction.frmPurcMst f, Action<frmSelectionList> look = null)
         {
             f.Button("Add");
@@ -54,7 +63,8 @@ namespace Tests
             Dialogs.Run(() => { F<Control>(f, "txtDueDays").Focus(); Application.DoEvents(); }, onForm: d =>
             {
                 if (!(d is frmSelectionList s)) return false;
-                look?.Invoke(s);
+                var grid = s.Controls.OfType<DataGridView>().Single();
+                if (look != null) look(s); else for (int i = 0; i < grid.Rows.Count; i++) Space(grid, i);
                 s.Accept();
                 return true;
             });
@@ -71,9 +81,10 @@ namespace Tests
                 // a new rate typed on the first line: its amount, GST and gross follow, and the footer
                 Dialogs.TypeCell(F<DataGridView>(f, "grdPurc"), "ColRate", 0, "1100");
                 Assert.Equal("1,600.00", F<Control>(f, "txtTAmt").Text);
-                var due = F<Control>(f, "txtDueDays");
+                // credit days typed (the box marks itself modified, as typing does), then the box is left
+                var due = F<TextBox>(f, "txtDueDays");
                 due.Focus(); Application.DoEvents();
-                due.Text = "15";
+                due.Text = "15"; due.Modified = true;
                 F<Control>(f, "txtRemarks").Focus(); Application.DoEvents();
                 Assert.Equal(DateTime.Today.AddDays(15).ToShortDateString(), F<Control>(f, "txtDueDate").Text);
                 Assert.Empty(Dialogs.Run(() => f.Button("Save")));
@@ -97,20 +108,20 @@ namespace Tests
             using (var f = Open())
             {
                 bool[] shown = null;
-                // both notes come ticked and show their ticks; Space on the second note unticks it, so OK bills only the first
+                // a new invoice owns no note, so none comes ticked; Space ticks both, then unticks the second, so OK bills only the first
                 BillNotes(f, s =>
                 {
                     var grid = s.Controls.OfType<DataGridView>().Single();
                     shown = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ColChk"].Value is bool b && b).ToArray();
-                    grid.Focus(); grid.CurrentCell = grid["ColChk", 1];
-                    typeof(DataGridView).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Space) });
+                    foreach (var row in new[] { 0, 1, 1 }) Space(grid, row);
+                    Assert.True(grid.Rows[0].Cells["ColChk"].Value is bool b && b);
                 });
-                Assert.Equal(new[] { true, true }, shown);
+                Assert.Equal(new[] { false, false }, shown);
                 Dialogs.Run(() => f.Button("Save"));
                 Assert.Equal("101/A", BaseClass.Scalar($"select ChlNo from {Cur}.PurcMst"));
                 Assert.Equal(new[] { 21 }, BaseClass.GetTable($"select PurcChlnId from {Cur}.PurcDet").Rows.Cast<DataRow>().Select(r => r[0].ToInt32()));
 
-                // Edit, leaving From = Challan again: the list opens with the invoice's notes ticked
+                // Edit, leaving From = Challan again: the list opens with the invoice's note ticked, and only it
                 f.Button("Edit");
                 F<ComboBox>(f, "cboFromOrdChl").Focus(); Application.DoEvents();
                 int ticked = -1;
@@ -121,7 +132,7 @@ namespace Tests
                     s.DialogResult = DialogResult.Cancel; s.Close();
                     return true;
                 });
-                Assert.Equal(2, ticked);
+                Assert.Equal(1, ticked);
                 f.Button("Cancel");
                 f.Close();
             }

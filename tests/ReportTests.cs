@@ -71,7 +71,8 @@ namespace Tests
                 Assert.All(rows.Where(r => r["Date"] != DBNull.Value), r => Assert.IsType<DateTime>(r["Date"]));
                 string Dates(string item) => string.Join(",", rows.Where(r => r["ItemName"].Tostring() == item).Select(r => r["Date"].ToDateTime().ToString("dd/MM") + "=" + r["BalPcs"].ToDouble()));
                 Assert.Equal("10/04=10,05/05=10,15/05=8,28/05=8,25/06=13", Dates("PEN"));
-                Assert.Equal("10/04=0,05/05=8,15/05=8,28/05=5,25/06=5", Dates("INK"));
+                // INK's 10/04 row has no movement and no balance, so it is dropped
+                Assert.Equal("05/05=8,15/05=8,28/05=5,25/06=5", Dates("INK"));
             }
         }
 
@@ -82,7 +83,7 @@ namespace Tests
             BaseClass.ExecuteSQL($"delete from {cur}.SaleMst; delete from {cur}.AdjBillMst; delete from {cur}.AccMst;" +
                 $"insert into {cur}.AccMst (AccId, AccName, AccType) values (1, 'SERVICE BOOK', 'SALES BOOK'), (2, 'RAVI', 'CUSTOMER'), (3, 'AMC BOOK', 'SALES BOOK');" +
                 $"insert into {cur}.SaleMst (SaleId, Entry, Code, InvNo, InvDt, BookId, AccId, NetAmt) values (41, 'SRVC', 'SRVC', 1, '2026-05-02', 1, 2, 500), (42, 'SRVC', 'SRVC', 3, '2026-05-03', 1, 2, 300), (43, 'SALE', 'SALE', 4, '2026-05-03', 1, 2, 900), (44, 'SRVC', 'SRVC', 2, '2026-05-03', 3, 2, 70);" +
-                $"insert into {cur}.AdjBillMst (RecordId, Entry, Code, Status, RecAmt) values (41, 'SRVC', 'SRVC', 'C', 500), (42, 'SRVC', 'SRVC', 'P', 100)");
+                $"insert into {cur}.AdjBillMst (RecordId, Entry, Code, Status, RecAmt, TotAdd, TotLess) values (41, 'SRVC', 'SRVC', 'C', 500, 0, 0), (42, 'SRVC', 'SRVC', 'P', 100, 0, 0), (44, 'SRVC', 'SRVC', 'P', 0, 30, 10)");
             using (var f = new Reports.RepServiceReg())
             {
                 Load(f);
@@ -94,6 +95,7 @@ namespace Tests
                 Assert.Equal(new[] { 0.0, 200 }, rows.Take(2).Select(r => r["BalAmt"].ToDouble()));
                 Assert.Equal(870, rows.Last()["NetAmt"].ToDouble());
                 Assert.Equal(600, rows.Last()["RecAmt"].ToDouble());
+                Assert.Equal(new[] { 30.0, 10 }, new[] { "TotAdd", "TotLess" }.Select(c => rows.Last()[c].ToDouble()));
 
                 Field<ZalverioCheckBox>(f, "chkMultiYear").Checked = true;
                 var said = Dialogs.Run(() => Click(Field<ZalverioButton>(f, "btnShow")));

@@ -14,13 +14,13 @@ namespace Tests
         static string Cur => GlobalVars.gCurDatabase;
         static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
 
-        /// <summary>Two delivery notes of a customer in the company's state, one reverse charge.</summary>
+        /// <summary>Two delivery notes of a customer in the company's state, one reverse charge; the first has lines at two per-unit rates.</summary>
         static void Seed()
         {
             LrSaleTests.Seed();
             BaseClass.ExecuteSQL($"delete from {Cur}.SaleChlnMst; delete from {Cur}.SaleChlnDet;" +
                 $"insert into {Cur}.SaleChlnMst (SaleChlnId, Entry, Code, ChlNo, ChlChr, ChlDt, AccId, OrderNo, WebIsRcm, BookId, VehicleId) values (31, 'SCHL', 'SCHL', 201, 'S', '2026-06-05', 2, 'T-1', 'N', 1, 0), (32, 'SCHL', 'SCHL', 202, 'S', '2026-06-06', 2, 'T-2', 'Y', 1, 0);" +
-                $"insert into {Cur}.SaleChlnDet (SaleChlnId, ItemId, Amt, GAmt) values (31, 1, 1000, 1000), (32, 1, 300, 300)");
+                $"insert into {Cur}.SaleChlnDet (SaleChlnId, ItemId, Amt, GAmt, RatePerUnit) values (31, 1, 600, 600, 1), (31, 1, 400, 400, 2), (32, 1, 300, 300, 1)");
         }
 
         /// <summary>Leaves From with Challan chosen and answers the list with the given action.</summary>

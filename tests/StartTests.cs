@@ -30,6 +30,12 @@ namespace Tests
             Assert.Equal("SOAP", row["ItemName"]);
             Assert.Equal(12, row["PPcs"].ToDouble());
             Assert.Equal(-120, row["NetAmt"].ToDouble());
+            // the summary view carries received stock too
+            BaseClass.ExecuteSQL("insert into t_start_cur.dbo.RcvdMst (Entry) values ('RCVD'); insert into t_start_cur.dbo.RcvdDet (RcvdId, ItemId, Pcs) values (1, 1, 5)");
+            Assert.Equal(5, BaseClass.Scalar("select sum(RecPcs) from t_start_cur.dbo.View_ItemStockSumm where ItemId = 1").ToDouble());
+            // an e-invoice record keeps a five-letter invoice prefix, as the sale header allows
+            BaseClass.ExecuteSQL("insert into t_start_cur.dbo.SaleMst_EInvDel (SaleId, InvChr, InvNo) values (1, 'GSTAB', 1)");
+            Assert.Equal("GSTAB", BaseClass.Scalar("select InvChr from t_start_cur.dbo.SaleMst_EInvDel"));
             Start.Program.Prepare(DbFixture.Settings(DbFixture.Com, DbFixture.Cur));
         }
     }

@@ -595,7 +595,7 @@ namespace Reports
                 {
                     WhereClause1 += " And ";
                 }
-                WhereClause1 += " PBox = 0 And SrtnBox = 0 And SBox = 0 And PrtnBox = 0 And BalBox = 0";
+                WhereClause1 += " isnull(PBox,0) = 0 And isnull(SrtnBox,0) = 0 And isnull(SBox,0) = 0 And isnull(PrtnBox,0) = 0 And isnull(BalBox,0) = 0";
             }
             else if (chkStkOnPcs.Checked)
             {
@@ -603,8 +603,8 @@ namespace Reports
                 {
                     WhereClause1 += " And ";
                 }
-                WhereClause1 += " PPcs = 0 And PNetPcs =  0 And SrtnPcs = 0 And SrtnNetPcs = 0 And ProdPcs = 0 And" +
-                                " SPcs = 0 And SNetPcs = 0 And PrtnPcs = 0 And PrtnNetPcs = 0 And ProdConsPcs = 0 And BalPcs = 0 And BalNetPcs = 0";
+                WhereClause1 += " isnull(PPcs,0) = 0 And isnull(PNetPcs,0) =  0 And isnull(SrtnPcs,0) = 0 And isnull(SrtnNetPcs,0) = 0 And isnull(ProdPcs,0) = 0 And" +
+                                " isnull(SPcs,0) = 0 And isnull(SNetPcs,0) = 0 And isnull(PrtnPcs,0) = 0 And isnull(PrtnNetPcs,0) = 0 And isnull(ProdConsPcs,0) = 0 And isnull(BalPcs,0) = 0 And isnull(BalNetPcs,0) = 0";
             }
 
             // Deletes every row matching the filter one at a time, re-applying the filter on each

@@ -480,8 +480,8 @@ namespace Reports
 			GetCustomFields(dt1);
 			SumRowGroupColorName = "LightBlue";
 			SumRowFieldNames.Add(new string[] { "NetAmt", "Sum", "0.00" });
-			SumRowFieldNames.Add(new string[] { "TotAddAmt", "Sum", "0.00" });
-			SumRowFieldNames.Add(new string[] { "TotLessAmt", "Sum", "0.00" });
+			SumRowFieldNames.Add(new string[] { "TotAdd", "Sum", "0.00" });
+			SumRowFieldNames.Add(new string[] { "TotLess", "Sum", "0.00" });
 			SumRowFieldNames.Add(new string[] { "ReturnAmt", "Sum", "0.00" });
 			SumRowFieldNames.Add(new string[] { "RecAmt", "Sum", "0.00" });
 			SumRowFieldNames.Add(new string[] { "BalAmt", "Sum", "0.00" });

@@ -473,6 +473,8 @@ sum(SFCase) SFCase,sum(SFBox) SFBox,sum(SFPcs) SFPcs,sum(SFNetPcs) SFNetPcs,
 sum(SrtnPCase) SrtnPCase,sum(SrtnBox) SrtnBox,sum(SrtnPcs) SrtnPcs,sum(SrtnNetPcs) SrtnNetPcs,
 sum(SrtnFCase) SrtnFCase,sum(SrtnFBox) SrtnFBox,sum(SrtnFPcs) SrtnFPcs,sum(SrtnFNetPcs) SrtnFNetPcs, 
 sum(IssPCase) IssPCase,sum(IssBox)  IssBox,sum( IssPcs)  IssPcs,sum( IssNetPcs)  IssNetPcs,
+sum(IssFCase) IssFCase,sum(IssFBox) IssFBox,sum(IssFPcs) IssFPcs,sum(IssFNetPcs) IssFNetPcs, 
+sum(RecPCase) RecPCase,sum(RecBox)  RecBox,sum( RecPcs)  RecPcs,sum( RecNetPcs)  RecNetPcs,
 sum(RecFCase) RecFCase,sum(RecFBox) RecFBox,sum(RecFPcs) RecFPcs,sum(RecFNetPcs) RecFNetPcs 
 from 
 (

@@ -2880,7 +2880,7 @@ namespace Transaction
             {
                    { "SaleMst_EInvDel", $"(Id int primary key IDENTITY(1,1) NOT NULL,"
                                 + "SaleId      int,"
-                                + "InvChr       nVarChar(3),"
+                                + "InvChr       nVarChar(5),"
                                 + "InvNo        INT,"
                                 + "InvDt        DateTime,"
                                 + "eInvoiceAckNo nVarChar(50),"

@@ -37,7 +37,8 @@ namespace Transaction
                         "saleordermst.CGSTPER,saleordermst.CGSTAMT,saleordermst.IGSTPER,saleordermst.IGSTAMT, saleordermst.CompanyName," +
                         "saleordermst.Dis1per,saleordermst.Dis1amt,saleordermst.Dis2per,saleordermst.Dis2amt, saleordermst.Gamt,saleordermst.GstGamt," +
                         "saleordermst.ItemGrpname,saleordermst.ItemId,saleordermst.ItemName, saleordermst.MstRate,saleordermst.Pac,saleordermst.Pcs,saleordermst.Qty, " +
-                        " saleordermst.Mrp,saleordermst.Rate,saleordermst.Rateperunit,saleordermst.UniqNumber,saleordermst.isSYNC ";
+                        " saleordermst.Mrp,saleordermst.Rate,saleordermst.Rateperunit,saleordermst.UniqNumber,saleordermst.isSYNC " +
+                        " order by saleordermst.UniqNumber, saleordermst.SaleOrdId";
                     using (DataTable DT = new DataTable())
                     {
                         FillTablePHPSwift(DT, MainSQLQuery);
@@ -47,7 +48,7 @@ namespace Transaction
                         {
                             int SaleId = DT.Rows[i]["SaleOrdId"].ToInt32();
                             string entryemail = DT.Rows[i]["EntryEmail"].Tostring();
-                            string webuniqnumber = DT.Rows[i]["UniqNumber"].Tostring();
+                            string webuniqnumber = DT.Rows[i]["UniqNumber"].Tostring().Trim();
                             DateTime OrderDt = DT.DefaultView[i]["OrdDate"].ToDateTime().Date;
                             //Party
                             string AccName = DT.DefaultView[i]["AccName"].Tostring().Trim().ToUpper();
@@ -113,6 +114,10 @@ namespace Transaction
                                                     if (DT4.Rows[0]["OrdNo"].ToInt32() > 0)
                                                     {
                                                         Maxordno = DT4.Rows[0]["OrdNo"].ToInt32() + 1;
+                                                    }
+                                                    else
+                                                    {
+                                                        Maxordno = 1;
                                                     }
                                                 }
                                                 else

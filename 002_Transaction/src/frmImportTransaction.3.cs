@@ -27,7 +27,8 @@ namespace Transaction
                         {
                             // Web orders are read for the signed-in company's email and the
                             // current year database only. Each row is one order line, and
-                            // UniqNumber ties rows to one order.
+                            // UniqNumber ties rows to one order; the rows come sorted by it, so
+                            // the lines of an order stand together.
                             string sql = " Select  saleordermst.SaleOrdId,saleordermst.EntryEmail,saleordermst.CompId,compmst.CompYearDBName, saleordermst.OrdNo,saleordermst.OrdDate,saleordermst.BooKId,saleordermst.AccId, " +
                                            " saleordermst.AgentId,saleordermst.AccName,saleordermst.AgentName, saleordermst.Amt,saleordermst.AreaName,saleordermst.Areaid,saleordermst.BooKName, " +
                                            " saleordermst.SGSTPER,saleordermst.SGSTAMT,saleordermst.CGSTPER,saleordermst.CGSTAMT,saleordermst.IGSTPER, " +
@@ -43,7 +44,8 @@ namespace Transaction
                                            " saleordermst.IGSTAMT,saleordermst.CompanyName, saleordermst.Dis1per,saleordermst.Dis1amt,saleordermst.Dis2per,saleordermst.Dis2amt, " +
                                            " saleordermst.Gamt,saleordermst.GstGamt,saleordermst.ItemGrpname,saleordermst.ItemId,saleordermst.ItemName, " +
                                            " saleordermst.MstRate,saleordermst.Pac,saleordermst.Pcs,saleordermst.Qty, " +
-                                           " saleordermst.Mrp,saleordermst.Rate,saleordermst.Rateperunit,saleordermst.UniqNumber,saleordermst.isSYNC ";
+                                           " saleordermst.Mrp,saleordermst.Rate,saleordermst.Rateperunit,saleordermst.UniqNumber,saleordermst.isSYNC " +
+                                           " order by saleordermst.UniqNumber, saleordermst.SaleOrdId";
 
                             FillTablePHPSwift(dataTable, sql);
                             int mainCnt = dataTable.Rows.Count;
@@ -55,7 +57,7 @@ namespace Transaction
                                 // same order only add detail lines.
                                 int id = dataTable.Rows[mainRowNo]["SaleOrdId"].ToInt32();
                                 string entryemail = dataTable.Rows[mainRowNo]["EntryEmail"].Tostring();
-                                string uniqnumber = dataTable.Rows[mainRowNo]["UniqNumber"].Tostring();
+                                string uniqnumber = dataTable.Rows[mainRowNo]["UniqNumber"].Tostring().Trim();
                                 string TaxType = "TAX INVOICE", Mode = "Credit", Status = "P";
                                 DateTime Invdt = new DateTime();
                                 string AccName = Liabrary.Extension.Tostring(dataTable.DefaultView[mainRowNo]["AccName"]).Trim().ToUpper();
@@ -336,6 +338,7 @@ namespace Transaction
                                                 {
                                                     Amt_RndOff = Math.Round(Amt_RndOff, 2);
                                                     Salemst.RndOffAmt = Amt_RndOff;
+                                                    SalemstService.Edit(Salemst);
                                                 }
                                                 // A positive round-off is posted from the book to
                                                 // the round-off account. Any other value is made

@@ -143,6 +143,7 @@ namespace Transaction
                 Set(mst, "TAmt", Sum("Amt")); Set(mst, "TGAmt", TNetAmt); Set(mst, "NetAmt", TNetAmt); Set(mst, "FinalAmt", TFinalAmt);
                 Set(mst, "TSGstAmt", Sum("SGSTAMT")); Set(mst, "TCGstAmt", Sum("CGSTAMT")); Set(mst, "TIGstAmt", Sum("IGSTAMT"));
                 Set(mst, "TDiscAmt", Sum("Dis1amt")); Set(mst, "TDisc1Amt", Sum("Dis2amt"));
+                if (chkNetAmtRndOff.Checked) Set(mst, "RndOffAmt", Math.Round(TFinalAmt - TNetAmt, 2));
                 kind.Create(mst);
                 if (kind.Journal == 0) continue;
                 int Id = mst.GetType().GetProperty(ModelService.KeyOf(mst.GetType())).GetValue(mst).ToInt32();

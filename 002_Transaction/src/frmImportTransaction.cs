@@ -71,7 +71,7 @@ namespace Transaction
             builder.UserID = "app_user";
             builder.Password = "<database-password>";
             builder.Database = "app_user";
-            builder.SslMode = MySqlSslMode.None;
+            builder.SslMode = MySqlSslMode.Required;
             builder.Pooling = false;
             builder.ConvertZeroDateTime = true;
             connString = builder.ToString();
@@ -102,13 +102,13 @@ namespace Transaction
                             if (dtlogin.Rows.Count > 0)
                             {
                                 string userid = "app_user_" + dtlogin.Rows[0]["compmaindb"].ToString();
-                                string password = "<tenant-password>";
+                                string password = GlobalVars.Setting("WebTenantPassword");
                                 builder.Server = GlobalVars.gWebServer;
                                 builder.Port = 3306;
                                 builder.UserID = userid;
                                 builder.Password = password;
                                 builder.Database = userid;
-                                builder.SslMode = MySqlSslMode.None;
+                                builder.SslMode = MySqlSslMode.Required;
                                 builder.Pooling = false;
                                 builder.ConvertZeroDateTime = true;
                                 connString = builder.ToString();

@@ -109,6 +109,14 @@ namespace Transaction
 
         private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
+            // a hire bill against which hire is received (Status 'C') stops the save before the challan is stored
+            if (lLrLoadingPurch && BaseClass.GetTable("Select PurcId from " + GlobalVars.gCurDatabase + ".PurcMst where SerialNo = @no and InvNo = @inv and Status = 'C' and Entry = 'PURC' and Code = 'PURC'",
+                BaseClass.P("@no", LRLoadmst.ChlNo.ToInt32()), BaseClass.P("@inv", LRLoadmst.ChlNo.ToInt32() + "L")).Rows.Count > 0)
+            {
+                MessageBox.Show("Hire Amount Received against this bill\n Modification not possible", "Alert window");
+                e.Cancel = true;
+                return;
+            }
             int lnSrNo = 1;
             foreach (var det in LRLoadmst.LRLoadDet) { det.SrNo = lnSrNo++; }
             UpdateValues();

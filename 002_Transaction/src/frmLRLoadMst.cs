@@ -10,9 +10,8 @@ namespace Transaction
     public partial class frmLRLoadMst : Liabrary.frmNavigation
     {
         /// <summary>
-        /// Runs after the challan passes validation. Setting e.Cancel on an already-posted purchase
-        /// bill stops the rest of this handler, but by then the challan row itself has already been
-        /// written above.
+        /// Runs after the challan passes validation. A challan whose purchase bill already has hire
+        /// received is refused before this, in SaveBefore, so it is never written here.
         /// </summary>
         private async void frmLRLoadMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
@@ -256,11 +255,12 @@ namespace Transaction
 
                                 using (DataTable dtPurc = new DataTable())
                                 {
-                                    // The new bill's id is read back by SerialNo alone, and the
-                                    // first row returned is used. The detail line, journal entries
+                                    // The new bill's id is read back by its SerialNo under the
+                                    // same strMax filter that chose that number, so it is the only
+                                    // row. The detail line, journal entries
                                     // and round-off update all attach to this nPurcId. If no row
                                     // is found, nPurcId stays 0.
-                                    string qryPurc = "Select isnull(PurcId,0) PurcId from " + GlobalVars.gCurDatabase + ".dbo.PurcMst Where isnull(SerialNo,0) = " + nSno.ToString();
+                                    string qryPurc = "Select isnull(PurcId,0) PurcId from " + GlobalVars.gCurDatabase + ".dbo.PurcMst" + strMax + " And isnull(SerialNo,0) = " + nSno.ToString();
                                     BaseClass.FillTable(dtPurc, qryPurc);
 
                                     if (dtPurc.Rows.Count > 0)
@@ -310,7 +310,7 @@ namespace Transaction
                                 {
                                     string cTName = "TDS PAYABLE A/C";
                                     int nTaccId = BaseClass.AddNewAccount(cTName, "EXPENSE", "P & L EXPENSE");
-                                    BaseClass.AddToJournal(nPurcId, 0, lEntry, lCode, nSno, "", sSerialdt, naccId, nTaccId, nTdsAmt, "", "", "Transaction.frmJobBillMst", strAdDesc, "", default(DateTime), 0, 0, 0);
+                                    BaseClass.AddToJournal(nPurcId, 0, lEntry, lCode, nSno, "", sSerialdt, naccId, nTaccId, nTdsAmt, "", "", "Transaction.frmPurcMst", strAdDesc, "", default(DateTime), 0, 0, 0);
                                 }
 
                                 if (lNetAmtRndOff)

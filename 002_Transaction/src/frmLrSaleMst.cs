@@ -200,6 +200,7 @@ namespace Transaction
                                                                       Code,
                                                                       cboFromOrdChl.Name + "Chl");
             oselectionlist.ShowDialog();
+            oselectionlist.Dispose();
 
             if (oselectionlist.Result != null && oselectionlist.Result.Count > 0)
             {

@@ -44,9 +44,9 @@ namespace Transaction
             // Drops the trailing comma added after the last id.
             strWhere = strWhere.Substring(0, strWhere.Length - 1);
 
-            // ColChk is 1 for each note that has a header row. Only notes of the chosen supplier
-            // dated on or before the invoice date are listed.
-            string sQueryLookup = " Select case when  sum( case when isnull(PurcChlnMst.PurcChlnId,0) > 0 then 1 else 0 end )" +
+            // ColChk is 1 for each note already on this invoice (strWhere). Only notes of the chosen
+            // supplier dated on or before the invoice date are listed.
+            string sQueryLookup = " Select case when  sum( case when isnull(PurcChlnMst.PurcChlnId,0) in (" + strWhere + ") then 1 else 0 end )" +
                 " > 0 then 1 else 0 end ColChk, " +
                 "isnull(PurcChlnMst.OrdNo,0) OrderNo, isnull(PurcChlnMst.ChlNo,0) ChlNo,  " +
                 "isnull(PurcChlnMst.ChlChr,'') ChlChr,convert(varchar(10),PurcChlnMst.ChlDt,3) ChlDate,  " +
@@ -125,8 +125,8 @@ namespace Transaction
 
                 }
 
-                // Sums line amounts per note, so each note becomes one invoice line. RatePerUnit
-                // is in the grouping, so a note with mixed rates yields one row per rate.
+                // Sums line amounts per note, so each note becomes one invoice line, whatever the
+                // rates of its lines.
                 string sNewQuery = " Select  isnull(PurcChlnMst.OrdNo,0) OrderNo,  convert(varchar(10),PurcChlnMst.ChlDt,3) ChlDate,  " +
                                     "isnull(PurcChlnMst.ChlNo,0) ChlNo,isnull(PurcChlnMst.ChlChr,'') ChlChr,  isnull(PurcChlnMst.WebIsRcm,'') WebIsRcm,  " +
                                     " isnull(PurcChlnMst.NetAmt, 0) NetAmt, isnull(VehicleMst.VehicleNumber,'') VehicleNumber,isnull(DriverMst.DriverName,'') DriverName, " +
@@ -136,7 +136,7 @@ namespace Transaction
                                     "where isnull(PurcChlnDet.PurcChlnId,0) in ( " + sOrdChrNo + " )  " +
                                     "group by isnull(PurcChlnMst.ChlNo, 0), isnull(PurcChlnMst.ChlChr, ''),  convert(varchar(10), PurcChlnMst.ChlDt, 3),isnull(PurcChlnMst.WebIsRcm,''),  " +
                                     "isnull(PurcChlnMst.OrdNo, 0),isnull(PurcChlnMst.NetAmt, 0), isnull(VehicleMst.VehicleNumber, ''), isnull(DriverMst.DriverName, ''), " +
-                                    "isnull(PurcChlnDet.RatePerUnit, ''),  isnull(VehicleMst.VehicleId, ''),isnull(PurcChlnMst.PurcChlnId, 0) ";
+                                    "isnull(VehicleMst.VehicleId, ''),isnull(PurcChlnMst.PurcChlnId, 0) ";
 
                 BaseClass.FillTable(dtPur, sNewQuery);
 
@@ -313,9 +313,8 @@ namespace Transaction
                 ((PurcMst)bindingSource.Current).ChlNo = sFChlNo;
                 grdPurc.Enabled = bPdCase;
 
-                // More than one row exists only when at least one line was added, so row 0 is
-                // present for the focus.
-                if (grdPurc.Rows.Count > 1)
+                // New rows are off here, so any row is an added line and row 0 takes the focus.
+                if (grdPurc.Rows.Count > 0)
                 {
                     grdPurc.CurrentCell = grdPurc[ColRate.Name, 0];
 
@@ -340,18 +339,19 @@ namespace Transaction
         #region Events
 
         /// <summary>
-        /// Skipped while saving or cancelling, and only recalculated when the user is in this box,
-        /// so programmatic changes do not overwrite a loaded due date.
+        /// Skipped while saving or cancelling, and only recalculated when the user has typed in this
+        /// box, so programmatic changes do not overwrite a loaded due date.
         /// </summary>
         private void txtDueDays_Validated(object sender, EventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked) { return; }
 
-            if (txtDueDays.Focused)
+            if (txtDueDays.Modified)
             {
                 // Due date = serial date + credit days, for example 01/04 + 30 days gives 01/05.
                 txtDueDate.Text = txtSerialDt.Text.ToDateTime().AddDays(txtDueDays.Text.ToInt32()).ToShortDateString();
                 ((PurcMst)bindingSource.Current).DueDate = txtDueDate.Text.ToDateTime();
+                txtDueDays.Modified = false;
             }
         }
 

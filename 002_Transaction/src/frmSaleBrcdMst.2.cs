@@ -69,9 +69,8 @@ namespace Transaction
                                     // so a unit already on a sale line gives "Record Not found".
                                     if (((dtSearchItem.Rows.Count > 0) && ((Extension.ToInt32(dtSearchItem.Rows[0]["ItemId"]) > 0))) && (Extension.ToInt32(dtSearchItem.Rows[0]["SaleDetId"]) == 0))
                                     {
-                                        // Compares each line's PurcSubDetId with the scanned text
-                                        // read as a number.
-                                        DataGridViewRow foundRow = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToInt32(p.Cells[ColPurcSubDetId.Name].Value) == Extension.ToInt32(strBrcdValue)).FirstOrDefault();
+                                        // Compares each line's PurcSubDetId with the found unit's id.
+                                        DataGridViewRow foundRow = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToInt32(p.Cells[ColPurcSubDetId.Name].Value) == Extension.ToInt32(dtSearchItem.Rows[0]["PurcSubDetId"])).FirstOrDefault();
                                         // With no matching line, a new line is appended only when
                                         // the first grid line already has an item. If the first
                                         // line is still empty, the current line is filled instead.
@@ -197,9 +196,9 @@ namespace Transaction
                                 TextPurcSubDetId.Text = "";
                                 CallFooterTotal();
                             }
-                            // The box is also empty here right after a scan, since it was just
-                            // cleared; focus then moves to txtDueDays.
-                            if ((TextPurcSubDetId.Focused == true) && (Extension.Tostring(TextPurcSubDetId.Text).Trim() == ""))
+                            // Leaving the box empty moves focus to txtDueDays; after a scan
+                            // the focus stays in the box for the next one.
+                            else if ((TextPurcSubDetId.Focused == true) && (Extension.Tostring(TextPurcSubDetId.Text).Trim() == ""))
                             {
                                 txtDueDays.Focus();
                             }
@@ -232,7 +231,7 @@ namespace Transaction
                                                    "on SaleDet.PurcSubDetId = PurcSubDet.PurcSubDetId " +
                                                    "left join " + GlobalVars.gCurDatabase + ".dbo.PurcDet on PurcDet.PurcDetId = PurcSubDet.PurcDetId " +
                                                    " Where ( isnull(PurcSubDet.PurcSubDetId,0) = " + nId.ToString() + " Or " +
-                                                   "         isnull(PurcSubDet.PrevPurcSubDetId,0) = " + nId.ToString() + ") And isnull(SaleDet.PurcSubDetId,0) = 0";
+                                                   "         isnull(PurcSubDet.PrevPurcSubDetId,0) = " + nId.ToString() + ") And isnull(SaleDet.PurcSubDetId,0) = 0 And isnull(PurcSubDet.SaleDetId,0) = 0";
 
                                     BaseClass.FillTable(dtM, iaString);
                                     bool isFound = false;
@@ -310,16 +309,16 @@ namespace Transaction
                                                                        "left join " + GlobalVars.gCurDatabase + ".dbo.SaleDet " +
                                                                        "on SaleDet.PurcSubDetId = PurcSubDet.PurcSubDetId " +
                                                                        "left join " + GlobalVars.gCurDatabase + ".dbo.PurcDet on PurcDet.PurcDetId = PurcSubDet.PurcDetId " +
-                                                                       " Where isnull(PurcDet.ItemId,0) = " + nItemId.ToString() + " And isnull(SaleDet.PurcSubDetId,0) = 0 order by isnull(PurcDet.PurcDetId,0)";
+                                                                       " Where isnull(PurcDet.ItemId,0) = " + nItemId.ToString() + " And isnull(SaleDet.PurcSubDetId,0) = 0 And isnull(PurcSubDet.SaleDetId,0) = 0 order by isnull(PurcDet.PurcDetId,0)";
                                                     BaseClass.FillTable(dtM3, iaString3);
                                                     if (dtM3.Rows.Count > 0)
                                                     {
                                                         //if select to the all reord then else not exists add otherwish edit existinf record
                                                         DataGridViewRow lpEmpRow = grdPurc.Rows.Cast<DataGridViewRow>().Where(p => Extension.ToInt32(p.Cells[ColPurcSubDetId.Name].Value) == nId).FirstOrDefault();
-                                                        // A line is appended only when the cursor is on the
-                                                        // grid's new row. Otherwise the line under the
-                                                        // cursor is filled in place.
-                                                        if ((lpEmpRow == null) && (grdPurc.CurrentRow.IsNewRow))
+                                                        // A line is appended when the cursor is on the grid's
+                                                        // new row or on a line that holds an item. Otherwise
+                                                        // the empty line under the cursor is filled in place.
+                                                        if ((lpEmpRow == null) && (grdPurc.CurrentRow.IsNewRow || Extension.ToInt32(grdPurc.CurrentRow.Cells[ColItemId.Name].Value) > 0))
                                                         {
                                                             bindingSourceDet.AddNew();
                                                             grdPurc.CurrentCell = grdPurc[ColSrNo.Name, bindingSourceDet.Count - 1];
@@ -450,7 +449,7 @@ namespace Transaction
                                 TextPurcSubDetId.Text = "";
                                 CallFooterTotal();
                             }
-                            if ((TextPurcSubDetId.Focused == true) && (Extension.Tostring(TextPurcSubDetId.Text).Trim() == ""))
+                            else if ((TextPurcSubDetId.Focused == true) && (Extension.Tostring(TextPurcSubDetId.Text).Trim() == ""))
                             {
                                 // Same as in the ProdNo mode, but focus goes to txtRemarks.
                                 txtRemarks.Focus();

@@ -42,7 +42,7 @@ namespace Transaction
                     " Left Join " + GlobalVars.gCurDatabase + ".dbo.SaleDet On SaleDet.PurcSubDetId = PurcSubDet.PurcSubDetId  " +
                     " Left Join " + GlobalVars.gCurDatabase + ".dbo.PurcDet On PurcDet.PurcDetId = PurcSubDet.PurcDetId " +
                     " Left Join " + GlobalVars.gCurDatabase + ".dbo.ItemMst On ItemMst.ItemId = PurcDet.ItemId " +
-                    " Where isnull(SaleDet.PurcSubDetId,0) = 0 " + fs +
+                    " Where isnull(SaleDet.PurcSubDetId,0) = 0 And isnull(PurcSubDet.SaleDetId,0) = 0 " + fs +
                ") A order by A.ProdNo ";
                 var SelectionList = new frmSelectionList(cStr, this.Name, this.Code, this.TextPurcSubDetId.Name, (ZalverioMultiCombo)null, '\0', default(Point), (ComboBox)null, (DataTable)null, (BindingSource)null, "", (DataGridViewComboBoxCell)null, true);
                 SelectionList.ShowDialog();
@@ -61,6 +61,7 @@ namespace Transaction
                         TextPurcSubDetId.Text = Liabrary.Extension.Tostring(SelectionList.Result[0]["PurcSubDetId"]);
                     }
                 }
+                SelectionList.Dispose();
             }
         }
 

@@ -261,11 +261,10 @@ namespace Transaction
         private DataTable GetPrintTable(int nFInvNo, int nTInvNo, string cInvChr)
         {
             DataTable TblPrint = new DataTable();
-            // Company details are placed in the query as literal text from GlobalVars, so any
-            // apostrophe in those values ends up inside the SQL string literal.
-            string cStr = "Select isnull(SaleInqMst.SaleInqId,0) SaleInqId, '" + (GlobalVars.gcCompName) + "' as CompanyName,'" + (GlobalVars.gcCompAdd1) + "' as CompAdd1,'" + (GlobalVars.gcCompAdd2) + "' as CompAdd2,'" + (GlobalVars.gcCompAdd3) + "' as CompAdd3,'" + (GlobalVars.gcCompCity) + "' as CompCity,'" + (GlobalVars.gcCompState) + "' as CompState,'" + (GlobalVars.gcCompRemarks) + "' as CompRemarks,'" + (GlobalVars.gcCompCaption) + "' as CompCaption,'" + (GlobalVars.gcCompCountry) + "' as CompCountry," +
-                "'" + (GlobalVars.gcCompBankName) + "' as CompBankName,'" + (GlobalVars.gcCompBankBranch) + "' as CompBankBranch,'" + (GlobalVars.gcCompBankAcNo) + "' as CompBankAcNo,'" + (GlobalVars.gcCompBankIFSC) + "' as CompBankIFSC,'" + (GlobalVars.gcCompPhoneNo) + "' as CompPhone,'" + (GlobalVars.gcCompCstNo) + "' as CompCstNo, convert(varchar(10),'" + (GlobalVars.gcCompCstDate.ToDateTime()).ToShortDateString() + "',3) as CompCstDt,'" + (GlobalVars.gcCompGstNo) + "' as CompGstNo, convert(varchar(10),'" + (GlobalVars.gcCompGstDate.ToDateTime()).ToShortDateString() + "',3) as CompGstDt,'" + (GlobalVars.gcCompNewGstNo) + "' as NewCompGstNo, " +
-                "'" + (GlobalVars.gcCompPinCode) + "' as CompPinCode," + GlobalVars.FinYear + "as FinYear, '" + (GlobalVars.FyStartDate.Date).ToString("yyyy") + "-" + (GlobalVars.FyEndDate.Date).ToString("yyyy") + "' as InvYear,'" + (GlobalVars.FyStartDate.Date).ToString("yy") + "' as FinStart, '" + (GlobalVars.FyEndDate.Date).ToString("yy") + "' as EinStart, '" + (GlobalVars.FyStartDate.Date).ToString("yy") + "' as FStart, '" + (GlobalVars.FyEndDate.Date).ToString("yy") + "' as EStart,  convert(varchar(10),'" + (GlobalVars.gcCompNewGstDate.ToDateTime()).ToShortDateString() + "',3) as NewCompGstDt,'" + (GlobalVars.gcCompPAN) + "' as CompPAN," +
+            // Company details from GlobalVars go in as parameters, so an apostrophe in them is kept as text.
+            string cStr = "Select isnull(SaleInqMst.SaleInqId,0) SaleInqId, @CompanyName as CompanyName,@CompAdd1 as CompAdd1,@CompAdd2 as CompAdd2,@CompAdd3 as CompAdd3,@CompCity as CompCity,@CompState as CompState,@CompRemarks as CompRemarks,@CompCaption as CompCaption,@CompCountry as CompCountry," +
+                "@CompBankName as CompBankName,@CompBankBranch as CompBankBranch,@CompBankAcNo as CompBankAcNo,@CompBankIFSC as CompBankIFSC,@CompPhone as CompPhone,@CompCstNo as CompCstNo, convert(varchar(10),'" + (GlobalVars.gcCompCstDate.ToDateTime()).ToShortDateString() + "',3) as CompCstDt,@CompGstNo as CompGstNo, convert(varchar(10),'" + (GlobalVars.gcCompGstDate.ToDateTime()).ToShortDateString() + "',3) as CompGstDt,@NewCompGstNo as NewCompGstNo, " +
+                "@CompPinCode as CompPinCode," + GlobalVars.FinYear + "as FinYear, '" + (GlobalVars.FyStartDate.Date).ToString("yyyy") + "-" + (GlobalVars.FyEndDate.Date).ToString("yyyy") + "' as InvYear,'" + (GlobalVars.FyStartDate.Date).ToString("yy") + "' as FinStart, '" + (GlobalVars.FyEndDate.Date).ToString("yy") + "' as EinStart, '" + (GlobalVars.FyStartDate.Date).ToString("yy") + "' as FStart, '" + (GlobalVars.FyEndDate.Date).ToString("yy") + "' as EStart,  convert(varchar(10),'" + (GlobalVars.gcCompNewGstDate.ToDateTime()).ToShortDateString() + "',3) as NewCompGstDt,@CompPAN as CompPAN," +
                 " isnull(UserMst.UserName,'') UserName, ( select CompLogo from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId.ToString() + ") as CompLogo, " +
                 " ( select CompStamp from " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId.ToString() + ") as CompStamp," +
                 " ( select isnull(CIN,'') From  " + GlobalVars.gComDatabase + ".dbo.CompMst where compMst.CompId = " + GlobalVars.gnCompId.ToString() + ") as CompCIN, " +
@@ -303,8 +302,14 @@ namespace Transaction
                 "             left join " + GlobalVars.gCurDatabase + ".dbo.SaleInqMst on SaleInqMst.SaleInqId = SumDet.SaleInqId " +
                 "             where SumDet.SaleInqId = SaleInqMst.SaleInqId group by SumDet.SaleInqId) " +
                 "             SumDet on SumDet.SaleInqId = SaleInqMst.SaleInqId where isnull(SaleInqMst.OrdNo,0) between " + nFInvNo.ToString() + " And " + nTInvNo.ToString() +
-                " And isnull(SaleInqMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(SaleInqMst.Code,'') = " + BaseClass.v2c(Code, "C");
-            BaseClass.FillTable(TblPrint, cStr);
+                " And isnull(SaleInqMst.Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(SaleInqMst.Code,'') = " + BaseClass.v2c(Code, "C") +
+                " And isnull(SaleInqMst.OrdChr,'') = " + BaseClass.v2c(cInvChr.Tostring().Trim(), "C");
+            BaseClass.FillTable(TblPrint, cStr, BaseClass.P("@CompanyName", GlobalVars.gcCompName), BaseClass.P("@CompAdd1", GlobalVars.gcCompAdd1), BaseClass.P("@CompAdd2", GlobalVars.gcCompAdd2),
+                BaseClass.P("@CompAdd3", GlobalVars.gcCompAdd3), BaseClass.P("@CompCity", GlobalVars.gcCompCity), BaseClass.P("@CompState", GlobalVars.gcCompState), BaseClass.P("@CompRemarks", GlobalVars.gcCompRemarks),
+                BaseClass.P("@CompCaption", GlobalVars.gcCompCaption), BaseClass.P("@CompCountry", GlobalVars.gcCompCountry), BaseClass.P("@CompBankName", GlobalVars.gcCompBankName),
+                BaseClass.P("@CompBankBranch", GlobalVars.gcCompBankBranch), BaseClass.P("@CompBankAcNo", GlobalVars.gcCompBankAcNo), BaseClass.P("@CompBankIFSC", GlobalVars.gcCompBankIFSC),
+                BaseClass.P("@CompPhone", GlobalVars.gcCompPhoneNo), BaseClass.P("@CompCstNo", GlobalVars.gcCompCstNo), BaseClass.P("@CompGstNo", GlobalVars.gcCompGstNo),
+                BaseClass.P("@NewCompGstNo", GlobalVars.gcCompNewGstNo), BaseClass.P("@CompPinCode", GlobalVars.gcCompPinCode), BaseClass.P("@CompPAN", GlobalVars.gcCompPAN));
             return TblPrint;
         }
         private void CallPrint(object sender)
@@ -335,7 +340,7 @@ namespace Transaction
                 }
                 int nCompanyId = ((SaleInqMst)bindingSource.Current).BookId.ToInt32();
                 string cWhere = " Where 1 = 1 And isnull(AccMst.AccType,'') = 'SALES BOOK'";
-                var v = new frmPrintOption(sender, txtOrdNo.Text.ToInt32(), txtOrdNo.Text.ToInt32(), "", "", Copy, nCompanyId, cWhere, 0, 0, "", "", 0L, 0L, 0, 0, null, null);
+                var v = new frmPrintOption(sender, txtOrdNo.Text.ToInt32(), txtOrdNo.Text.ToInt32(), txtOrdChr.Text.Trim(), "", Copy, nCompanyId, cWhere, 0, 0, "", "", 0L, 0L, 0, 0, null, null);
                 v.ShowDialog();
                 // An empty Tag or Cancel means the dialog was dismissed and stops all remaining
                 // reports.
@@ -455,8 +460,8 @@ namespace Transaction
             if (txtOrdNo.Focused && n > 0)
             {
                 // The record itself is excluded by SaleInqId, so saving an edited inquiry under
-                // its own number is not reported as a duplicate.
-                string f = " And isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(OrdNo,0) = " + n.ToString() + " And isnull(SaleInqId,0) <> " + ((SaleInqMst)bindingSource.Current).SaleInqId.ToInt32().ToString();
+                // its own number is not reported as a duplicate; numbers repeat across prefixes.
+                string f = " And isnull(Entry,'') = " + BaseClass.v2c(Entry, "C") + " And isnull(Code,'') = " + BaseClass.v2c(Code, "C") + " And isnull(OrdChr,'') = " + BaseClass.v2c(txtOrdChr.Text.Trim(), "C") + " And isnull(OrdNo,0) = " + n.ToString() + " And isnull(SaleInqId,0) <> " + ((SaleInqMst)bindingSource.Current).SaleInqId.ToInt32().ToString();
                 var r = BaseClass.FindByPrimKey("SaleInqMst", "OrdNo", txtOrdNo.Text.ToInt32(), GlobalVars.gCurDatabase, f);
                 if (r != null)
                 {

@@ -136,7 +136,7 @@ BaseClass.v2c(txtInvDt.Text.Tostring(), "D") + " And isnull(SaleDet.SaleChlnId,0
                 " isnull(SaleChlnMst.ContainerSealNo, ''),  isnull(SaleChlnMst.WebIsRcm,''), " +
                 " convert(varchar(10), SaleChlnMst.ChlDt, 3), " +
                 " isnull(SaleChlnMst.OrderNo, 0), isnull(VehicleMst.VehicleNumber, ''), " +
-                " isnull(DriverMst.DriverName, ''), isnull(SaleChlnDet.RatePerUnit, ''), " +
+                " isnull(DriverMst.DriverName, ''), " +
                 " isnull(VehicleMst.VehicleId, ''),isnull(SaleChlnMst.SaleChlnId, 0) ";
 
                 BaseClass.FillTable(RS, SSQL3);

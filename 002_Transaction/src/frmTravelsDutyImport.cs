@@ -155,7 +155,7 @@ namespace Transaction
                                       " And enquiry.duty_approved_date BETWEEN " + BaseClass.v2c(GlobalVars.FyStartDate.ToShortDateString(), "D") +
                                       " AND " + BaseClass.v2c(GlobalVars.FyEndDate.ToShortDateString(), "D") +
                                       " AND web_code = 'SALE' " +
-                                      " Order By package_grid.id ";
+                                      " Order By enquiry.id, package_grid.id ";
 
                         FillTablePHPSwift(Tbl, cSQL);
 
@@ -248,7 +248,7 @@ namespace Transaction
 
                             string VehicleNumber = Extension.Tostring(Tbl.DefaultView[n]["VehicleNumber"]).Trim().ToUpper();
                             int VehicleId = GetAccId(VehicleNumber, "VehicleNumber", "VehicleMst", "VehicleId");
-                            string DriverName = Extension.Tostring(Tbl.DefaultView[n]["Vehicle"]).Trim().ToUpper();
+                            string DriverName = Extension.Tostring(Tbl.DefaultView[n]["DriverName"]).Trim().ToUpper();
                             int DriverId = GetAccId(DriverName, "DriverName", "DriverMst", "DriverId");
 
                             double ExtraTime = Extension.ToDouble(Tbl.DefaultView[n]["ExtraTime"]);
@@ -577,7 +577,7 @@ namespace Transaction
                                                 Saledet.Amt = Extension.ToDouble(nlAmt);
                                                 Salemst.SaleDet.Add(Saledet);
 
-                                                TempIGstAmt = 0; TempCGstAmt = 0; TempSGstAmt = 0;
+                                                TempIGstAmt = 0; TempCGstAmt = 0; TempSGstAmt = 0; SGstPer = 0; CGstPer = 0; IGstPer = 0;
                                                 n += 1;
                                                 SrNo += 1;
                                             }
@@ -613,6 +613,7 @@ namespace Transaction
                                             Salemst.FinalAmt = TotalAmount;
                                           
                                             SalemstService.Create(Salemst);
+                                            MessageRecord = true;
 
                                             int NewId = Liabrary.Extension.ToInt32(Salemst.SaleId);
                                              
@@ -667,7 +668,6 @@ namespace Transaction
                                 }
 
                             }
-                            MessageRecord = true;
                         }
                         if (MessageRecord)
                         {
@@ -757,7 +757,7 @@ namespace Transaction
                                       " And enquiry.duty_approved_date BETWEEN " + BaseClass.v2c(GlobalVars.FyStartDate.ToShortDateString(), "D") +
                                       " AND " + BaseClass.v2c(GlobalVars.FyEndDate.ToShortDateString(), "D") +
                                       " AND web_code = 'SCHL' " +
-                                      " Order By package_grid.id ";
+                                      " Order By enquiry.id, package_grid.id ";
 
                         FillTablePHPSwift(Tbl, cSQL);
 
@@ -849,7 +849,7 @@ namespace Transaction
 
                             string VehicleNumber = Extension.Tostring(Tbl.DefaultView[n]["VehicleNumber"]).Trim().ToUpper();
                             int VehicleId = GetAccId(VehicleNumber, "VehicleNumber", "VehicleMst", "VehicleId");
-                            string DriverName = Extension.Tostring(Tbl.DefaultView[n]["Vehicle"]).Trim().ToUpper();
+                            string DriverName = Extension.Tostring(Tbl.DefaultView[n]["DriverName"]).Trim().ToUpper();
                             int DriverId = GetAccId(DriverName, "DriverName", "DriverMst", "DriverId");
 
                             double ExtraTime = Extension.ToDouble(Tbl.DefaultView[n]["ExtraTime"]);
@@ -1180,7 +1180,7 @@ namespace Transaction
                                                 SaleChlndet.Amt = Extension.ToDouble(nlAmt);
                                                 SaleChlnmst.SaleChlnDet.Add(SaleChlndet);
  
-                                                TempIGstAmt = 0; TempCGstAmt = 0; TempSGstAmt = 0;
+                                                TempIGstAmt = 0; TempCGstAmt = 0; TempSGstAmt = 0; SGstPer = 0; CGstPer = 0; IGstPer = 0;
                                                 n += 1;
                                                 SrNo += 1;
                                             }
@@ -1193,6 +1193,7 @@ namespace Transaction
                                             SaleChlnmst.NetAmt = NetAmt;
                                              
                                             SaleChlnmstService.Create(SaleChlnmst);
+                                            MessageRecord = true;
 
                                             int NewId = Liabrary.Extension.ToInt32(SaleChlnmst.SaleChlnId);
                                              
@@ -1208,7 +1209,6 @@ namespace Transaction
                                 }
 
                             }
-                            MessageRecord = true;
                         }
                         if (MessageRecord)
                         {
@@ -1291,7 +1291,7 @@ namespace Transaction
                                       " And purchase_enquiry.duty_approved_date BETWEEN " + BaseClass.v2c(GlobalVars.FyStartDate.ToShortDateString(), "D") +
                                       " AND " + BaseClass.v2c(GlobalVars.FyEndDate.ToShortDateString(), "D") +
                                       " AND web_code = 'PURC' " +
-                                      " Order By purchase_package_grid.id ";
+                                      " Order By purchase_enquiry.id, purchase_package_grid.id ";
 
                         FillTablePHPSwift(Tbl, cSQL);
 
@@ -1338,7 +1338,7 @@ namespace Transaction
                             string CompanyName = "";
                             CompanyName = Extension.Tostring(Tbl.DefaultView[n]["VendorName"]).Trim().ToUpper();
                             
-                            if (CompanyName != "" && UserType == "COMPANY" )
+                            if (CompanyName != "" )
                             {
                                 customer = CompanyName;
                             }
@@ -1382,7 +1382,7 @@ namespace Transaction
 
                             string VehicleNumber = Extension.Tostring(Tbl.DefaultView[n]["VehicleNumber"]).Trim().ToUpper();
                             int VehicleId = GetAccId(VehicleNumber, "VehicleNumber", "VehicleMst", "VehicleId");
-                            string DriverName = Extension.Tostring(Tbl.DefaultView[n]["Vehicle"]).Trim().ToUpper();
+                            string DriverName = Extension.Tostring(Tbl.DefaultView[n]["DriverName"]).Trim().ToUpper();
                             int DriverId = GetAccId(DriverName, "DriverName", "DriverMst", "DriverId");
 
                             double ExtraTime = Extension.ToDouble(Tbl.DefaultView[n]["ExtraTime"]);
@@ -1706,7 +1706,7 @@ namespace Transaction
                                                 Purcdet.Amt = Extension.ToDouble(nlAmt);
                                                 Purcmst.PurcDet.Add(Purcdet);
 
-                                                TempIGstAmt = 0; TempCGstAmt = 0; TempSGstAmt = 0;
+                                                TempIGstAmt = 0; TempCGstAmt = 0; TempSGstAmt = 0; SGstPer = 0; CGstPer = 0; IGstPer = 0;
                                                 n += 1;
                                                 SrNo += 1;
                                             }
@@ -1742,6 +1742,7 @@ namespace Transaction
                                             Purcmst.FinalAmt = TotalAmount;
 
                                             PurcmstService.Create(Purcmst);
+                                            MessageRecord = true;
 
                                             int NewId = Liabrary.Extension.ToInt32(Purcmst.PurcId);
 
@@ -1796,7 +1797,6 @@ namespace Transaction
                                 }
 
                             }
-                            MessageRecord = true;
                         }
                         if (MessageRecord)
                         {
@@ -1877,7 +1877,7 @@ namespace Transaction
                                       " And purchase_enquiry.duty_approved_date BETWEEN " + BaseClass.v2c(GlobalVars.FyStartDate.ToShortDateString(), "D") +
                                       " AND " + BaseClass.v2c(GlobalVars.FyEndDate.ToShortDateString(), "D") +
                                       " AND web_code = 'PCHL' " +
-                                      " Order By purchase_package_grid.id ";
+                                      " Order By purchase_enquiry.id, purchase_package_grid.id ";
 
                         FillTablePHPSwift(Tbl, cSQL);
 
@@ -1895,7 +1895,7 @@ namespace Transaction
                             double BookingId = Extension.ToDouble(Tbl.Rows[n]["BookingId"]);
 
                             var BookName = Extension.Tostring("PURCHASE INVOICE").Trim().ToUpper();
-                            int BookId = Liabrary.BaseClass.AddNewAccount(BookName, "PURCHASE BOOK", "TRADING INCOME", "");
+                            int BookId = Liabrary.BaseClass.AddNewAccount(BookName, "PURCHASE BOOK", "TRADING EXPENSE", "");
 
                             string ChlnChr = "";
                             using (DataTable BookTbl = new DataTable())
@@ -1966,7 +1966,7 @@ namespace Transaction
 
                             string VehicleNumber = Extension.Tostring(Tbl.DefaultView[n]["VehicleNumber"]).Trim().ToUpper();
                             int VehicleId = GetAccId(VehicleNumber, "VehicleNumber", "VehicleMst", "VehicleId");
-                            string DriverName = Extension.Tostring(Tbl.DefaultView[n]["Vehicle"]).Trim().ToUpper();
+                            string DriverName = Extension.Tostring(Tbl.DefaultView[n]["DriverName"]).Trim().ToUpper();
                             int DriverId = GetAccId(DriverName, "DriverName", "DriverMst", "DriverId");
 
                             double ExtraTime = Extension.ToDouble(Tbl.DefaultView[n]["ExtraTime"]);
@@ -2301,7 +2301,7 @@ namespace Transaction
                                                 PurcChlndet.Amt = Extension.ToDouble(nlAmt);
                                                 PurcChlnmst.PurcChlnDet.Add(PurcChlndet);
 
-                                                TempIGstAmt = 0; TempCGstAmt = 0; TempSGstAmt = 0;
+                                                TempIGstAmt = 0; TempCGstAmt = 0; TempSGstAmt = 0; SGstPer = 0; CGstPer = 0; IGstPer = 0;
                                                 n += 1;
                                                 SrNo += 1;
                                             }
@@ -2313,6 +2313,7 @@ namespace Transaction
                                             PurcChlnmst.NetAmt = NetAmt;
 
                                             PurcChlnmstService.Create(PurcChlnmst);
+                                            MessageRecord = true;
 
                                             int NewId = Liabrary.Extension.ToInt32(PurcChlnmst.PurcChlnId);
 
@@ -2328,7 +2329,6 @@ namespace Transaction
                                 }
 
                             }
-                            MessageRecord = true;
                         }
                         if (MessageRecord)
                         {
@@ -2412,7 +2412,7 @@ namespace Transaction
                         da.SelectCommand.CommandTimeout = 0;
                         da.Fill(Table);
                     }
-                    catch (SqlException)
+                    catch (MySqlException)
                     {
 
                     }
