@@ -143,7 +143,8 @@ namespace Transaction
                 Set(mst, "TAmt", Sum("Amt")); Set(mst, "TGAmt", TNetAmt); Set(mst, "NetAmt", TNetAmt); Set(mst, "FinalAmt", TFinalAmt);
                 Set(mst, "TSGstAmt", Sum("SGSTAMT")); Set(mst, "TCGstAmt", Sum("CGSTAMT")); Set(mst, "TIGstAmt", Sum("IGSTAMT"));
                 Set(mst, "TDiscAmt", Sum("Dis1amt")); Set(mst, "TDisc1Amt", Sum("Dis2amt"));
-                if (chkNetAmtRndOff.Checked) Set(mst, "RndOffAmt", Math.Round(TFinalAmt - TNetAmt, 2));
+                double Amt_RndOff = Math.Round(TFinalAmt - TNetAmt, 2);
+                if (chkNetAmtRndOff.Checked) Set(mst, "RndOffAmt", Amt_RndOff);
                 kind.Create(mst);
                 if (kind.Journal == 0) continue;
                 int Id = mst.GetType().GetProperty(ModelService.KeyOf(mst.GetType())).GetValue(mst).ToInt32();
@@ -152,7 +153,6 @@ namespace Transaction
                 if (chkNetAmtRndOff.Checked && TFinalAmt != TNetAmt)
                 {
                     int RndAccId = BaseClass.AddNewAccount("ROUND OFF A/C", "EXPENSE", "P & L EXPENSE", "");
-                    double Amt_RndOff = Math.Round(TFinalAmt - TNetAmt, 2);
                     // between the book and the round-off account; the party carries the final amount
                     bool BookDr = Amt_RndOff > 0 == kind.Journal > 0;
                     BaseClass.AddToJournal(Id, 0, kind.Entry, kind.Entry, No, "", Dt, BookDr ? BookId : RndAccId, BookDr ? RndAccId : BookId, Math.Abs(Amt_RndOff), "", "", kind.FormName);
