@@ -78,7 +78,7 @@ namespace Transaction
             if ((bindingNavigator.Items["btnSave"] as ToolStripButton).Checked || (bindingNavigator.Items["btnCancel"] as ToolStripButton).Checked) { return; }
             // The next number is filled in only when the box is empty or zero, so an entered
             // number is kept.
-            if (((TextBox)txtInvNo).Text.ToInt32() == 0)
+            if (txtInvNo.Text.ToInt32() == 0)
             {
                 // The number series runs per Entry and Code. When BookWise_InvNo is "Y" it also
                 // runs per book.

@@ -152,18 +152,18 @@ namespace Transaction
             {
                 return;
             }
-            DataRowView CBRow = (DataRowView)((System.Windows.Forms.ComboBox)cboAccId).SelectedItem;
+            DataRowView CBRow = (DataRowView)cboAccId.SelectedItem;
             // Defaults from the customer row are applied only while no agent has been chosen yet,
             // so an agent the user picked is never replaced.
-            if (CBRow != null && ((System.Windows.Forms.ComboBox)cboAgentId).SelectedValue.ToInt32() == 0)
+            if (CBRow != null && cboAgentId.SelectedValue.ToInt32() == 0)
             {
                 // A customer whose AgentId is zero leaves the agent blank rather than clearing it.
-                if (((System.Windows.Forms.ComboBox)cboAgentId).SelectedValue.ToInt32() != CBRow["AgentId"].ToInt32() && CBRow["AgentId"].ToInt32() > 0)
+                if (cboAgentId.SelectedValue.ToInt32() != CBRow["AgentId"].ToInt32() && CBRow["AgentId"].ToInt32() > 0)
                 {
-                    ((System.Windows.Forms.ComboBox)cboAgentId).SelectedValue = CBRow["AgentId"].ToInt32();
+                    cboAgentId.SelectedValue = CBRow["AgentId"].ToInt32();
                     // Assigning SelectedValue leaves it null when the id is not in the agent list;
                     // the entity is only updated when the id was found.
-                    if (((System.Windows.Forms.ComboBox)cboAgentId).SelectedValue != null)
+                    if (cboAgentId.SelectedValue != null)
                     {
                         ((SaleInqMst)bindingSource.Current).AgentId = CBRow["AgentId"].ToInt32();
                     }
@@ -171,61 +171,61 @@ namespace Transaction
                 // The transporter default is checked against its own current value, not against
                 // the agent condition above, but it still runs only inside the no-agent-yet
                 // branch.
-                if (((System.Windows.Forms.ComboBox)cboTransportId).SelectedValue.ToInt32() != CBRow["TransportId"].ToInt32() && CBRow["TransportId"].ToInt32() > 0)
+                if (cboTransportId.SelectedValue.ToInt32() != CBRow["TransportId"].ToInt32() && CBRow["TransportId"].ToInt32() > 0)
                 {
-                    ((System.Windows.Forms.ComboBox)cboTransportId).SelectedValue = CBRow["TransportId"].ToInt32();
+                    cboTransportId.SelectedValue = CBRow["TransportId"].ToInt32();
                     ((SaleInqMst)bindingSource.Current).TransportId = CBRow["TransportId"].ToInt32();
                 }
                 // The agent and transporter lists are reloaded only while the customer combo has
                 // focus, which limits the database round trips to validation the user actually
                 // caused.
-                if (((System.Windows.Forms.ComboBox)cboAccId).Focused)
+                if (cboAccId.Focused)
                 {
                     // The current agent id is read before DataSource is replaced, because
                     // rebinding resets the selection; it is restored afterwards.
-                    int AgId = ((System.Windows.Forms.ComboBox)cboAgentId).SelectedValue.ToInt32();
+                    int AgId = cboAgentId.SelectedValue.ToInt32();
                     DataTable TblAgent = new DataTable();
                     string cAgent = " select  AccName as AgentName,isnull(AccMst.MobNo,'') MobNo, isnull(AccMst.IsDnd,'') IsDnd, AccId AgentId from " + GlobalVars.gCurDatabase + ".dbo.AccMst where isnull(AccMst.AccType,'') = 'AGENT' order by AccName";
                     BaseClass.FillTable(TblAgent, cAgent);
-                    ((System.Windows.Forms.ComboBox)cboAgentId).DataSource = TblAgent;
-                    ((System.Windows.Forms.ComboBox)cboAgentId).DisplayMember = "AgentName";
-                    ((System.Windows.Forms.ComboBox)cboAgentId).ValueMember = "AgentId";
+                    cboAgentId.DataSource = TblAgent;
+                    cboAgentId.DisplayMember = "AgentName";
+                    cboAgentId.ValueMember = "AgentId";
                     // When there was no agent, whatever the rebound list selects on its own is
                     // kept instead of setting the value back to zero.
-                    if (AgId == 0 && ((System.Windows.Forms.ComboBox)cboAgentId).SelectedValue.ToInt32() > 0)
+                    if (AgId == 0 && cboAgentId.SelectedValue.ToInt32() > 0)
                     {
-                        AgId = ((System.Windows.Forms.ComboBox)cboAgentId).SelectedValue.ToInt32();
+                        AgId = cboAgentId.SelectedValue.ToInt32();
                     }
-                    ((System.Windows.Forms.ComboBox)cboAgentId).SelectedValue = AgId;
+                    cboAgentId.SelectedValue = AgId;
                 }
 
-                if (((System.Windows.Forms.ComboBox)cboAccId).Focused)
+                if (cboAccId.Focused)
                 {
-                    int TrId = ((System.Windows.Forms.ComboBox)cboTransportId).SelectedValue.ToInt32();
+                    int TrId = cboTransportId.SelectedValue.ToInt32();
                     DataTable TblTrans = new DataTable();
                     string cTrans = " select  TransportName, TransportId from " + GlobalVars.gCurDatabase + ".dbo.TransportMst order by TransportName";
                     BaseClass.FillTable(TblTrans, cTrans);
-                    ((System.Windows.Forms.ComboBox)cboTransportId).DataSource = TblTrans;
-                    ((System.Windows.Forms.ComboBox)cboTransportId).DisplayMember = "TransportName";
-                    ((System.Windows.Forms.ComboBox)cboTransportId).ValueMember = "TransportId";
+                    cboTransportId.DataSource = TblTrans;
+                    cboTransportId.DisplayMember = "TransportName";
+                    cboTransportId.ValueMember = "TransportId";
                     // The transporter uses the same keep-or-restore rule as the agent above.
-                    if (TrId == 0 && ((System.Windows.Forms.ComboBox)cboTransportId).SelectedValue.ToInt32() > 0)
+                    if (TrId == 0 && cboTransportId.SelectedValue.ToInt32() > 0)
                     {
-                        TrId = ((System.Windows.Forms.ComboBox)cboTransportId).SelectedValue.ToInt32();
+                        TrId = cboTransportId.SelectedValue.ToInt32();
                     }
-                    ((System.Windows.Forms.ComboBox)cboTransportId).SelectedValue = TrId;
+                    cboTransportId.SelectedValue = TrId;
                 }
             }
             // Only a blank customer text with focus warns; the focus stays on the combo but
             // validation is not cancelled.
-            if (((ComboBox)cboAccId).Focused && ((ComboBox)cboAccId).Text.Tostring() == "")
+            if (cboAccId.Focused && cboAccId.Text.Tostring() == "")
             {
                 MessageBox.Show(this, "Customer should not be blank...", "Alert Message!", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
-                ((ComboBox)cboAccId).Focus();
+                cboAccId.Focus();
             }
             // The state is needed only when the company has a new GST number and the form is in
             // add or edit mode; it is a warning and does not block.
-            if (((ComboBox)cboAccId).Visible && ((ComboBox)cboAccId).Focused && nAddEditMode != 0 && CBRow != null && CBRow["StateName"].Tostring() == "" && GlobalVars.gcCompNewGstNo.Tostring() != "")
+            if (cboAccId.Visible && cboAccId.Focused && nAddEditMode != 0 && CBRow != null && CBRow["StateName"].Tostring() == "" && GlobalVars.gcCompNewGstNo.Tostring() != "")
             {
                 MessageBox.Show(this, "State can not be blank..." + '\n' + "Mendatory for GST", "Alert Message!", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
             }
@@ -382,7 +382,7 @@ namespace Transaction
                     bSendPDFWA = true;
                     // The WhatsApp number is taken from the selected customer's MobNo column; with
                     // no customer selected, the remaining reports are abandoned.
-                    DataRowView CBRow = (DataRowView)((System.Windows.Forms.ComboBox)cboAccId).SelectedItem;
+                    DataRowView CBRow = (DataRowView)cboAccId.SelectedItem;
                     if (CBRow != null)
                     {
                         bCustWANo = CBRow["MobNo"].ToString().Trim();

@@ -59,24 +59,23 @@ namespace Transaction
 " left join " + GlobalVars.gCurDatabase + ".dbo.TransportMst on TransportMst.TransportId = SaleChlnMst.TransportId" +
 " left join " + GlobalVars.gCurDatabase + ".dbo.VehicleMst on VehicleMst.VehicleId = SaleChlnMst.VehicleId" +
 " left join " + GlobalVars.gCurDatabase + ".dbo.DriverMst on DriverMst.DriverId = SaleChlnMst.DriverId" +
-" where isnull(SaleChlnMst.AccId,0) = " + ((ListControl)cboAccId).SelectedValue.ToInt32() + " And convert(date,SaleChlnMst.ChlDt,106) <= " +
+" where isnull(SaleChlnMst.AccId,0) = " + cboAccId.SelectedValue.ToInt32() + " And convert(date,SaleChlnMst.ChlDt,106) <= " +
 BaseClass.v2c(txtInvDt.Text.Tostring(), "D") + " And isnull(SaleDet.SaleChlnId,0) In ( " + lcSaleChlnId + ")" +
 " group by isnull(SaleChlnMst.SaleChlnId,0),isnull(SaleChlnMst.OrderNo,0),isnull(SaleChlnMst.ChlNo,0),isnull(SaleChlnMst.ChlChr,'')," +
  " convert(varchar(10),SaleChlnMst.ChlDt,3),isnull(AccMst.AccName,''),isnull(SaleChlnMst.WebIsRcm,'')," +
  " isnull(SaleChlnMst.ContainerNo, ''), isnull(SaleChlnMst.ContainerSealNo, ''), isnull(TransportMst.TransportName, ''), isnull(VehicleMst.VehicleNumber, ''), " +
  " isnull(DriverMst.DriverName, ''), isnull(SaleChlnMst.Remarks, '')," + 
  " isnull(SaleChlnMst.AgentId,0),isnull(SaleChlnMst.TransportId,0),isnull(SaleChlnMst.BookId,0)";
-            var lcSSQLFrm = Query;
-            frmSelectionList frm = new frmSelectionList(lcSSQLFrm, base.Name, Code, ((Control)cboFromOrdChl).Name, null, '\0', new Point(), null, null, null, "", null, true);
-            ((Form)frm).ShowDialog();
+            frmSelectionList frm = new frmSelectionList(Query, Name, Code, cboFromOrdChl.Name, null, '\0', new Point(), null, null, null, "", null, true);
+            frm.ShowDialog();
             if (frm.Result != null && frm.Result.Count > 0)
             {
-                ((Control)txtChlNo).Enabled = (((Control)txtChlNo).TabStop = false);
+                txtChlNo.Enabled = txtChlNo.TabStop = false;
                 // Only "Y" is copied to the invoice's reverse-charge flag. Any other value leaves
                 // the current flag as it is.
                 if (frm.Result[0]["WebIsRcm"].Tostring() == "Y")
                 {
-                    ((Control)txtIsRcm).Text = frm.Result[0]["WebIsRcm"].Tostring().ToUpper();
+                    txtIsRcm.Text = frm.Result[0]["WebIsRcm"].Tostring().ToUpper();
                     ((Models.SaleMst.SaleMst)bindingSource.Current).IsRcm = frm.Result[0]["WebIsRcm"].Tostring().ToUpper();
                 }
                 // Agent, transport and book come from the first picked row only, and a zero id
@@ -140,17 +139,16 @@ BaseClass.v2c(txtInvDt.Text.Tostring(), "D") + " And isnull(SaleDet.SaleChlnId,0
                 " isnull(VehicleMst.VehicleId, ''),isnull(SaleChlnMst.SaleChlnId, 0) ";
 
                 BaseClass.FillTable(RS, SSQL3);
-                ((DataGridView)grdPurc).AllowUserToAddRows = false;
-                ((DataGridViewBand)ColItemId).ReadOnly = true;
+                grdPurc.AllowUserToAddRows = false;
+                ColItemId.ReadOnly = true;
 
                 // Walks backwards so that removing a row does not shift the rows still to be
                 // visited.
-                var loopTo = ((DataGridView)grdPurc).Rows.Count;
-                for (var I = loopTo; I >= 1; I -= 1)
+                for (var I = grdPurc.Rows.Count; I >= 1; I -= 1)
                 {
-                    if (!((DataGridView)grdPurc).Rows[I - 1].IsNewRow)
+                    if (!grdPurc.Rows[I - 1].IsNewRow)
                     {
-                        ((DataGridView)grdPurc).CurrentCell = ((DataGridView)grdPurc)[0, I - 1];
+                        grdPurc.CurrentCell = grdPurc[0, I - 1];
                         // The stored detail is deleted through the service before the row leaves
                         // the binding source, while Current still points to it.
                         SalemstService.DeleteSaleDet((Models.SaleMst.SaleDet)bindingSourceDet.Current);
@@ -163,8 +161,8 @@ BaseClass.v2c(txtInvDt.Text.Tostring(), "D") + " And isnull(SaleDet.SaleChlnId,0
                 Int32 I1 = 0;
                 // The grid is disabled while rows are added and restored to its earlier state
                 // afterwards.
-                var TempCellLocked = ((Control)grdPurc).Enabled;
-                ((Control)grdPurc).Enabled = false;
+                var TempCellLocked = grdPurc.Enabled;
+                grdPurc.Enabled = false;
                 foreach (DataRow rdrow in RS.Rows)
                 {
                     // Every line uses item 1, and its GST rates are read from that item.
@@ -201,7 +199,7 @@ BaseClass.v2c(txtInvDt.Text.Tostring(), "D") + " And isnull(SaleDet.SaleChlnId,0
                     {
                         string SSQL = " Select top 1 isnull(StateMst.StateName,'') StateName ";
                         SSQL = SSQL + " From " + GlobalVars.gComDatabase + ".dbo.AccMst left join " + GlobalVars.gComDatabase + ".dbo.StateMst on StateMst.StateId = AccMst.StateId ";
-                        SSQL = SSQL + " where isnull(AccMst.AccId,0) = " + ((ListControl)cboAccId).SelectedValue.ToInt32() + "";
+                        SSQL = SSQL + " where isnull(AccMst.AccId,0) = " + cboAccId.SelectedValue.ToInt32() + "";
                         BaseClass.FillTable(rsAcc, SSQL);
                         if (rsAcc.Rows.Count > 0)
                         {
@@ -281,7 +279,7 @@ BaseClass.v2c(txtInvDt.Text.Tostring(), "D") + " And isnull(SaleDet.SaleChlnId,0
                     }
                     I1 = I1 + 1;
                 }
-                ((Control)grdPurc).Enabled = TempCellLocked;
+                grdPurc.Enabled = TempCellLocked;
                 // The invoice's note-number field is cut to its first 48 characters once the
                 // joined text is longer than 50.
                 if (mChlNo.Trim().Length > 50)
@@ -289,12 +287,12 @@ BaseClass.v2c(txtInvDt.Text.Tostring(), "D") + " And isnull(SaleDet.SaleChlnId,0
                     mChlNo = mChlNo.Substring(0, 48);
                 }
                 ((Models.SaleMst.SaleMst)bindingSource.Current).ChlNo = mChlNo;
-                ((Control)grdPurc).Enabled = TempCellLocked;
+                grdPurc.Enabled = TempCellLocked;
                 // The cursor is put on the rate cell of the first line only when the grid has more
                 // than one row.
-                if (((DataGridView)grdPurc).Rows.Count > 1)
+                if (grdPurc.Rows.Count > 1)
                 {
-                    ((DataGridView)grdPurc).CurrentCell = ((DataGridView)grdPurc)[((DataGridViewColumn)ColRate).Name, 0];
+                    grdPurc.CurrentCell = grdPurc[ColRate.Name, 0];
                 }
                 // Recalculates the line values and then the footer totals, so the totals include
                 // the new lines.
