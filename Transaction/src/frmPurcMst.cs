@@ -18,7 +18,7 @@ namespace Transaction
         /// Replaces every invoice line with one line per delivery note picked by the user. Always
         /// returns true, whether or not anything was picked.
         /// </summary>
-        private bool ListFromSummary_TravelAgency()
+        private bool ListFromChallan()
         {
             // The leading "0," keeps the id list non-empty, so the trailing comma cut below still
             // leaves at least "0".

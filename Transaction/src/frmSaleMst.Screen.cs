@@ -140,7 +140,7 @@ namespace Transaction
             if (cboAccId.SelectedValue.ToInt32() == 0) { cboAccId.Focus(); return; }
             if (cboFromOrdChl.Text.Trim().ToUpper() == "CHALLAN")
             {
-                ListFromSummary_TravelAgency();
+                ListFromChallan();
             }
         }
 

@@ -20,7 +20,7 @@ namespace Transaction
         /// customer's notes dated up to the invoice date, and copies header details from the first
         /// pick. It always returns true, even when nothing is picked.
         /// </summary>
-        private bool ListFromSummary_TravelAgency()
+        private bool ListFromChallan()
         {
             // List SaleChlnId
             string lcSaleChlnId = "0,";
