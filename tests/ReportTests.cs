@@ -13,7 +13,7 @@ namespace Tests
     public class ReportTests
     {
         static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.FlattenHierarchy).GetValue(o);
-        static void Load(Form f) => f.GetType().GetMethod("frmGridLedger_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+        static void Load(Form f) => f.GetType().GetMethod(f.GetType().Name + "_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
         public static void Click(Control c) => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
         static void Tick(ZalverioMultiCombo c, string name) => c.SetTick(((DataTable)c.DataSource).Rows.Cast<DataRow>().ToList().FindIndex(r => r[c.DisplayMember].Tostring() == name), true);
 

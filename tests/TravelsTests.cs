@@ -37,7 +37,7 @@ namespace Tests
         static Transaction.frmTravelsDutyImport Open()
         {
             var f = new Transaction.frmTravelsDutyImport();
-            f.GetType().GetMethod("frmAllocation_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+            f.GetType().GetMethod("frmTravelsDutyImport_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
             foreach (var c in new[] { "chkImortData", "chkSaleChlnImortData", "chkPurcImortData", "chkPurcChlnImortData" }) ((CheckBox)ImportTests.Find(f, c)).Checked = true;
             return f;
         }

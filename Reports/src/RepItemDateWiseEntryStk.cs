@@ -24,7 +24,7 @@ namespace Reports
             InitializeComponent();
         }
 
-        private void frmGridLedger_Load(object sender, EventArgs e)
+        private void RepItemDateWiseEntryStk_Load(object sender, EventArgs e)
         {
             // Saved combo settings are loaded first, then RepOptionsLoad rebinds the item, group
             // and account lists and clears their selection.
@@ -1165,7 +1165,7 @@ namespace Reports
             Margin = new Padding(4);
             Name = "RepItemDateWiseEntryStk";
             Text = "Item Stock Datewise Entry";
-            Load += new EventHandler(frmGridLedger_Load);
+            Load += new EventHandler(RepItemDateWiseEntryStk_Load);
             splitContainer1.Panel1.ResumeLayout(false);
             splitContainer1.Panel1.PerformLayout();
             ((ISupportInitialize)splitContainer1).EndInit();

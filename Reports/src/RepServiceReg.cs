@@ -62,7 +62,7 @@ namespace Reports
 			InitializeComponent();
 		}
 
-		private void frmGridLedger_Load(object sender, EventArgs e)
+		private void RepServiceReg_Load(object sender, EventArgs e)
 		{
 			FillComboFromXml(false);
 			RepOptionsLoad();
@@ -1169,7 +1169,7 @@ namespace Reports
 			this.Margin = new Padding(4);
 			this.Name = "RepServiceReg";
 			this.Text = "Service Register";
-			this.Load += new EventHandler(this.frmGridLedger_Load);
+			this.Load += new EventHandler(this.RepServiceReg_Load);
 			this.splitContainer1.Panel1.ResumeLayout(false);
 			this.splitContainer1.Panel1.PerformLayout();
 			((ISupportInitialize)(this.splitContainer1)).EndInit();

@@ -576,7 +576,7 @@ namespace Transaction
             this.txtChlDt.Name = "txtChlDt";
             this.txtChlDt.Size = new System.Drawing.Size(112, 29);
             this.txtChlDt.TabIndex = 2;
-            this.txtChlDt.Validated += new System.EventHandler(this.txtSerialDt_Validated);
+            this.txtChlDt.Validated += new System.EventHandler(this.txtChlDt_Validated);
             // 
             // txtChlNo
             // 
@@ -595,8 +595,8 @@ namespace Transaction
             this.txtChlNo.TabIndex = 1;
             this.txtChlNo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtChlNo.ToolTip = "";
-            this.txtChlNo.Enter += new System.EventHandler(this.txtSerialNo_Enter);
-            this.txtChlNo.Validating += new System.ComponentModel.CancelEventHandler(this.txtSerialNo_Validating);
+            this.txtChlNo.Enter += new System.EventHandler(this.txtChlNo_Enter);
+            this.txtChlNo.Validating += new System.ComponentModel.CancelEventHandler(this.txtChlNo_Validating);
             // 
             // zalverioLabel8
             // 
@@ -1108,17 +1108,17 @@ namespace Transaction
             this.Name = "frmLRLoadMst";
             this.Text = "LR Load Module";
             this.ViewBoxWidth = 400;
-            this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_InsertBefore_Click);
-            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_InsertAfter_Click);
-            this.EditBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleMst_EditBefore_Click);
-            this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_EditAfter_Click);
+            this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLRLoadMst_InsertBefore_Click);
+            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLRLoadMst_InsertAfter_Click);
+            this.EditBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLRLoadMst_EditBefore_Click);
+            this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLRLoadMst_EditAfter_Click);
             this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLRLoadMst_DeleteAfter_Click);
-            this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_SaveBefore_Click);
+            this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLRLoadMst_SaveBefore_Click);
             this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLRLoadMst_SaveAfter_Click);
-            this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleMst_Print_Click);
-            this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_View_Click);
-            this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmPurcOrdMst_OnLoadNav);
-            this.Load += new System.EventHandler(this.frmPurcChlnMst_Load);
+            this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLRLoadMst_Print_Click);
+            this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLRLoadMst_View_Click);
+            this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmLRLoadMst_OnLoadNav);
+            this.Load += new System.EventHandler(this.frmLRLoadMst_Load);
             this.Controls.SetChildIndex(this.zalverioLabel1, 0);
             this.Controls.SetChildIndex(this.zalverioLabel3, 0);
             this.Controls.SetChildIndex(this.txtRemarks, 0);

@@ -42,7 +42,7 @@ namespace Transaction
             base.Dispose(disposing);
         }
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmLRLoadMst_Load(object sender, EventArgs e)
         {
             Bind(cboHasteId, "SelectedValue", "HasteId"); Bind(cboTHasteId, "SelectedValue", "THasteId"); Bind(cboVehicleId, "SelectedValue", "VehicleId");
             Bind(cboDriverId, "SelectedValue", "DriverId"); Bind(cboAccId, "SelectedValue", "AccId"); Bind(cboBookId, "SelectedValue", "BookId");
@@ -51,13 +51,13 @@ namespace Transaction
             Bind(txtNetAmt, "Text", "NetAmt", "N2"); Bind(txtPaybleAmt, "Text", "PaybleAmt", "N2"); Bind(txtRemarks, "Text", "Remarks");
         }
 
-        private void frmPurcOrdMst_OnLoadNav(object sender, EventArgs e)
+        private void frmLRLoadMst_OnLoadNav(object sender, EventArgs e)
         {
             nSearchId = BaseClass.Scalar("Select ifnull(max(LRLoadId),0) from " + GlobalVars.gCurDatabase + ".LRLoadMst where Entry = @e and Code = @c", BaseClass.P("@e", Entry), BaseClass.P("@c", Code)).ToInt32();
             FillViewTable();
         }
 
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmLRLoadMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
             if (lRefreshAllList)
             {
@@ -65,7 +65,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private void frmLRLoadMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             LRLoadmst.Entry = Entry;
             LRLoadmst.Code = Code;
@@ -77,11 +77,11 @@ namespace Transaction
             txtChlNo.Focus();
         }
 
-        private void frmSaleMst_EditBefore_Click(object sender, CancelEventArgs e)
+        private void frmLRLoadMst_EditBefore_Click(object sender, CancelEventArgs e)
         {
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmLRLoadMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             grdPurc.AllowUserToAddRows = true;
             txtChlDt.Focus();
@@ -107,7 +107,7 @@ namespace Transaction
                 BaseClass.ExecuteSQL("delete from " + GlobalVars.gCurDatabase + "." + t + " = @id", BaseClass.P("@id", purcId));
         }
 
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmLRLoadMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             // a hire bill against which hire is received (Status 'C') stops the save before the challan is stored
             if (lLrLoadingPurch && BaseClass.GetTable("Select PurcId from " + GlobalVars.gCurDatabase + ".PurcMst where SerialNo = @no and InvNo = @inv and Status = 'C' and Entry = 'PURC' and Code = 'PURC'",
@@ -122,7 +122,7 @@ namespace Transaction
             UpdateValues();
         }
 
-        private void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private void frmLRLoadMst_View_Click(object sender, CancelEventArgs e)
         {
             string cStr = "Select isnull(LRLoadMst.LRLoadId,0) LRLoadId, isnull(LRLoadMst.ChlNo,0) ChlNo, convert(varchar(10),LRLoadMst.ChlDt,3) ChlDt, " +
                 " isnull(FHasteMst.HasteName,'') FromBranch, isnull(THasteMst.HasteName,'') ToBranch, isnull(VehicleMst.VehicleNumber,'') VehicleNo, isnull(LRLoadMst.NetAmt,0) NetAmt " +
@@ -140,12 +140,12 @@ namespace Transaction
             }
         }
 
-        private void frmSaleMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmLRLoadMst_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }
 
-        private void txtSerialNo_Enter(object sender, EventArgs e)
+        private void txtChlNo_Enter(object sender, EventArgs e)
         {
             if ((bindingNavigator.Items["btnSave"] as ToolStripButton).Checked || (bindingNavigator.Items["btnCancel"] as ToolStripButton).Checked) { return; }
             if (nAddEditMode == 1 && txtChlNo.Text.ToInt32() == 0)
@@ -154,7 +154,7 @@ namespace Transaction
             }
         }
 
-        private void txtSerialNo_Validating(object sender, CancelEventArgs e)
+        private void txtChlNo_Validating(object sender, CancelEventArgs e)
         {
             if ((bindingNavigator.Items["btnSave"] as ToolStripButton).Checked || (bindingNavigator.Items["btnCancel"] as ToolStripButton).Checked) { return; }
             if (nAddEditMode == 0 || txtChlNo.Text.ToInt32() == 0) { return; }
@@ -166,7 +166,7 @@ namespace Transaction
             }
         }
 
-        private void txtSerialDt_Validated(object sender, EventArgs e)
+        private void txtChlDt_Validated(object sender, EventArgs e)
         {
         }
 

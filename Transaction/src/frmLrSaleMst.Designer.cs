@@ -421,7 +421,7 @@ namespace Transaction
             this.cboMode.Size = new System.Drawing.Size(116, 30);
             this.cboMode.TabIndex = 4;
             this.cboMode.ValueMember = "Mode";
-            this.cboMode.Validated += new System.EventHandler(this.cboCashCredit_Validated);
+            this.cboMode.Validated += new System.EventHandler(this.cboMode_Validated);
             // 
             // cboBookId
             // 
@@ -1638,19 +1638,19 @@ namespace Transaction
             this.Name = "frmLrSaleMst";
             this.Text = "LR Invoice Module";
             this.ViewBoxWidth = 400;
-            this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_InsertBefore_Click);
-            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_InsertAfter_Click);
-            this.EditBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleMst_EditBefore_Click);
-            this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_EditAfter_Click);
-            this.DeleteBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleMst_DeleteBefore_Click);
+            this.InsertBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLrSaleMst_InsertBefore_Click);
+            this.InsertAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLrSaleMst_InsertAfter_Click);
+            this.EditBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLrSaleMst_EditBefore_Click);
+            this.EditAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLrSaleMst_EditAfter_Click);
+            this.DeleteBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLrSaleMst_DeleteBefore_Click);
             this.DeleteAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLrSaleMst_DeleteAfter_Click);
-            this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcChlnMst_SaveBefore_Click);
-            this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_SaveAfter_Click);
-            this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmSaleMst_Print_Click);
-            this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmPurcMst_View_Click);
-            this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmPurcOrdMst_OnLoadNav);
-            this.Load += new System.EventHandler(this.frmPurcChlnMst_Load);
-            this.Shown += new System.EventHandler(this.frmSaleMst_Shown);
+            this.SaveBefore_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLrSaleMst_SaveBefore_Click);
+            this.SaveAfter_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLrSaleMst_SaveAfter_Click);
+            this.Print_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLrSaleMst_Print_Click);
+            this.View_Click += new Liabrary.frmNavigation.eventDelegate(this.frmLrSaleMst_View_Click);
+            this.OnLoadNav += new Liabrary.frmNavigation.LoadDelegate(this.frmLrSaleMst_OnLoadNav);
+            this.Load += new System.EventHandler(this.frmLrSaleMst_Load);
+            this.Shown += new System.EventHandler(this.frmLrSaleMst_Shown);
             this.Controls.SetChildIndex(this.zalverioLabel1, 0);
             this.Controls.SetChildIndex(this.zalverioLabel2, 0);
             this.Controls.SetChildIndex(this.cboAccId, 0);

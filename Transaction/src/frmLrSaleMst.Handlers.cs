@@ -36,7 +36,7 @@ namespace Transaction
 
         SaleMst Salemst => bindingSource.Current as SaleMst;
 
-        private void frmPurcChlnMst_Load(object sender, EventArgs e)
+        private void frmLrSaleMst_Load(object sender, EventArgs e)
         {
             Bind(cboBookId, "SelectedValue", "BookId"); Bind(cboHasteId, "SelectedValue", "HasteId"); Bind(cboAccId, "SelectedValue", "AccId");
             Bind(cboMode, "Text", "Mode"); Bind(cboStatus, "Text", "Status"); Bind(cboFromOrdChl, "Text", "FromOrdChl");
@@ -46,20 +46,20 @@ namespace Transaction
             Bind(txtTGAmt, "Text", "TGAmt", "N2"); Bind(txtNetAmt, "Text", "NetAmt", "N2"); Bind(txtRemarks, "Text", "Remarks");
         }
 
-        private void frmPurcOrdMst_OnLoadNav(object sender, EventArgs e)
+        private void frmLrSaleMst_OnLoadNav(object sender, EventArgs e)
         {
             // Opens on the latest invoice of this series.
             nSearchId = BaseClass.Scalar("Select ifnull(max(SaleId),0) from " + GlobalVars.gCurDatabase + ".SaleMst where Entry = @e and Code = @c", BaseClass.P("@e", Entry), BaseClass.P("@c", Code)).ToInt32();
             FillViewTable();
         }
 
-        private void frmSaleMst_Shown(object sender, EventArgs e)
+        private void frmLrSaleMst_Shown(object sender, EventArgs e)
         {
             bindingNavigator.Focus();
             bindingNavigator.Items["btnAdd"].Select();
         }
 
-        private void frmPurcMst_InsertBefore_Click(object sender, CancelEventArgs e)
+        private void frmLrSaleMst_InsertBefore_Click(object sender, CancelEventArgs e)
         {
             if (lRefreshAllList)
             {
@@ -67,7 +67,7 @@ namespace Transaction
             }
         }
 
-        private void frmPurcChlnMst_InsertAfter_Click(object sender, CancelEventArgs e)
+        private void frmLrSaleMst_InsertAfter_Click(object sender, CancelEventArgs e)
         {
             Salemst.Entry = Entry;
             Salemst.Code = Code;
@@ -82,17 +82,17 @@ namespace Transaction
             cboBookId.Focus();
         }
 
-        private void frmSaleMst_EditBefore_Click(object sender, CancelEventArgs e)
+        private void frmLrSaleMst_EditBefore_Click(object sender, CancelEventArgs e)
         {
         }
 
-        private void frmPurcChlnMst_EditAfter_Click(object sender, CancelEventArgs e)
+        private void frmLrSaleMst_EditAfter_Click(object sender, CancelEventArgs e)
         {
             grdPurc.AllowUserToAddRows = cboFromOrdChl.Text.Trim().ToUpper() == "DIRECT";
             cboBookId.Focus();
         }
 
-        private void frmSaleMst_DeleteBefore_Click(object sender, CancelEventArgs e)
+        private void frmLrSaleMst_DeleteBefore_Click(object sender, CancelEventArgs e)
         {
         }
 
@@ -101,12 +101,12 @@ namespace Transaction
             FillViewTable();
         }
 
-        private void frmPurcChlnMst_SaveBefore_Click(object sender, CancelEventArgs e)
+        private void frmLrSaleMst_SaveBefore_Click(object sender, CancelEventArgs e)
         {
             UpdateValues();
         }
 
-        private void frmPurcMst_SaveAfter_Click(object sender, CancelEventArgs e)
+        private void frmLrSaleMst_SaveAfter_Click(object sender, CancelEventArgs e)
         {
             if (nAddEditMode == 1)
             {
@@ -128,7 +128,7 @@ namespace Transaction
             FillViewTable();
         }
 
-        private void frmPurcMst_View_Click(object sender, CancelEventArgs e)
+        private void frmLrSaleMst_View_Click(object sender, CancelEventArgs e)
         {
             string cStr = "Select isnull(SaleMst.SaleId,0) SaleId, isnull(SaleMst.InvChr,'') InvChr, isnull(SaleMst.InvNo,0) InvNo, convert(varchar(10),SaleMst.InvDt,3) InvDt, " +
                 " isnull(AccMst.AccName,'') AccName, isnull(SaleMst.NetAmt,0) NetAmt From " + GlobalVars.gCurDatabase + ".dbo.SaleMst " +
@@ -143,7 +143,7 @@ namespace Transaction
             }
         }
 
-        private void frmSaleMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmLrSaleMst_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }
@@ -226,7 +226,7 @@ namespace Transaction
             }
         }
 
-        private void cboCashCredit_Validated(object sender, EventArgs e)
+        private void cboMode_Validated(object sender, EventArgs e)
         {
             if (nAddEditMode == 0 || Salemst == null) { return; }
             Salemst.Status = cboMode.Text.Trim().ToUpper() == "CASH" ? "C" : "P";

@@ -77,10 +77,10 @@ namespace Transaction
             Text = "Sale Inquiry";
             ClientSize = new Size(840, 420);
             EntityName = "SaleInqMst";
-            txtOrdNo.Enter += new EventHandler(txtChlNo_Enter);
-            txtOrdNo.Validating += new CancelEventHandler(txtChlNo_Validating);
-            txtOrdDt.Enter += new EventHandler(txtChlDt_Enter);
-            txtOrdDt.Validating += new CancelEventHandler(txtChlDt_Validating);
+            txtOrdNo.Enter += new EventHandler(txtOrdNo_Enter);
+            txtOrdNo.Validating += new CancelEventHandler(txtOrdNo_Validating);
+            txtOrdDt.Enter += new EventHandler(txtOrdDt_Enter);
+            txtOrdDt.Validating += new CancelEventHandler(txtOrdDt_Validating);
             cboAccId.Enter += new EventHandler(cboAccId_Enter);
             cboAccId.Validated += new EventHandler(cboAccId_Validated);
             cboAccId.SelectedIndexChanged += (s, e) => TextAddress.Text = (cboAccId.SelectedItem as DataRowView)?["Address"].Tostring().Trim() ?? "";
@@ -93,13 +93,13 @@ namespace Transaction
             grdPurc.CellFormatting += new DataGridViewCellFormattingEventHandler(grdPurc_CellFormatting);
             grdPurc.CellEnter += new DataGridViewCellEventHandler(grdPurc_CellEnter);
             grdPurc.CellValidated += (s, e) => { if (nAddEditMode != 0) { if (grdPurc.LineAt(e.RowIndex) is SaleInqDet det) { det.Amount = Math.Round(det.Pcs.ToDouble() * det.Rate.ToDouble(), 2); } CallFooterTotal(); } };
-            InsertBefore_Click += new eventDelegate(frmPurcMst_InsertBefore_Click);
+            InsertBefore_Click += new eventDelegate(frmSaleInquiryMst_InsertBefore_Click);
             InsertAfter_Click += new eventDelegate(frmSaleInquiryMst_InsertAfter_Click);
             EditAfter_Click += (s, e) => { grdPurc.ReadOnly = false; grdPurc.AllowUserToAddRows = true; };
             SaveBefore_Click += new eventDelegate(frmSaleInquiryMst_SaveBefore_Click);
             SaveAfter_Click += new eventDelegate(frmSaleInquiryMst_SaveAfter_Click);
-            View_Click += new eventDelegate(frmPurcMst_View_Click);
-            Print_Click += new eventDelegate(frmSaleChlnMst_Print_Click);
+            View_Click += new eventDelegate(frmSaleInquiryMst_View_Click);
+            Print_Click += new eventDelegate(frmSaleInquiryMst_Print_Click);
             Load += new EventHandler(frmSaleInquiryMst_Load);
         }
 

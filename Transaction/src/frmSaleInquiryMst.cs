@@ -12,7 +12,7 @@ namespace Transaction
 {
     public partial class frmSaleInquiryMst : frmNavigation
     {
-        private void frmPurcMst_InsertBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private void frmSaleInquiryMst_InsertBefore_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (lRefreshAllList)
             {
@@ -24,7 +24,7 @@ namespace Transaction
                 unitOfWork.FillCombo(null, ColItemId, null, null, null);
             }
         }
-        private async void frmPurcMst_View_Click(object sender, System.ComponentModel.CancelEventArgs e)
+        private async void frmSaleInquiryMst_View_Click(object sender, System.ComponentModel.CancelEventArgs e)
         {
 
             // A non-empty Tag on btnView carries an extra SQL filter condition; when it is set, or
@@ -121,7 +121,7 @@ namespace Transaction
         private void grdPurc_CellFormatting(object sender, System.Windows.Forms.DataGridViewCellFormattingEventArgs e)
         {
         }
-        private void txtChlNo_Enter(object sender, EventArgs e)
+        private void txtOrdNo_Enter(object sender, EventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -253,7 +253,7 @@ namespace Transaction
             }
         }
 
-        private void frmSaleChlnMst_Print_Click(object sender, CancelEventArgs e)
+        private void frmSaleInquiryMst_Print_Click(object sender, CancelEventArgs e)
         {
             CallPrint(sender);
         }
@@ -404,7 +404,7 @@ namespace Transaction
             }
         }
 
-        private void txtChlDt_Validating(object sender, CancelEventArgs e)
+        private void txtOrdDt_Validating(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -434,7 +434,7 @@ namespace Transaction
                 }
             }
         }
-        private void txtChlDt_Enter(object sender, EventArgs e)
+        private void txtOrdDt_Enter(object sender, EventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {
@@ -448,7 +448,7 @@ namespace Transaction
                 ((SaleInqMst)bindingSource.Current).OrdDt = System.DateTime.Now;
             }
         }
-        private void txtChlNo_Validating(object sender, CancelEventArgs e)
+        private void txtOrdNo_Validating(object sender, CancelEventArgs e)
         {
             if (((ToolStripButton)bindingNavigator.Items["btnSave"]).Checked || ((ToolStripButton)bindingNavigator.Items["btnCancel"]).Checked)
             {

@@ -42,7 +42,7 @@ namespace Transaction
             InitializeComponent();
         }
 
-        private void frmAllocation_Load(object sender, EventArgs e)
+        private void frmTravelsDutyImport_Load(object sender, EventArgs e)
         {
             Product_Name = System.Windows.Forms.Application.ProductName.Trim().ToUpper();
             var builder = new MySqlConnectionStringBuilder();
@@ -2590,7 +2590,7 @@ namespace Transaction
             this.Margin = new System.Windows.Forms.Padding(6, 4, 6, 4);
             this.Name = "frmTravelsDutyImport";
             this.Text = "Travels Duty Import";
-            this.Load += new System.EventHandler(this.frmAllocation_Load);
+            this.Load += new System.EventHandler(this.frmTravelsDutyImport_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
