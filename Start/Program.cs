@@ -37,7 +37,7 @@ namespace Start
             Application.Run(screen.Create != null ? screen.Create() : MainWindow());
         }
 
-        /// <summary>Steps 1-3 of the start: settings, databases, tables and views, the company row.</summary>
+        /// <summary>Prepares the program before a screen opens: settings, databases, tables and views, the company row.</summary>
         public static void Prepare(NameValueCollection settings)
         {
             Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("en-GB");
