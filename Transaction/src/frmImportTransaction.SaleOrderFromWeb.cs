@@ -125,11 +125,10 @@ namespace Transaction
                                                     Maxordno = 1;
                                                 }
                                             }
-                                            int Gordno = Maxordno;
                                             SaleOrdmst = new SaleOrdMst();
                                             SaleOrdmst.Entry = Mentry;
                                             SaleOrdmst.Code = Mcode;
-                                            SaleOrdmst.OrdNo = Gordno;
+                                            SaleOrdmst.OrdNo = Maxordno;
                                             SaleOrdmst.OrdChr = BookChr;
                                             if(OrderDt.ToDateTime().Year > 1911)
                                             {

@@ -194,8 +194,7 @@ namespace Transaction
 "where convert(date,SaleChlnMst.ChlDt,106) <= " + BaseClass.v2c(txtInvDt.Text.Tostring(), "D") +
 " And isnull(SaleChlnMst.HasteId,0) = " + cboHasteId.SelectedValue.ToInt32() +
 " And ( isnull(SaleChlnMst.AccId,0) = " + cboAccId.SelectedValue.ToInt32() + "       or isnull(SaleChlnMst.DAccId,0) = " + cboAccId.SelectedValue.ToInt32() + ") And isnull(SaleDet.SaleChlnId,0) In ( " + lsInStr + ")";
-            string lsStr = lsSql1;
-            frmSelectionList oselectionlist = new frmSelectionList(lsStr,
+            frmSelectionList oselectionlist = new frmSelectionList(lsSql1,
                                                                       this.Name,
                                                                       Code,
                                                                       cboFromOrdChl.Name + "Chl");
