@@ -38,5 +38,26 @@ namespace Tests
             Assert.Equal("GSTAB", BaseClass.Scalar("select InvChr from t_start_cur.dbo.SaleMst_EInvDel"));
             Start.Program.Prepare(DbFixture.Settings(DbFixture.Com, DbFixture.Cur));
         }
+
+        /// <summary>On new databases a document screen shows no document: Exit closes it with none of its boxes'
+        /// checks, and so does Exit while adding.</summary>
+        [Fact]
+        public void ExitClosesADocumentScreenWithoutADocument()
+        {
+            Start.Program.Prepare(DbFixture.Settings("t_exit_com", "t_exit_cur", drop: true));
+            try
+            {
+                foreach (var s in Start.Program.Screens.Where(s => s.Name.EndsWith("Mst")))
+                    foreach (var add in new[] { false, true })
+                    {
+                        var f = (frmNavigation)s.Create();
+                        f.Show(); System.Windows.Forms.Application.DoEvents();
+                        if (add) Dialogs.Run(() => f.Button("Add"));
+                        Assert.Empty(Dialogs.Run(() => { f.Button("Exit"); System.Windows.Forms.Application.DoEvents(); }));
+                        Assert.True(f.IsDisposed, s.Caption);
+                    }
+            }
+            finally { Start.Program.Prepare(DbFixture.Settings(DbFixture.Com, DbFixture.Cur)); }
+        }
     }
 }

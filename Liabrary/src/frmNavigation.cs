@@ -257,6 +257,16 @@ namespace Liabrary
             }
         }
 
+        /// <summary>Closing (Exit or the window's close box) leaves the boxes unchecked, as Cancel does: Mono's close
+        /// validates every box on the form, disabled ones too, and a refused box kept the screen open.</summary>
+        protected override void WndProc(ref Message m)
+        {
+            var boxes = m.Msg == 0x0010 ? AllControls(this).Where(c => c.CausesValidation).ToList() : new System.Collections.Generic.List<Control>();
+            boxes.ForEach(c => c.CausesValidation = false);
+            base.WndProc(ref m);
+            if (!IsDisposed) boxes.ForEach(c => c.CausesValidation = true);
+        }
+
         /// <summary>The Print button's step: for each layout the print choices ask a range of numbers (from no), then the
         /// rows of table(choices) are mailed, or printed, previewed or made a PDF, sent to the party's WhatsApp number for
         /// "PDF to WhatsApp". emptyRefused: a range without rows says "Record Not Found" instead.</summary>
