@@ -261,7 +261,8 @@ namespace Liabrary
         /// validates every box on the form, disabled ones too, and a refused box kept the screen open.</summary>
         protected override void WndProc(ref Message m)
         {
-            var boxes = m.Msg == 0x0010 ? AllControls(this).Where(c => c.CausesValidation).ToList() : new System.Collections.Generic.List<Control>();
+            if (m.Msg != 0x0010) { base.WndProc(ref m); return; }
+            var boxes = AllControls(this).Where(c => c.CausesValidation).ToList();
             boxes.ForEach(c => c.CausesValidation = false);
             base.WndProc(ref m);
             if (!IsDisposed) boxes.ForEach(c => c.CausesValidation = true);
